@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class RoguelikeCreateScript : MonoBehaviour {
+		
+	// Use this for initialization
+	void Start () {
+        roomCounter = GameObject.Find("CreateRoomCheck").GetComponent<RoguelikeCreateRoomScript>();
+        GetComponent<SpriteRenderer>().enabled = false;
+
+        // The integer Range excludes its upper bound, so the last prefab is never chosen; at least
+        // two prefabs are needed.
+        int a = Random.Range(0, groundGroup.Length - 1);
+        if (roomCounter.CheckRoom())
+        {
+            GameObject room = (GameObject)Instantiate(groundGroup[a], transform.position, Quaternion.identity);
+            // Parenting the room keeps it under this spawn point.
+            room.transform.parent = transform;
+        }
+	}
+
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    [SerializeField]
+    GameObject[] groundGroup;
+
+    RoguelikeCreateRoomScript roomCounter;
+}
