@@ -114,7 +114,7 @@ public class AngryNellScene_TScript : MonoBehaviour {
                 Invoke("CancelBlur", 0.4f);
                 Invoke("CancelShake", 0.6f);
                 imageEffect_RadialBlur.enabled = true;
-                gamePadVibrate.VibrateGamePad(0.4f);
+                gamePadVibrate.Vibrate(0.4f);
                 talkBoxBrokenRoot.active = true;
 
 
@@ -167,7 +167,7 @@ public class AngryNellScene_TScript : MonoBehaviour {
             // ended.
             Invoke("RecoverAnimator", 2.4f);
 
-            gamePadVibrate.VibrateGamePad(0.8f);
+            gamePadVibrate.Vibrate(0.8f);
 
             kickSound.active = true;
 

@@ -105,7 +105,7 @@ public class BrokeNellScript : MonoBehaviour
         isPart[1] = true;
         isPart[0] = false;
         targetObj[0].active = false;
-        talkBoxGroup.CreateMessageBox("T-S1-1");
+        talkBoxGroup.StartTalk("T-S1-1");
     }
     public void MessageBoxShowPart3()
     {
@@ -113,7 +113,7 @@ public class BrokeNellScript : MonoBehaviour
         isPart[2] = true;
         isPart[1] = false;
         targetObj[0].active = false;
-        talkBoxGroup.CreateMessageBox("T-S1-2");
+        talkBoxGroup.StartTalk("T-S1-2");
     }
     void NewMessage()
     {
@@ -135,7 +135,7 @@ public class BrokeNellScript : MonoBehaviour
     void TalkBoxDownShow()
     {
         talkBoxGroupDown.isShow = true;
-        talkBoxGroupDown.CreateMessageBox("T-S2-1");
+        talkBoxGroupDown.StartTalk("T-S2-1");
     }
     /// <summary>
     /// Does the same as pressing attack at step 3, so it can be called from outside.

@@ -28,9 +28,9 @@ public class CameraLock1_3 : MonoBehaviour
             Destroy(this.gameObject);
 
             // Rooms must hold at least six entries; zeroing room 3's size takes it out of play.
-            proCamera2DRooms.Rooms[3].area.height = 0;
-            proCamera2DRooms.Rooms[3].area.width = 0;
-            proCamera2DRooms.Rooms[5].area.y = 0;
+            proCamera2DRooms.Rooms[3].Dimensions.height = 0;
+            proCamera2DRooms.Rooms[3].Dimensions.width = 0;
+            proCamera2DRooms.Rooms[5].Dimensions.y = 0;
             proCamera2D.FollowHorizontal = false;
             if (cameraFollow.mixXAndY.x >= 246)
             {

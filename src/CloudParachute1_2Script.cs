@@ -43,7 +43,7 @@ public class CloudParachute1_2Script : MonoBehaviour
             // The blast's dead area stays for 0.3 seconds, then item 3 is turned off and item 7 is
             // turned on.
             Invoke("BoomDeadAreaDisable",0.3f);
-            gamePadVibrateScript.SetVibrateTime(3);
+            gamePadVibrateScript.Vibrate(3);
             for (int i = 0; i < fireball.Length; i++)
             {
                 fireball[i].active = true;

@@ -33,6 +33,13 @@ public class CreateGear1_6Script : MonoBehaviour
 
     void CreateGear()
     {
+        GearXianshu();
+        // Calls itself again every 3 s, with or without a spawn.
+        Invoke("CreateGear", 3f);
+    }
+
+    public void GearXianshu()
+    {
         // A new gear is only made while target[1] is inactive.
         if (target[1].active == false)
         {
@@ -48,8 +55,5 @@ public class CreateGear1_6Script : MonoBehaviour
                 target[2] = temp.transform.FindChild("GearAnim").gameObject;
             }
         }
-
-        // Calls itself again every 3 s, with or without a spawn.
-        Invoke("CreateGear", 3f);
     }
 }

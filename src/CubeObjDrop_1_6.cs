@@ -22,8 +22,7 @@ public class CubeObjDrop_1_6 : MonoBehaviour
         // Launched upward at vFouceY with a random sideways speed; with the defaults, x is between
         // -2 and 2 and y is 5.
         GetComponent<Rigidbody2D>().velocity = new Vector2(Random.Range(-vFouceX, vFouceX), vFouceY);
-        // A raw quaternion (0, 0, z, 1) is not a unit quaternion, so z is not an angle in degrees.
-        transform.DOLocalRotateQuaternion(new Quaternion(0, 0, Random.Range(-45, 45), 1), 0f);
+        transform.DOLocalRotateQuaternion(Quaternion.Euler(0, 0, Random.Range(-45, 45)), 0f);
         // The debris removes itself 2 s after launch.
         Destroy(gameObject, 2);
     }

@@ -358,7 +358,7 @@ public class CyberDragon1_6Script : MonoBehaviour
         {
             anim.Play("ThunderAttackPre2");
         }
-        if (animstarte.IsName("ThunderAttackPre") && animstarte.normalizedTime > 1)
+        if (animstarte.IsName("ThunderAttackPre2") && animstarte.normalizedTime > 1)
         {
             anim.Play("ThunderAttack");
         }
@@ -385,7 +385,7 @@ public class CyberDragon1_6Script : MonoBehaviour
             laserChargeSound[0].Stop();
             laserChargeSound[1].Play();
             laserObject.SetActive(true);
-            laserObject.GetComponent<DarkbeamGroup1_6Script>().Angle2Off();
+            laserObject.GetComponent<DarkbeamGroup1_6Script>().Run();
             laserHalo.SetActive(true);
             Invoke("LaserAttackArea", 0.5f);
             waveSound.Play();
@@ -484,7 +484,7 @@ public class CyberDragon1_6Script : MonoBehaviour
         // Random.Range with int arguments excludes the max, so num is 0 or 1.
         int num=Random.Range(0,2);
         laserAttack[num].SetActive(true);
-        laserAttack[num].GetComponent<DarkbeamGroup1_6Script>().Angle2Off();
+        laserAttack[num].GetComponent<DarkbeamGroup1_6Script>().Run();
         Invoke("StopLaserAttack", 2);
     }
     private void StopLaserAttack()
@@ -503,7 +503,7 @@ public class CyberDragon1_6Script : MonoBehaviour
         actionNumber = 1;
         for(int i = 0; i < 3; i++)
         {
-            enegyCatcherScript[i].Shut();
+            enegyCatcherScript[i].ThunderRed();
         }
         stayTime = 0;
         anim.Play("Idle");
@@ -516,8 +516,8 @@ public class CyberDragon1_6Script : MonoBehaviour
         enegyCatcherScript[0].ShowText();
         enegyCatcherScript[1].ShowText();
         enegyCatcherScript[2].ShowText();
-        warnningSignFlashes[0].Anim(2);
-        warnningSignFlashes[1].Anim(2);
+        warnningSignFlashes[0].FlashGuideWithDelay(2);
+        warnningSignFlashes[1].FlashGuideWithDelay(2);
         waveSound.Play();
     }
 

@@ -147,9 +147,9 @@ public class CyberDragonBossTrigger1_6Script : MonoBehaviour
         button.gameObject.SetActive(false);
         bossBGM.Play();
         cyberDragon1_6Script.actionNumber = 1;
-        thunderredGroup[0].GetComponent<EnegyCatcherScript>().Shut();
-        thunderredGroup[1].GetComponent<EnegyCatcherScript>().Shut();
-        thunderredGroup[2].GetComponent<EnegyCatcherScript>().Shut();
+        thunderredGroup[0].GetComponent<EnegyCatcherScript>().ThunderRed();
+        thunderredGroup[1].GetComponent<EnegyCatcherScript>().ThunderRed();
+        thunderredGroup[2].GetComponent<EnegyCatcherScript>().ThunderRed();
         settingPanle.SetActive(true);
     }
     /// <summary>

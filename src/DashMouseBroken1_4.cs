@@ -18,9 +18,9 @@ public class DashMouseBroken1_4 : MonoBehaviour
         {
             // Set first so the tiles are destroyed and the spikes shown only once.
             BrokenCheck = true;
-            tilemapScript.DestroyTilemap(new Vector3Int(218, 2, 0));
-            tilemapScript.DestroyTilemap(new Vector3Int(218, 1, 0));
-            tilemapScript.DestroyTilemap(new Vector3Int(218, 0, 0));
+            tilemapScript.CellTileDestroyAll(new Vector3Int(218, 2, 0));
+            tilemapScript.CellTileDestroyAll(new Vector3Int(218, 1, 0));
+            tilemapScript.CellTileDestroyAll(new Vector3Int(218, 0, 0));
             spike[0].active = true;
             spike[1].active = true;
         }

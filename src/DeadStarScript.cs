@@ -233,8 +233,8 @@ public class DeadStarScript : MonoBehaviour
 
             // Zeroes the height of room 0 and makes room 4 1000 units tall, changing which camera
             // room applies after the mouse kill.
-            camera.GetComponent<ProCamera2DRooms>().Rooms[0].Size.y = 0;
-            camera.GetComponent<ProCamera2DRooms>().Rooms[4].Size.y = 1000;
+            camera.GetComponent<ProCamera2DRooms>().Rooms[0].Dimensions.y = 0;
+            camera.GetComponent<ProCamera2DRooms>().Rooms[4].Dimensions.y = 1000;
         }
     }
 }

@@ -44,10 +44,10 @@ public class DietGroup1_4 : MonoBehaviour
             }
             target[4].GetComponent<MouseScript>().isFat = true;
             // Breaks floor tiles at x 271 to 274 on row 3.
-            target[3].GetComponent<TilemapScript>().DestroyTilemap(new Vector3Int(271, 3, 0));
-            target[3].GetComponent<TilemapScript>().DestroyTilemap(new Vector3Int(272, 3, 0));
-            target[3].GetComponent<TilemapScript>().DestroyTilemap(new Vector3Int(273, 3, 0));
-            target[3].GetComponent<TilemapScript>().DestroyTilemap(new Vector3Int(274, 3, 0));
+            target[3].GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int(271, 3, 0));
+            target[3].GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int(272, 3, 0));
+            target[3].GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int(273, 3, 0));
+            target[3].GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int(274, 3, 0));
             // Marks target[10] dead through its mouse script's hurt area.
             target[10].GetComponent<MouseScript>().mouseHurtArea.GetComponent<IsLifeCheck>().isLife = false;
 

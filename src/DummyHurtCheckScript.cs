@@ -23,7 +23,7 @@ public class DummyHurtCheckScript : MonoBehaviour
     void Update()
     {
         // The wall is opened only when all four dummies have HP above 0.
-        if(dummy[0].GetHP() > 0 && dummy[1].GetHP() > 0 && dummy[2].GetHP() > 0 && dummy[3].GetHP() > 0)
+        if(dummy[0].GetChangedNumber() > 0 && dummy[1].GetChangedNumber() > 0 && dummy[2].GetChangedNumber() > 0 && dummy[3].GetChangedNumber() > 0)
         {
             GetComponent<BoxCollider2D>().enabled = false;
             Destroy(wall);
@@ -66,7 +66,7 @@ public class DummyHurtCheckScript : MonoBehaviour
         isRun = true;
         talkBoxGroup.isShow = true;
         isTalkBoxShow = true;
-        talkBoxGroup.PlayTalkBox("T-1-1");
+        talkBoxGroup.StartTalk("T-1-1");
 
     }
 
@@ -75,7 +75,7 @@ public class DummyHurtCheckScript : MonoBehaviour
         isRun = true;
         talkBoxGroup.isShow = true;
         isTalkBoxShow = true;
-        talkBoxGroup.PlayTalkBox("T-1-1");
+        talkBoxGroup.StartTalk("T-1-1");
     }
     /// <summary>
     /// Cancels the right input while inside, so Nell can't push through the zone.

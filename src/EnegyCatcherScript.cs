@@ -24,6 +24,7 @@ public class EnegyCatcherScript : MonoBehaviour
     public bool isDestory;
     [SerializeField] private GameObject wastedObj;
     [SerializeField] private AudioSource chargedFireSound;
+    [SerializeField] private GameObject hintText;
     // Start is called before the first frame update
     void Start()
     {
@@ -167,5 +168,13 @@ public class EnegyCatcherScript : MonoBehaviour
         overHeat[1].active = false;
         anim.Play("Idle");
         absorbArea.active = true;
+    }
+    public void ShowText()
+    {
+        hintText.active = true;
+    }
+    public void HideText()
+    {
+        hintText.active = false;
     }
 }

@@ -70,34 +70,32 @@ public class FakeDummyScript : MonoBehaviour
 
             if (changedNumber == 2 && isChanged == true)
             {
-                // Color takes 0 to 1 components, so 255 clamps to full. For example, (0,255,133)
-                // displays as (0,1,1).
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 255, 255);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 1, 1);
             }
 
             if (changedNumber == 3 && isChanged == true)
             {
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(255, 255, 0);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(1, 1, 0);
             }
 
             if (changedNumber == 4 && isChanged == true)
             {
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(255, 0, 0);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(1, 0, 0);
             }
 
             if (changedNumber == 5 && isChanged == true)
             {
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 255, 0);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 1, 0);
             }
 
             if (changedNumber == 6 && isChanged == true)
             {
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 255, 133);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(0, 1, 0.52f);
             }
 
             if (changedNumber == 7 && isChanged == true)
             {
-                fanLight.GetComponent<SpriteRenderer>().color = new Color(255, 133, 0);
+                fanLight.GetComponent<SpriteRenderer>().color = new Color(1, 0.52f, 0);
             }
 
             

@@ -13,7 +13,7 @@ public class FindVibrateScript : MonoBehaviour
         // Needs an object named "GamePadVibrate" in the scene with GamePadVibrateScript. Otherwise
         // Find returns null and this throws.
         gamePadVibrateScript = GameObject.Find("GamePadVibrate").GetComponent<GamePadVibrateScript>();
-        gamePadVibrateScript.SlightVibrateSpicialCase(0.05f);
+        gamePadVibrateScript.Vibrate(0.05f);
     }
 
     // Update is called once per frame

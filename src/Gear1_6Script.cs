@@ -43,11 +43,11 @@ public class Gear1_6Script : MonoBehaviour
         }
         else
         {
-            // On a hit the gear falls away under gravity, and Hurt1 is called only once because
+            // On a hit the gear falls away under gravity, and Act2Hit is called only once because
             // the script then disables itself.
             rigidbody2D.gravityScale = 4;
             rigidbody2D.velocity = new Vector2(-5, 5);
-            cyberDragon1_6Script.Hurt1();
+            cyberDragon1_6Script.Act2Hit();
             this.enabled = false;
         }
 

@@ -29,11 +29,11 @@ public class KeyButtonActionScript : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.J) || Input.GetKeyDown(KeyCode.X)|| Input.GetKeyDown(KeyCode.Joystick1Button2))
         {
             if (buttonName == "Apple")
-                nell_Script.AppleAttack();
+                nell_Script.FreezeShot();
             if (buttonName == "Cheese")
-                nell_Script.CheeseAttack();
+                nell_Script.CheeseBall();
             if (buttonName == "Uno")
-                nell_Script.UnoAttack();
+                nell_Script.GetUno();
             if (buttonName == "Pan")
                 nell_Script.PanAttack();
             if (buttonName == "ThunderredFire")
@@ -41,7 +41,7 @@ public class KeyButtonActionScript : MonoBehaviour
                 // Scale x is set to -1 to fix the hero's facing before firing.
                 nell_Script.transform.localScale = new Vector3(-(1), 1, 1);
                 nell_Script.ThunderredFire();
-                actionObject.GetComponent<EnegyCatcherScript>().GetFuel();
+                actionObject.GetComponent<EnegyCatcherScript>().Fire();
             }
             if (buttonName == "GearWheel1_6")
                 nell_Script.GearWheel1_6();
@@ -51,12 +51,12 @@ public class KeyButtonActionScript : MonoBehaviour
             if (buttonName == "Laser")
                 nell_Script.LaserAttack();
             if (buttonName == "LeoStrap")
-                nell_Script.LeoStrap();
+                nell_Script.CtrlDoctorCoffee();
             if (buttonName == "Switch_" )
-                actionObject.GetComponent<SwitchButtonScript>().SwitchInstant();
+                actionObject.GetComponent<SwitchButtonScript>().bcg();
             // Read and Messages are ignored while Time.timeScale is 0.
             if (buttonName == "Read" && Time.timeScale != 0)
-                GetComponent<StageReadScript>().Read();
+                GetComponent<StageReadScript>().ReadShow();
             if (buttonName == "Messages" && Time.timeScale != 0)
                 GetComponent<SighMessagesOpen>().Messages();
         }
@@ -69,23 +69,23 @@ public class KeyButtonActionScript : MonoBehaviour
         {
             if (buttonName == "Rocket1_1")
             {
-                actionObject.GetComponent<StageSystemScript1_1>().RockeyStartFire();
+                actionObject.GetComponent<StageSystemScript1_1>().RocketFireOn();
             }
             if (buttonName == "Rocket1_2")
             {
-                actionObject.GetComponent<StageSystemScript1_2>().Rocket_startFire();
+                actionObject.GetComponent<StageSystemScript1_2>().RocketFireOn();
             }
             if (buttonName == "Rocket1_3")
             {
-                actionObject.GetComponent<StageSystemScript1_3>().Rocket_startFire();
+                actionObject.GetComponent<StageSystemScript1_3>().buttonDown();
             }
             if (buttonName == "Rocket1_4")
             {
-                actionObject.GetComponent<StageSystemScript1_4>().Rocket_startFire();
+                actionObject.GetComponent<StageSystemScript1_4>().buttonDown();
             }
             if (buttonName == "Rocket1_6")
             {
-                actionObject.GetComponent<StageSystemScript1_6>().Rocket_startFire();
+                actionObject.GetComponent<StageSystemScript1_6>().KeyDown();
             }
 
         }
@@ -96,23 +96,23 @@ public class KeyButtonActionScript : MonoBehaviour
         {
             if (buttonName == "Rocket1_1")
             {
-                actionObject.GetComponent<StageSystemScript1_1>().RockeyStopFire();
+                actionObject.GetComponent<StageSystemScript1_1>().RocketFireStop();
             }
             if (buttonName == "Rocket1_2")
             {
-                actionObject.GetComponent<StageSystemScript1_2>().Rocket_stopFire();
+                actionObject.GetComponent<StageSystemScript1_2>().RocketFireStop();
             }
             if (buttonName == "Rocket1_3")
             {
-                actionObject.GetComponent<StageSystemScript1_3>().Rocket_stopFire();
+                actionObject.GetComponent<StageSystemScript1_3>().buttonUp();
             }
             if (buttonName == "Rocket1_4")
             {
-                actionObject.GetComponent<StageSystemScript1_4>().Rocket_stopFire();
+                actionObject.GetComponent<StageSystemScript1_4>().buttonUp();
             }
             if (buttonName == "Rocket1_6")
             {
-                actionObject.GetComponent<StageSystemScript1_6>().Rocket_stopFire();
+                actionObject.GetComponent<StageSystemScript1_6>().KeyUp();
             }
         }
         #endregion

@@ -104,8 +104,8 @@ public class KeyMouseEvolutionScript1_4 : MonoBehaviour
             isBGMFadeOut = false;
             isBGM2FadeOut = true;
             transform.DOMoveY(-12f, 2.6f);
-            keyMouseAnim[13].GetComponent<ProCamera2DRooms>().Rooms[9].fae.y = 100f;
-            keyMouseAnim[13].GetComponent<ProCamera2DRooms>().Rooms[10].fae.y = 0f;
+            keyMouseAnim[13].GetComponent<ProCamera2DRooms>().Rooms[9].Dimensions.y = 100f;
+            keyMouseAnim[13].GetComponent<ProCamera2DRooms>().Rooms[10].Dimensions.y = 0f;
             Destroy(gameObject, 3f);
         }
     }
@@ -136,7 +136,7 @@ public class KeyMouseEvolutionScript1_4 : MonoBehaviour
     {
         audioSourceMouse.Play();
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("");
+        talkBoxGroup.StartTalk("1-4-M1");
         cutsceneStep = 3;
     }
 
@@ -155,7 +155,7 @@ public class KeyMouseEvolutionScript1_4 : MonoBehaviour
     private void MouseGodLeaveTalk()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("");
+        talkBoxGroup.StartTalk("1-4-M5");
         cutsceneStep = 5;
     }
 

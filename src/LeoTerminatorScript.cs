@@ -87,8 +87,8 @@ public class LeoTerminatorScript : MonoBehaviour
         fireExplosion2.transform.parent = null;
         fireBodyBlock.active = true;
         fireBodyBlock.transform.parent = null;
-        ShakePreset shakePreset = ProCamera2DShake.gmq.ShakePresets[Random.Range(0, ProCamera2DShake.gmq.ShakePresets.Count)];
-        ProCamera2DShake.gmq.Shake(shakePreset);
+        ShakePreset shakePreset = ProCamera2DShake.Instance.ShakePresets[Random.Range(0, ProCamera2DShake.Instance.ShakePresets.Count)];
+        ProCamera2DShake.Instance.Shake(shakePreset);
         Destroy(gameObject);
     }
 

@@ -140,7 +140,7 @@ public class Mouse1006AppleScript : MonoBehaviour
         //w場景物件出現
         effectObject[12].active = true;
         //播放萌大老鼠狂笑啊啊啊
-        effectObject[6].GetComponent<MouseScript>().Idle();
+        effectObject[6].GetComponent<MouseScript>().Action1006end();
 
     }
     //碰撞觸發
@@ -156,7 +156,7 @@ public class Mouse1006AppleScript : MonoBehaviour
             collision.transform.parent.GetComponent<Nell_Script>().lifeCheck.GetComponent<IsLifeCheck>().isLife = false;
             CaughtMOuse.active = true;
             //播放萌大老鼠狂笑啊啊啊
-            effectObject[6].GetComponent<MouseScript>().Idle();
+            effectObject[6].GetComponent<MouseScript>().Action1006end();
             // Destroying here cancels the pending Invoke calls, so the tiles never break and the
             // camera bounds and scrolling are never set.
             Destroy(this.gameObject);

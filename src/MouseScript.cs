@@ -957,12 +957,12 @@ public class MouseScript : MonoBehaviour
                 Active1004Rocket[2].active = false;
                 if (blackMouseActivePart < 2)
                 {
-                    GameObject.Instantiate(Active1004Rocket[0], new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f), Quaternion.identity).GetComponent<RocketSmasherVerticalScript>().verticalMove(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
+                    GameObject.Instantiate(Active1004Rocket[0], new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f), Quaternion.identity).GetComponent<RocketSmasherVerticalScript>().SetRocket(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
                     blackMouseActivePart += 1;
                 }
                 else if (blackMouseActivePart >= 2)
                 {
-                    Active1004Rocket[1].GetComponent<RocketSmasherVerticalScript>().verticalMove(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
+                    Active1004Rocket[1].GetComponent<RocketSmasherVerticalScript>().SetRocket(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
                     blackMouseActivePart += 1;
                 }
                 blackMouseActiveTime = 2f;
@@ -1027,7 +1027,7 @@ public class MouseScript : MonoBehaviour
                 appleAmmoGroup[appleAmmoCount].transform.position = new Vector3(transform.position.x - 2.06f, transform.position.y - 0.62f, transform.position.z);
                 appleAmmoGroup[appleAmmoCount].transform.rotation = new Quaternion(0f, 0f, 0f, appleAmmoGroup[appleAmmoCount].transform.rotation.w);
 
-                appleAmmoGroup[appleAmmoCount].GetComponent<appleScript>().BadApple(-0.5f, 5f);
+                appleAmmoGroup[appleAmmoCount].GetComponent<appleScript>().SetRandomSpeedY(-0.5f, 5f);
                 appleAmmoGroup[appleAmmoCount].GetComponent<appleScript>().actionNumber = 2;
                 shootCD = 1f;
                 appleAmmoCount += 1;
@@ -1138,7 +1138,7 @@ public class MouseScript : MonoBehaviour
 
 
             specialObject[3].GetComponent<CameraShakeCheck>().shakeTime = 999f;
-            gamePadVibrateScript.VibrateGamePadEvent(3.55f);
+            gamePadVibrateScript.Vibrate(3.55f);
             specialObject[4].GetComponent<BoxCollider2D>().enabled = false;
             specialObject[4].GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
 
@@ -1400,12 +1400,12 @@ public class MouseScript : MonoBehaviour
             Active1004Rocket[2].active = false;
             if (blackMouseActivePart < 2)
             {
-                GameObject.Instantiate(Active1004Rocket[0], new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f), Quaternion.identity).GetComponent<RocketSmasherVerticalScript>().verticalMove(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
+                GameObject.Instantiate(Active1004Rocket[0], new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f), Quaternion.identity).GetComponent<RocketSmasherVerticalScript>().SetRocket(new Vector3(Active1004Rocket[2].transform.position.x, 10f, 0f));
                 blackMouseActivePart += 1;
             }
             else if (blackMouseActivePart >= 2)
             {
-                Active1004Rocket[1].GetComponent<RocketSmasherVerticalScript>().verticalMove(new Vector3(playerRigidbody2D.transform.position.x, 10f, 0f));
+                Active1004Rocket[1].GetComponent<RocketSmasherVerticalScript>().SetRocket(new Vector3(playerRigidbody2D.transform.position.x, 10f, 0f));
                 blackMouseActivePart += 1;
             }
             blackMouseActiveTime = 2f;

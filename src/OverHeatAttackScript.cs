@@ -19,7 +19,7 @@ public class OverHeatAttackScript : MonoBehaviour
         // Reacts only to a collider named AbsorbArea; its parent must carry an EnegyCatcherScript.
         if(collision.name == "AbsorbArea")
         {
-            collision.transform.parent.GetComponent<EnegyCatcherScript>().lu();
+            collision.transform.parent.GetComponent<EnegyCatcherScript>().OverHeat();
 
         }
     }

@@ -76,7 +76,7 @@ public class RocketFireVerticalScript : MonoBehaviour {
     /// </summary>
     void OnTriggerEnter2D(Collider2D collision)
     {
-        gamePadVibrate.mt(0.5f);
+        gamePadVibrate.Vibrate(0.5f);
         GameObject.Find("Main Camera").GetComponent<CameraShakeCheck>().shakeTime = 0.2f;
         // Fireballs spread out symmetrically, two to each side, all with the same upward speed.
         fireBallObj[0].GetComponent<Rigidbody2D>().velocity = new Vector2(-8,25);

@@ -39,7 +39,7 @@ public class RocketSmasherScript : MonoBehaviour
         // Turning off the collider keeps the explosion from firing again until SetRocket turns it
         // back on.
         boxCollider2D.enabled = false;
-        GPV.vib(0.1f);
+        GPV.Vibrate(0.1f);
         Invoke(nameof(DestroyNow), 0.5f);
     }
     void DestroyNow()

@@ -37,7 +37,7 @@ private void OnTriggerStay2D(Collider2D collision) {
         print(collision.name);
 
         // Tiles are cleared only when the rocket is at y <= -3. Each cell has its own try, so a
-        // missing TilemapScript or a failing Remove skips only that cell.
+        // missing TilemapScript or a failing CellTileDestroyAll skips only that cell.
         if (transform.position.y <= -3){
         explosionEffect.SetActive(false);
         // The explosion is detached from the rocket so it stays where it is when the rocket is
@@ -50,120 +50,120 @@ private void OnTriggerStay2D(Collider2D collision) {
         try{
             // Clears a diamond-like block: x from -2 to +2 for rows y+1 down to y-3, and x from -1
             // to +1 at y-4. The (int) casts truncate toward zero, so -2.7 becomes -2.
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y + 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y + 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y + 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y + 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y + 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y + 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y + 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y + 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y + 1, (int)transform.position.z));
-        }
-        catch{}
-
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y + 1, (int)transform.position.z));
         }
         catch{}
 
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y - 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 1, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 1, (int)transform.position.z));
-        }
-        catch{}
-
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y - 2, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 2, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 2, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 2, (int)transform.position.z));
-        }
-        catch{}
-        try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 2, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y, (int)transform.position.z));
         }
         catch{}
 
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y - 3, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y - 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 3, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 3, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 3, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 1, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 3, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 1, (int)transform.position.z));
+        }
+        catch{}
+
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y - 2, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 2, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 2, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 2, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 2, (int)transform.position.z));
+        }
+        catch{}
+
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y - 3, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 3, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 3, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 2, (int)transform.position.y - 3, (int)transform.position.z));
+        }
+        catch{}
+        try{
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 2, (int)transform.position.y - 3, (int)transform.position.z));
         }
         catch{}
      
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x, (int)transform.position.y - 4, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x, (int)transform.position.y - 4, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 4, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x + 1, (int)transform.position.y - 4, (int)transform.position.z));
         }
         catch{}
         try{
-            collision.GetComponent<TilemapScript>().Remove(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 4, (int)transform.position.z));
+            collision.GetComponent<TilemapScript>().CellTileDestroyAll(new Vector3Int((int)transform.position.x - 1, (int)transform.position.y - 4, (int)transform.position.z));
         }
         catch{}
         // Moves the rocket far off so the stay callback stops repeating.
@@ -195,7 +195,7 @@ private void OnTriggerStay2D(Collider2D collision) {
 
         }
 
-        GPV.vib(0.1f);
+        GPV.Vibrate(0.1f);
     }
     void DestroyNow()
     {

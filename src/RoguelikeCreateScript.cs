@@ -7,9 +7,7 @@ public class RoguelikeCreateScript : MonoBehaviour {
         roomCounter = GameObject.Find("CreateRoomCheck").GetComponent<RoguelikeCreateRoomScript>();
         GetComponent<SpriteRenderer>().enabled = false;
 
-        // The integer Range excludes its upper bound, so the last prefab is never chosen; at least
-        // two prefabs are needed.
-        int a = Random.Range(0, groundGroup.Length - 1);
+        int a = Random.Range(0, groundGroup.Length);
         if (roomCounter.CheckRoom())
         {
             GameObject room = (GameObject)Instantiate(groundGroup[a], transform.position, Quaternion.identity);

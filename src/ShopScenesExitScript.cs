@@ -31,7 +31,7 @@ public class ShopScenesExitScript : MonoBehaviour
         playerRigibody.constraints = RigidbodyConstraints2D.FreezeAll;
         playerRigibody.GetComponent<Nell_Script>().isCanCtrlJumpSys = false;
         exitSound.Play();
-        settingButton.ExitShop();
+        settingButton.ExitToMainMenuSilent();
         // The bgm volume script is turned off before the 3-second DOFade down to 0 starts.
         bgm.GetComponent<BGMVolumeCtrlScript>().enabled = false;
         bgm.DOFade(0, 3);

@@ -4,13 +4,13 @@ public class ShopScenesLeoAnimatorScript : ShopScenesAnimatorScript {
 
     /// <summary>
     /// Plays a named expression on the first body animator; names not listed here are still passed
-    /// to bam, so the call is safe for any string.
+    /// to shopPlayerAnim, so the call is safe for any string.
     /// </summary>
     public void PlayLeoAction(string action)
     {
-        // bam runs for every action, including the expression names handled below, and runs before
+        // shopPlayerAnim runs for every action, including the expression names handled below, and runs before
         // any of them.
-        bam(action);
+        shopPlayerAnim(action);
         if (action == "Seye")
         {
             body[0].Play("Seye");

@@ -4,11 +4,11 @@ public class ShopScenesNellAnimatorScript : ShopScenesAnimatorScript {
 
     /// <summary>
     /// Only "LookDown" gets an extra Play here; every other name such as "Move", "Duck" or "Shoot"
-    /// is left to bam.
+    /// is left to shopPlayerAnim.
     /// </summary>
     public void PlayNellAction(string action)
     {
-        bam(action);
+        shopPlayerAnim(action);
         if (action == "LookDown")
         {
             body[0].Play("LookDown");

@@ -59,7 +59,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
     private void Action1()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A1");
+        talkBoxGroup.StartTalk("Shop-1-A1");
     }
 
     public void Action2()
@@ -82,7 +82,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
         // Four-second walk matches the 4 s delay before Action4 stops the walk animation.
         shopScenesNellAnimatorScript.transform.DOLocalMoveX(-19.2f, 4f).SetEase(Ease.Linear);
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A2");
+        talkBoxGroup.StartTalk("Shop-1-A2");
         Invoke("Action4", 4);
     }
 
@@ -103,7 +103,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
     private void Action6()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A3");
+        talkBoxGroup.StartTalk("Shop-1-A3");
     }
 
     public void Action7()
@@ -115,7 +115,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
     private void Action8()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A8");
+        talkBoxGroup.StartTalk("Shop-1-A8");
     }
 
     public void Action9()
@@ -127,7 +127,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
     {
         shopScenesLeoAnimatorScript.PlayLeoAction("Beye");
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A9");
+        talkBoxGroup.StartTalk("Shop-1-A9");
     }
 
     public void Action11()
@@ -146,7 +146,7 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
     {
         shopScenesNellAnimatorScript.PlayNellAction("Duck");
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A11");
+        talkBoxGroup.StartTalk("Shop-1-A11");
     }
 
     public void Action14()
@@ -172,19 +172,19 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
 
     public void Action17()
     {
-        // bak runs before the jump and bal in Action18 two seconds later, so these two must stay
+        // jumpCheckON runs before the jump and jumpCheckOff in Action18 two seconds later, so these two must stay
         // paired.
-        shopScenesNellAnimatorScript.bak();
+        shopScenesNellAnimatorScript.jumpCheckON();
         shopScenesNellAnimatorScript.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 10);
         Invoke("Action18", 2);
     }
 
     private void Action18()
     {
-        shopScenesNellAnimatorScript.bal();
+        shopScenesNellAnimatorScript.jumpCheckOff();
         shopScenesNellAnimatorScript.PlayNellAction("Shoot");
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-A17");
+        talkBoxGroup.StartTalk("Shop-1-A17");
     }
 
     public void Action19()

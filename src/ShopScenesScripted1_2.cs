@@ -82,13 +82,13 @@ public class ShopScenesScripted1_2 : ShopScenesScriptCtrl {
     {
         shopScenesLeoAnimatorScript.PlayLeoAction("Speechless");
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-B1");
+        talkBoxGroup.StartTalk("Shop-1-B1");
     }
 
     public void Action4()
     {
         shopScenesNellAnimatorScript.PlayNellAction("JumpDown");
-        shopScenesNellAnimatorScript.bak();
+        shopScenesNellAnimatorScript.jumpCheckON();
         // Move takes 0.68 s, the same as the Action5 delay, so Leo reacts as Nell lands; the
         // second sound plays 0.04 s earlier.
         shopScenesNellAnimatorScript.transform.DOLocalMoveX(-19.34f, 0.68f).SetEase(Ease.Linear);
@@ -126,7 +126,7 @@ public class ShopScenesScripted1_2 : ShopScenesScriptCtrl {
 
     public void Action8()
     {
-        shopScenesNellAnimatorScript.bal();
+        shopScenesNellAnimatorScript.jumpCheckOff();
         shopScenesNellAnimatorScript.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 3.5f);
     }
 
@@ -169,7 +169,7 @@ public class ShopScenesScripted1_2 : ShopScenesScriptCtrl {
     private void Action14()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-B8");
+        talkBoxGroup.StartTalk("Shop-1-B8");
     }
 
     public void Action15()
@@ -239,7 +239,7 @@ public class ShopScenesScripted1_2 : ShopScenesScriptCtrl {
         otherEffectSound[2].Play();
         bmgCtrlGroup[1].GetComponent<AudioSource>().Stop();
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-B20");
+        talkBoxGroup.StartTalk("Shop-1-B20");
         shopScenesNellAnimatorScript.PlayNellAction("Pose");
         teaImage.gameObject.active = true;
         teaImage.DOFade(1, 2);

@@ -64,7 +64,7 @@ public class ShopScenesScripted1_3 : ShopScenesScriptCtrl {
     private void Action1()
     {
         shopScenesNellAnimatorScript.PlayNellAction("JumpDown");
-        shopScenesNellAnimatorScript.bak();
+        shopScenesNellAnimatorScript.jumpCheckON();
         shopScenesNellAnimatorScript.transform.DOLocalMoveX(-18.34f, 0.69f).SetEase(Ease.Linear);
         shopScenesNellAnimatorScript.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 10f);
         bgmSound.Play();
@@ -76,7 +76,7 @@ public class ShopScenesScripted1_3 : ShopScenesScriptCtrl {
     private void Action2()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-C1");
+        talkBoxGroup.StartTalk("Shop-1-C1");
     }
 
     public void Action3()
@@ -91,7 +91,7 @@ public class ShopScenesScripted1_3 : ShopScenesScriptCtrl {
 
     public void Action5()
     {
-        shopScenesNellAnimatorScript.bal();
+        shopScenesNellAnimatorScript.jumpCheckOff();
         shopScenesLeoAnimatorScript.PlayLeoAction("Mockery");
         ShakePreset ProCamera2DShake2 = ProCamera2DShake.Instance.ShakePresets[0];
         ProCamera2DShake.Instance.Shake(ProCamera2DShake2);
@@ -135,7 +135,7 @@ public class ShopScenesScripted1_3 : ShopScenesScriptCtrl {
     public void Action11()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-C10");
+        talkBoxGroup.StartTalk("Shop-1-C10");
         shopScenesLeoAnimatorScript.PlayLeoAction("SUStalk");
         PlayRandomVoice();
     }
@@ -171,7 +171,7 @@ public class ShopScenesScripted1_3 : ShopScenesScriptCtrl {
     private void Action15()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-C28");
+        talkBoxGroup.StartTalk("Shop-1-C28");
     }
 
     public void Action16()

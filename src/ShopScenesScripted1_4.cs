@@ -70,7 +70,7 @@ public class ShopScenesScripted1_4 : ShopScenesScriptCtrl
     {
         shopScenesNellAnimatorScript.PlayNellAction("Pose");
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Shop-1-D1");
+        talkBoxGroup.StartTalk("Shop-1-D1");
         bmgCtrlGroup[0].transform.DOLocalMoveX(0, 1);
         otherEffectSound[1].Play();
         Invoke("Action4", 2);
@@ -90,7 +90,7 @@ public class ShopScenesScripted1_4 : ShopScenesScriptCtrl
         bmgCtrlGroup[1].GetComponent<AudioSource>().Stop();
         talkBoxGroup.isShow = true;
         shopScenesLeoAnimatorScript.PlayLeoAction("Pose");
-        talkBoxGroup.bcv("Shop-1-D2");
+        talkBoxGroup.StartTalk("Shop-1-D2");
         bmgCtrlGroup[0].transform.DOLocalMoveX(1, 0);
         bmgCtrlGroup[1].GetComponent<AudioSource>().Play();
     }
@@ -127,7 +127,7 @@ public class ShopScenesScripted1_4 : ShopScenesScriptCtrl
 
     public void Action11()
     {
-        shopScenesNellAnimatorScript.bak();
+        shopScenesNellAnimatorScript.jumpCheckON();
         shopScenesNellAnimatorScript.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 10f);
         otherEffectSound[0].Play();
     }

@@ -27,6 +27,11 @@ public class SighMessagesOpen : MonoBehaviour
         }
     }
 
+    public void Messages()
+    {
+        tarMessageImage.active = true;
+    }
+
     public void showLanguage()
     {
         for (int i = 0; i < tarMessageLanguage.Length; i++)

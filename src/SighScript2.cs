@@ -55,7 +55,7 @@ public class SighScript2 : MonoBehaviour
                 if (talkNumber == "T-TZ-1")
                 {
                     talkNumber = "T-TZ-2";
-                    tarObj[0].GetComponent<TrainingScript>().trainNumber = "T-TZ-2";
+                    tarObj[0].GetComponent<talkBoxScript>().trainNumber = "T-TZ-2";
                 }
             }
         }
@@ -92,7 +92,7 @@ public class SighScript2 : MonoBehaviour
         isCanRead = false;
         talkBoxGroup.isShow = true;
         print(talkNumber);
-        talkBoxGroup.showText(talkNumber);
+        talkBoxGroup.StartTalk(talkNumber);
     }
 
     private void OnTriggerStay2D(Collider2D collision)

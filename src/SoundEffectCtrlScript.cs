@@ -70,9 +70,7 @@ public class SoundEffectCtrlScript : MonoBehaviour {
         }
         if (isFadeIn == true && fadeFouce < 1)
         {
-            // The parentheses make this fadeInSpeed plus deltaTime per frame, so with the default
-            // speed of 1 the multiplier passes 1 on the first frame.
-            fadeFouce += fadeInSpeed + 1 * Time.deltaTime;
+            fadeFouce += fadeInSpeed * Time.deltaTime;
         }
         if (!isUI)
         {

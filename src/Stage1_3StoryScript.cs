@@ -55,7 +55,7 @@ public class Stage1_3StoryScript : MonoBehaviour
             nell.gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(nell.gameObject.GetComponent<Rigidbody2D>().velocity.x, 0);
         }
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("");
+        talkBoxGroup.StartTalk("1-3-1L");
         GetComponent<BoxCollider2D>().enabled = false;
     }
 
@@ -70,7 +70,7 @@ public class Stage1_3StoryScript : MonoBehaviour
             nell.gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(nell.gameObject.GetComponent<Rigidbody2D>().velocity.x, 0);
         }
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("");
+        talkBoxGroup.StartTalk("1-3-15L");
         GetComponent<BoxCollider2D>().enabled = false;
     }
 

@@ -59,7 +59,7 @@ public class Stage1_6StoryScript : MonoBehaviour
         nell.isRightButtonPush = false;
         nell.isLeftButtonPush = false;
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("");
+        talkBoxGroup.StartTalk("1-6-T1");
         GetComponent<BoxCollider2D>().enabled = false;
     }
 
@@ -82,7 +82,7 @@ public class Stage1_6StoryScript : MonoBehaviour
         nell.isRightButtonPush = false;
         nell.isLeftButtonPush = false;
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("1-6-1");
+        talkBoxGroup.StartTalk("1-6-1");
         GetComponent<BoxCollider2D>().enabled = false;
 
         targetGameObject[0].transform.localScale = new Vector3(1, 1, 1);
@@ -99,7 +99,7 @@ public class Stage1_6StoryScript : MonoBehaviour
     public void stage1_6_3()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("1-6-5");
+        talkBoxGroup.StartTalk("1-6-5");
         nell.transform.localScale = new Vector3(1, 1, 1);
     }
 
@@ -121,7 +121,7 @@ public class Stage1_6StoryScript : MonoBehaviour
         nell.isRightButtonPush = false;
         nell.isLeftButtonPush = false;
         talkBoxGroup.isShow = true;
-        talkBoxGroup.showText("");
+        talkBoxGroup.StartTalk("1-6-1");
         GetComponent<BoxCollider2D>().enabled = false;
         targetGameObject[0].transform.localScale = new Vector3(1, 1, 1);
     }

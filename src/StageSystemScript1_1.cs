@@ -113,7 +113,7 @@ public class StageSystemScript1_1 : MonoBehaviour
         {
             if (isFire)
             {
-                rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().RocketDamageCreate(new Vector3(cameraObj.transform.position.x + 10f + UnityEngine.Random.Range(-3, 3), 10f, 0f));
+                rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().SetRocket(new Vector3(cameraObj.transform.position.x + 10f + UnityEngine.Random.Range(-3, 3), 10f, 0f));
 
                 rocketGroupNumber++;
 
@@ -169,7 +169,7 @@ public class StageSystemScript1_1 : MonoBehaviour
         {
             talkBoxGroup.isShow = true;
             isTalkBoxShow = true;
-            talkBoxGroup.StartTextCreate("1-1-1");
+            talkBoxGroup.StartTalk("1-1-1");
         }
 
         // On reaching x 257.53 with no dialogue shown yet, Nell stops, "1-1-6" opens and the
@@ -179,7 +179,7 @@ public class StageSystemScript1_1 : MonoBehaviour
         {
             talkBoxGroup.isShow = true;
             isTalkBoxShow = true;
-            talkBoxGroup.StartTextCreate("1-1-6");
+            talkBoxGroup.StartTalk("1-1-6");
             playerRigidbody2D.velocity = new Vector2(0f, playerRigidbody2D.velocity.y);
             rocketAnim.Play("RocketLauncher1_2");
             rocketEffect[0].Play();
@@ -296,8 +296,8 @@ public class StageSystemScript1_1 : MonoBehaviour
             // the Update sequence.
             Invoke("PlayerPose", 2.5f);
             Invoke("PlayerMove", 4f);
-            nell_Script.StopPlayerMove();
-            nell_Script.ResetReLaunch();
+            nell_Script.LeftMoveButtonUp();
+            nell_Script.RightMoveButtonUp();
             playerRigidbody2D.velocity = new Vector2(0f, playerRigidbody2D.velocity.y);
             nell_Script.hurtArea.gameObject.active = false;
 

@@ -113,7 +113,7 @@ public class StageSystemScript1_2 : MonoBehaviour
         {
             if (isFire)
             {
-                rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().RocketDamageCreate(new Vector3(cameraObj.transform.position.x + 10f + UnityEngine.Random.Range(-3, 3), 10f, 0f));
+                rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().SetRocket(new Vector3(cameraObj.transform.position.x + 10f + UnityEngine.Random.Range(-3, 3), 10f, 0f));
 
                 rocketGroupNumber++;
 
@@ -191,7 +191,7 @@ public class StageSystemScript1_2 : MonoBehaviour
         {
             talkBoxGroup.isShow = true;
             isTalkBoxShow = true;
-            talkBoxGroup.StartTextCreate("1-2-1");
+            talkBoxGroup.StartTalk("1-2-1");
         }
 
         // The arrival threshold is 287.8785, a little below the walk limit of 287.8976. Between
@@ -200,7 +200,7 @@ public class StageSystemScript1_2 : MonoBehaviour
         {
             talkBoxGroup.isShow = true;
             isTalkBoxShow = true;
-            talkBoxGroup.StartTextCreate("1-2-6");
+            talkBoxGroup.StartTalk("1-2-6");
             playerRigidbody2D.velocity = new Vector2(0f, playerRigidbody2D.velocity.y);
             rocketAnim[0].Play("RocketLauncher1_2");
             rocketAnim[1].Play("RocketLauncher2_2");
@@ -314,8 +314,8 @@ public class StageSystemScript1_2 : MonoBehaviour
             nell_Script.isStageClear = true;
             Invoke("PlayerPose", 2.5f);
             Invoke("PlayerMove", 4f);
-            nell_Script.StopPlayerMove();
-            nell_Script.ResetReLaunch();
+            nell_Script.LeftMoveButtonUp();
+            nell_Script.RightMoveButtonUp();
             playerRigidbody2D.velocity = new Vector2(0f, playerRigidbody2D.velocity.y);
             nell_Script.hurtArea.gameObject.active = false;
 

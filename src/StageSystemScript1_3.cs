@@ -126,7 +126,7 @@ public class StageSystemScript1_3 : MonoBehaviour
             // The launch target is 10 units right of the camera plus an integer offset;
             // Random.Range with int arguments excludes the upper bound, so the offset is one of
             // -3..2.
-            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().Launch(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
+            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().SetRocket(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
             rocketGroupNumber++;
             // Index 21 is a slot past the 20 pooled rockets, so rocket must have at least 22
             // entries, with 20 and 21 filled in the inspector rather than by Start.
@@ -153,7 +153,7 @@ public class StageSystemScript1_3 : MonoBehaviour
             if (rocketGroupNumber == 5 || rocketGroupNumber == 15) // 특정 조건이 되면 로켓 발사 효과를 만들고 사용횟수를 증가시킵니다.
             {
                 if (fireRocketGroupNumber < 50)
-                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().Fire(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
+                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().Launch(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
                 if (fireRocketGroupNumber < 50)
                     fireRocketGroupNumber++;                
             }
@@ -214,7 +214,7 @@ public class StageSystemScript1_3 : MonoBehaviour
             {
                 talkBoxGroup.isShow = true;
                 isTalkBoxShow = true;
-                talkBoxGroup.talk("1-3-1");
+                talkBoxGroup.StartTalk("1-3-1");
             }
 
             // If 1-3-1 already set isTalkBoxShow, this 1-3-6 block is skipped, including stopping
@@ -223,7 +223,7 @@ public class StageSystemScript1_3 : MonoBehaviour
             {
                 talkBoxGroup.isShow = true;
                 isTalkBoxShow = true;
-                talkBoxGroup.talk("1-3-6");
+                talkBoxGroup.StartTalk("1-3-6");
 
                 playerRigidbody2D.velocity = new Vector2(0, playerRigidbody2D.velocity.y);
 
@@ -362,8 +362,8 @@ public class StageSystemScript1_3 : MonoBehaviour
             Invoke("PlayerPose", 2.5f);
             Invoke("PlayerMove", 4);
 
-            nell_Script.OutRadiation_OutDoor();
-            nell_Script.RadiationDetectionDistance();
+            nell_Script.LeftMoveButtonUp();
+            nell_Script.RightMoveButtonUp();
             playerRigidbody2D.velocity = new Vector2(0, playerRigidbody2D.velocity.y);
             nell_Script.hurtArea.gameObject.active = false;
         }

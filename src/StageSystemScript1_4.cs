@@ -122,7 +122,7 @@ public class StageSystemScript1_4 : MonoBehaviour
         {
             // Same pool scheme as the 1-3 stage: pooled slots 0..19, plus inspector slots 20 and
             // 21 used by the two checks below.
-            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().Launch(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
+            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().SetRocket(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
             rocketGroupNumber++;
             if (rocketGroupNumber == 10) // 로켓 발사 소모 조건 특정 조건이 되면 로켓을 미리 만들어둔 애니메이션으로 재생합니다.
             {
@@ -145,7 +145,7 @@ public class StageSystemScript1_4 : MonoBehaviour
             if (rocketGroupNumber == 5 || rocketGroupNumber == 15) // 로켓 발사에 따라 불꽃을 생성하는 조건입니다.
             {               
                 if (fireRocketGroupNumber < 50)
-                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().Fire(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
+                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().Launch(new Vector3(cameraObj.transform.position.x + 10 + UnityEngine.Random.Range(-3, 3), 10, 0));
                 if (fireRocketGroupNumber < 50)
                     fireRocketGroupNumber++;
             }
@@ -200,7 +200,7 @@ public class StageSystemScript1_4 : MonoBehaviour
                 // 말풍선에 대한 조건식입니다.
                 talkBoxGroup.isShow = true;
                 isTalkBoxShow = true;
-                talkBoxGroup.talk("1-4-1");
+                talkBoxGroup.StartTalk("1-4-1");
             }
 
             // Clears isTalkBoxShow while the player is between x 341 and 342, so the 1-4-2 line
@@ -215,7 +215,7 @@ public class StageSystemScript1_4 : MonoBehaviour
             {
                 talkBoxGroup.isShow = true;
                 isTalkBoxShow = true;
-                talkBoxGroup.talk("1-4-2");
+                talkBoxGroup.StartTalk("1-4-2");
 
                 playerRigidbody2D.velocity = new Vector2(0, playerRigidbody2D.velocity.y);
 
@@ -374,20 +374,20 @@ public class StageSystemScript1_4 : MonoBehaviour
             Invoke("PlayerPose", 2.5f);
             Invoke("PlayerMove", 4);
 
-            nell_Script.OutRadiation_OutDoor();
-            nell_Script.RadiationDetectionDistance();
+            nell_Script.LeftMoveButtonUp();
+            nell_Script.RightMoveButtonUp();
             playerRigidbody2D.velocity = new Vector2(0, playerRigidbody2D.velocity.y);
             nell_Script.isGetPan = false;
             nell_Script.itemButton[2].active = false;
             nell_Script.hurtArea.gameObject.active = false;
 
-            // Sets plusTransform.y to 100 on rooms 0 to 10 and to 0 on room 11, so Rooms must hold
+            // Sets Dimensions.y to 100 on rooms 0 to 10 and to 0 on room 11, so Rooms must hold
             // at least 12 entries.
             for(int i = 0; i < 11; i++)
             {
-                proCamera2DRooms.Rooms[i].plusTransform.y = 100;
+                proCamera2DRooms.Rooms[i].Dimensions.y = 100;
             }
-            proCamera2DRooms.Rooms[11].plusTransform.y = 00;
+            proCamera2DRooms.Rooms[11].Dimensions.y = 00;
         }
     }
     #endregion

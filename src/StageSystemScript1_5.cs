@@ -29,6 +29,7 @@ public class StageSystemScript1_5 : MonoBehaviour
     public void FadeIn1()
     {
         fade.FadeIn1();
+        PlayerPrefs.SetInt("StageClear1-5", 1);
         Invoke("ReturnMainMenu", 2);
     }
 

@@ -138,7 +138,7 @@ public class StageSystemScript1_6 : MonoBehaviour
         Invoke("Action3", 0.75f);
         Invoke("Action2x", 0.25f);
         audioSourcesEffect[1].Play();
-        talkBoxGroup.Show2("");
+        talkBoxGroup.StartTalk("1-6-E17");
         leoAnimator.Play("Defeat");
     }
     void Action2x()
@@ -148,7 +148,7 @@ public class StageSystemScript1_6 : MonoBehaviour
     void Action3()
     {
         nell_Script.transform.localScale = new Vector3(-1f, 1f, 1f);
-        talkBoxGroup.Show2("");
+        talkBoxGroup.StartTalk("1-6-E18");
     }
     public void Action4()
     {
@@ -180,7 +180,7 @@ public class StageSystemScript1_6 : MonoBehaviour
                     playerRigidbody2D.velocity = new Vector2(0f, 0f);
                     playerRigidbody2D.transform.localScale = new Vector3(1f, 1f, 1f);
                     nell_Script.isAnimatorAutoMode = false;
-                    nell_Script.Animation("Shoot");
+                    nell_Script.SwitchAppearance("Shoot");
                     tilemap[0].active = false;
                     tilemap[1].active = true;
                 }
@@ -198,7 +198,7 @@ public class StageSystemScript1_6 : MonoBehaviour
                     leoAnimator.transform.localScale = new Vector3(1f, 1f, 1f);
                     talkBoxGroup.isShow = true;
                     isTalkBoxShow = true;
-                    talkBoxGroup.Show2("");
+                    talkBoxGroup.StartTalk("1-6-E28");
                     rocketAnim[0].Play("RocketLauncher1_2");
                     rocketAnim[1].Play("RocketLauncher2_2");
                     rocketAnim[2].Play("RocketLauncher3_2");
@@ -222,7 +222,7 @@ public class StageSystemScript1_6 : MonoBehaviour
                 part = 2;
                 nell_Script.GetComponent<Rigidbody2D>().velocity = new Vector2(nell_Script.GetComponent<Rigidbody2D>().velocity.x, 13f);
                 audioSourcesEffect[0].Play();
-                talkBoxGroup.Show2("");
+                talkBoxGroup.StartTalk("1-6-E16");
             }
             if (isPlayerMove && playerRigidbody2D.transform.position.x < 326f&& talkBoxGroup.isShow==false)
             {
@@ -240,7 +240,7 @@ public class StageSystemScript1_6 : MonoBehaviour
                 isGetAmmoBox = true;
                 talkBoxGroup.isShow = true;
                 isTalkBoxShow = true;
-                talkBoxGroup.Show2("");
+                talkBoxGroup.StartTalk("1-6-E1");
                 nell_Script.isAnimatorAutoMode = false;
             }
             
@@ -325,7 +325,7 @@ public class StageSystemScript1_6 : MonoBehaviour
     {
         if (fireRocketCooldown < 0f && isFire == true)
         {
-            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().ChangeAim(new Vector3(cameraObj.transform.position.x + 10f + Random.Range(-3, 3), 10f, 0f));
+            rocket[rocketGroupNumber].GetComponent<RocketSmasherScript>().SetRocket(new Vector3(cameraObj.transform.position.x + 10f + Random.Range(-3, 3), 10f, 0f));
             rocketGroupNumber++;
             if(rocketGroupNumber == 10)
             {
@@ -347,7 +347,7 @@ public class StageSystemScript1_6 : MonoBehaviour
             {
                 if(fireRocketGroupNumber < 50)
                 {
-                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().FireRocketStart(new Vector3(cameraObj.transform.position.x + 10f + Random.Range(-3, 3), 10f, 0f));
+                    fireRocket[fireRocketGroupNumber].GetComponent<RocketFireVerticalScript>().Launch(new Vector3(cameraObj.transform.position.x + 10f + Random.Range(-3, 3), 10f, 0f));
                 }
                 if (fireRocketGroupNumber < 50)
                 {
@@ -403,8 +403,8 @@ public class StageSystemScript1_6 : MonoBehaviour
             nell_Script.isStageClear = true;
             Invoke("PlayerPose", 2.5f);
             Invoke("PlayerMove", 4f);
-            nell_Script.ChangeWeaponButtonHide();
-            nell_Script.JumpButtonHide();
+            nell_Script.LeftMoveButtonUp();
+            nell_Script.RightMoveButtonUp();
             playerRigidbody2D.velocity = new Vector2(0f, playerRigidbody2D.velocity.y);
             nell_Script.isGetPan = false;
             nell_Script.itemButton[2].active = false;

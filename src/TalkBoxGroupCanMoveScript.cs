@@ -37,7 +37,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
             if (typeCount == readInformation.Length)
             {
                 isType = false;
-                bcr();
+                AutoAdvance();
                 Invoke("NextMessage", 1.5f);
             }
         }
@@ -95,7 +95,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "うーん、まだ私の秘密の研究室を見つけたとは思ってもみなかった。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[14].active = true;
         bangImage[3].active = true;
         text.text = "";
@@ -117,7 +117,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "だから、私は何もしなかったと言う!!!!";
         }
-        bcx();
+        hideTalkImage();
         nellImage[10].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -139,7 +139,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "しかし、今ここに着いたので... 私はこの良いものを使用することができます!";
         }
-        bcx();
+        hideTalkImage();
         nellImage[14].active = true;
         bangImage[5].active = true;
         text.text = "";
@@ -161,7 +161,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "どんなシールドだ トリッキーに見える... それを取り除く方法を見つける必要があります...";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -183,7 +183,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "うーん、 - あなたはまだ私の秘密の武器を発見したとは思わなかった、私はあなたを戻す方法がないように見えた!";
         }
-        bcx();
+        hideTalkImage();
         nellImage[14].active = true;
         bangImage[5].active = true;
         text.text = "";
@@ -205,7 +205,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         {
             readInformation = "しかし、私は何もしませんでした。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[8].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -215,11 +215,11 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
     }
   
     /// <summary>
-    /// Starts a conversation at the given id; ids not listed do nothing beyond bct().
+    /// Starts a conversation at the given id; ids not listed do nothing beyond UseTextWithFace().
     /// </summary>
     public void bcp(string messageId)
     {
-        bct();
+        UseTextWithFace();
         if (messageId == "Text1-5-P2_1A")
         {
             readNumber = messageId;
@@ -261,7 +261,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         if (messageId == "Text1-5-P2_1A")
         {
             readNumber = "Text1-5-P2_2A";
-            bct();
+            UseTextWithFace();
             ShowButDidNothingLine();
         }
         if (messageId == "Text1-5-P2_2A")
@@ -272,19 +272,19 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
         if (messageId == "Text1-5-P3_1A")
         {
             readNumber = "Text1-5-P3_2A";
-            bct();
+            UseTextWithFace();
             ShowDidNothingLine();
         }
         if (messageId == "Text1-5-P3_2A")
         {
             readNumber = "Text1-5-P3_3A";
-            bct();
+            UseTextWithFace();
             ShowGoodThingLine();
         }
         if (messageId == "Text1-5-P3_3A")
         {
             readNumber = "Text1-5-P3_4A";
-            bct();
+            UseTextWithFace();
             ShowShieldLine();
         }
         if (messageId == "Text1-5-P3_4A")

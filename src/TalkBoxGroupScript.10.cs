@@ -11,7 +11,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// clearing the box and starting the typewriter. Between steps only the line, the image
     /// indices, soundOnlyImage and isFastRead differ.
     /// </summary>
-    private void nelTalkTest00()
+    private void Shop_1_B2()
     {
         // PlayerPrefs.GetInt returns 0 for a missing key, so a player with no saved language
         // choice gets the language-0 line. Only 0, 1 and 2 are matched. Any other stored value
@@ -35,7 +35,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 
         // Kept ahead of the SetActive calls below because it resets the portraits. Run after them,
         // it could undo the expressions this step turns on.
-        AllImagesCanShow();
+        hideTalkImage();
 
         // One element of nellImage and one of leoImage are turned on per step. Usually one side is
         // at index 0 while the other shows a non-zero expression. Both are 0 only in the steps
@@ -57,7 +57,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest01()
+    private void Shop_1_B3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -74,7 +74,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -88,7 +88,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest02()
+    private void Shop_1_B4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -107,13 +107,13 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[2].SetActive(true);
 
         leoImage[0].SetActive(true);
 
-        // Turns fast reading on for this line. Because nelTalkTest03 to nelTalkTest17 never assign
+        // Turns fast reading on for this line. Because Shop_1_B5 to Shop_1_B19 never assign
         // isFastRead, it also stays on for those lines when they follow in order.
         isFastRead = true;
 
@@ -123,7 +123,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest03()
+    private void Shop_1_B5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -140,22 +140,22 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
         leoImage[3].SetActive(true);
 
         // No isFastRead assignment here, so the speed left by whichever step ran before still
-        // applies. Played in order, that is the fast setting from nelTalkTest02, and it lasts
-        // until nelTalkTest18 sets it again.
+        // applies. Played in order, that is the fast setting from Shop_1_B4, and it lasts
+        // until ReadShop_1_B20 sets it again.
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
 
-    private void nelTalkTest04()
+    private void Shop_1_B6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -172,7 +172,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         // nellImage[18] is the highest nellImage index in these steps, so nellImage needs at least
         // 19 entries. A shorter one makes this step throw before the text is cleared and isType is
@@ -187,7 +187,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest05()
+    private void Shop_1_B7()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -204,7 +204,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -216,7 +216,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest06()
+    private void ReadShop_1_B8()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -233,7 +233,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[7].SetActive(true);
 
@@ -245,7 +245,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest07()
+    private void Shop_1_B9()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -262,7 +262,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -274,7 +274,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest08()
+    private void Shop_1_B10()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -291,7 +291,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[6].SetActive(true);
 
@@ -303,7 +303,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest09()
+    private void Shop_1_B11()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -320,7 +320,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -332,7 +332,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest10()
+    private void Shop_1_B12()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -349,7 +349,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[6].SetActive(true);
 
@@ -361,7 +361,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest11()
+    private void Shop_1_B13()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -378,7 +378,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -390,7 +390,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest12()
+    private void Shop_1_B14()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -407,7 +407,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[11].SetActive(true);
 
@@ -419,7 +419,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest13()
+    private void Shop_1_B15()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -436,7 +436,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -448,7 +448,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest14()
+    private void Shop_1_B16()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -465,7 +465,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[7].SetActive(true);
 
@@ -477,7 +477,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest15()
+    private void Shop_1_B17()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -494,7 +494,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -506,7 +506,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest16()
+    private void Shop_1_B18()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -523,7 +523,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[4].SetActive(true);
 
@@ -535,7 +535,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest17()
+    private void Shop_1_B19()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -552,7 +552,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -564,7 +564,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest18()
+    private void ReadShop_1_B20()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -581,13 +581,13 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[13].SetActive(true);
 
         leoImage[0].SetActive(true);
 
-        // Turns fast reading back off for this line. nelTalkTest19 turns it on again, and every
+        // Turns fast reading back off for this line. Shop_1_B21 turns it on again, and every
         // step after that sets it on as well.
         isFastRead = false;
 
@@ -597,7 +597,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest19()
+    private void Shop_1_B21()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -614,7 +614,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -630,7 +630,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest20()
+    private void ReadShop_1_C1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -647,7 +647,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[4].SetActive(true);
 
@@ -661,7 +661,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest21()
+    private void Shop_1_C2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -678,7 +678,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -692,7 +692,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest22()
+    private void Shop_1_C3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -709,7 +709,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[5].SetActive(true);
 
@@ -723,7 +723,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest23()
+    private void Shop_1_C4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -740,7 +740,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -754,7 +754,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest24()
+    private void Shop_1_C5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -771,7 +771,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[6].SetActive(true);
 
@@ -785,7 +785,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest25()
+    private void Shop_1_C6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -802,7 +802,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -816,7 +816,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest26()
+    private void Shop_1_C7()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -833,7 +833,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[4].SetActive(true);
 
@@ -847,7 +847,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest27()
+    private void Shop_1_C8()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -864,7 +864,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -878,7 +878,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest28()
+    private void Shop_1_C9()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -897,7 +897,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -911,7 +911,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest29()
+    private void ReadShop_1_C10()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -928,7 +928,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -942,7 +942,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest30()
+    private void Shop_1_C11()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -959,13 +959,13 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
         leoImage[0].SetActive(true);
 
-        // From nelTalkTest30 on, a third object, one of soundOnlyImage, is turned on as well, so
+        // From Shop_1_C11 on, a third object, one of soundOnlyImage, is turned on as well, so
         // that array needs at least two entries. In these steps index 1 always comes with
         // leoImage[0], and index 0 always comes with a non-zero leoImage expression.
         soundOnlyImage[1].SetActive(true);
@@ -978,7 +978,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest31()
+    private void Shop_1_C12()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -995,7 +995,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1011,7 +1011,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest32()
+    private void Shop_1_C13()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1028,7 +1028,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1044,7 +1044,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest33()
+    private void Shop_1_C14()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1061,7 +1061,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1077,7 +1077,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest34()
+    private void Shop_1_C15()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1094,7 +1094,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1110,7 +1110,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest35()
+    private void Shop_1_C16()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1127,7 +1127,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1143,7 +1143,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest36()
+    private void Shop_1_C17()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1160,7 +1160,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1176,7 +1176,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest37()
+    private void Shop_1_C18()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1193,7 +1193,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1209,7 +1209,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest38()
+    private void Shop_1_C19()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1226,7 +1226,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1242,7 +1242,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest39()
+    private void Shop_1_C20()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1259,7 +1259,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1275,7 +1275,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest40()
+    private void Shop_1_C21()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1292,7 +1292,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1308,7 +1308,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest41()
+    private void Shop_1_C22()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1325,7 +1325,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 
@@ -1341,7 +1341,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    private void nelTalkTest42()
+    private void Shop_1_C23()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1358,7 +1358,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
 
-        AllImagesCanShow();
+        hideTalkImage();
 
         nellImage[0].SetActive(true);
 

@@ -11,7 +11,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     public float time = 1.0f;
     private bool cannotMove = true;
     /// <summary>
-    /// Every line method sets this before typing starts. Only bry clears it, so its line is the one
+    /// Every line method sets this before typing starts. Only ReadShop_1_D1 clears it, so its line is the one
     /// shown without fast reading.
     /// </summary>
     public bool isFastRead = true;
@@ -25,10 +25,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 
     /// <summary>
     /// Each line method follows the same steps. It picks the text for the saved Language (0, 1 or
-    /// 2) and calls bcx(). It then turns on one nellImage, one leoImage and one soundOnlyImage
+    /// 2) and calls hideTalkImage(). It then turns on one nellImage, one leoImage and one soundOnlyImage
     /// entry. Last, it clears the box and starts typing from the first character.
     /// </summary>
-    void brn() {
+    void Shop_1_C24() {
         // A Language value other than 0, 1 or 2 matches no branch, so readInformation keeps
         // whatever the previous line left in it.
         if(PlayerPrefs.GetInt("Language") == 0) {
@@ -40,9 +40,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        // bcx() runs before the portrait entries are switched on, so those entries are set after
-        // whatever bcx() does.
-        bcx();
+        // hideTalkImage() runs before the portrait entries are switched on, so those entries are set after
+        // whatever hideTalkImage() does.
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[0].active = true;
         // Unlike most lines, this one uses soundOnlyImage entry 1 rather than 0.
@@ -59,7 +59,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bro()
+    void Shop_1_C25()
     {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
@@ -70,7 +70,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         // The leoImage index picks the portrait for this line. Each index must exist in the array,
         // or an IndexOutOfRangeException is thrown.
@@ -83,7 +83,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void brp()
+    void Shop_1_C26()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -95,10 +95,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[0].active = true;
-            // Like brn, this line shows soundOnlyImage entry 1 with leoImage 0.
+            // Like Shop_1_C24, this line shows soundOnlyImage entry 1 with leoImage 0.
             soundOnlyImage[1].active = true;
             isFastRead = true;
             text.text = "";
@@ -108,7 +108,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brq()
+    void Shop_1_C27()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -120,7 +120,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[12].active = true;
             soundOnlyImage[0].active = true;
@@ -132,7 +132,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brr()
+    void ReadShop_1_C28()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -144,7 +144,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[13].active = true;
             soundOnlyImage[0].active = true;
@@ -156,7 +156,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brs()
+    void Shop_1_C29()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -168,7 +168,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[13].active = true;
             soundOnlyImage[0].active = true;
@@ -181,7 +181,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     }
 
 
-    void brt()
+    void Shop_1_C30()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -194,7 +194,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[10].active = true;
             soundOnlyImage[0].active = true;
@@ -206,7 +206,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void bru()
+    void Shop_1_C31()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -219,7 +219,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[14].active = true;
             soundOnlyImage[0].active = true;
@@ -231,7 +231,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brv()
+    void Shop_1_C32()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -244,7 +244,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[14].active = true;
             soundOnlyImage[0].active = true;
@@ -256,7 +256,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brw()
+    void Shop_1_C33()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -269,7 +269,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[10].active = true;
             soundOnlyImage[0].active = true;
@@ -281,7 +281,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brx()
+    void Shop_1_C34()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -294,7 +294,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[14].active = true;
             soundOnlyImage[0].active = true;
@@ -306,7 +306,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void bry()
+    void ReadShop_1_D1()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -319,7 +319,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             // nellImage index 4 is set here while leoImage stays at 0. Lines that take a nellImage
             // index above 0 keep leoImage at 0, and the other way round.
             nellImage[4].active = true;
@@ -334,7 +334,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void brz()
+    void ReadShop_1_D2()
     {
         {
             if (PlayerPrefs.GetInt("Language") == 0) {
@@ -347,7 +347,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             if (PlayerPrefs.GetInt("Language") == 2) {
                 readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
             }
-            bcx();
+            hideTalkImage();
             nellImage[0].active = true;
             leoImage[4].active = true;
             soundOnlyImage[0].active = true;
@@ -359,7 +359,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
     }
 
-    void bsa() {
+    void Shop_1_D3() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -369,7 +369,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[4].active = true;
         soundOnlyImage[0].active = true;
@@ -380,7 +380,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsb() {
+    void Shop_1_D4() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -390,8 +390,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
-        // nellImage 8 is used here and again in bse.
+        hideTalkImage();
+        // nellImage 8 is used here and again in Shop_1_D7.
         nellImage[8].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -402,7 +402,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsc() {
+    void Shop_1_D5() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -412,7 +412,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[6].active = true;
         soundOnlyImage[0].active = true;
@@ -423,7 +423,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsd() {
+    void Shop_1_D6() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -433,7 +433,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         // leoImage 14 is the highest index used here, so the leoImage array needs at least 15
         // entries.
@@ -446,7 +446,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bse() {
+    void Shop_1_D7() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -456,7 +456,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[8].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -467,7 +467,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsf() {
+    void Shop_1_D8() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -477,7 +477,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[10].active = true;
         soundOnlyImage[0].active = true;
@@ -488,7 +488,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsg() {
+    void Shop_1_D9() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -498,7 +498,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[4].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -509,7 +509,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsh() {
+    void Shop_1_D10() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -519,7 +519,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[10].active = true;
         soundOnlyImage[0].active = true;
@@ -530,7 +530,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsi() {
+    void Shop_1_D11() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -540,7 +540,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[6].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -551,7 +551,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsj() {
+    void Shop_1_D12() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -561,7 +561,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[12].active = true;
         soundOnlyImage[0].active = true;
@@ -572,7 +572,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsk() {
+    void Shop_1_D13() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -582,7 +582,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[8].active = true;
         soundOnlyImage[0].active = true;
@@ -593,7 +593,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsl() {
+    void Shop_1_D14() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -603,7 +603,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -614,7 +614,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsm() {
+    void Shop_1_D15() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -624,7 +624,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[5].active = true;
         soundOnlyImage[0].active = true;
@@ -635,7 +635,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsn() {
+    void Shop_1_D16() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -645,7 +645,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         // nellImage 13 is the highest portrait index used in this group. The nellImage array needs
         // at least 14 entries.
         nellImage[13].active = true;
@@ -658,7 +658,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bso() {
+    void Shop_1_D17() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -668,7 +668,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[11].active = true;
         soundOnlyImage[0].active = true;
@@ -679,7 +679,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsp() {
+    void Shop_1_D18() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -689,7 +689,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[11].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -700,7 +700,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsq() {
+    void Shop_1_D19() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -710,7 +710,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[6].active = true;
         soundOnlyImage[0].active = true;
@@ -721,7 +721,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsr() {
+    void Shop_1_D20() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -731,7 +731,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -742,7 +742,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bss() {
+    void Shop_1_D21() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -752,7 +752,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[11].active = true;
         soundOnlyImage[0].active = true;
@@ -763,7 +763,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bst() {
+    void Shop_1_D22() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -773,7 +773,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[9].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;
@@ -784,7 +784,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsu() {
+    void Shop_1_D23() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -794,7 +794,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].active = true;
         leoImage[3].active = true;
         soundOnlyImage[0].active = true;
@@ -805,7 +805,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void bsv() {
+    void Shop_1_D24() {
         if (PlayerPrefs.GetInt("Language") == 0) {
             readInformation = "Damn it, I've been hesitated by you all this time. I can't get through it now!";
         }
@@ -815,7 +815,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Language") == 2) {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[2].active = true;
         leoImage[0].active = true;
         soundOnlyImage[0].active = true;

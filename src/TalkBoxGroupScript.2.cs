@@ -17,22 +17,22 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 isShow = false;
         }
 
-        // Moving-on blocks store the new key in readNumber first, then call nextNumberSet(), then
+        // Moving-on blocks store the new key in readNumber first, then call UseTextWithFace(), then
         // the line method. Both calls run with the new key already stored.
         if(readNumberSetTemp == "Text1-5-M2"){
                 readNumber = "Text1-5-M3";
-                nextNumberSet();
-                Text1_5_M3();
+                UseTextWithFace();
+                ReadText1_5_M3();
         }
         if(readNumberSetTemp == "Text1-5-M3"){
                 readNumber = "Text1-5-M4";
-                nextNumberSet();
-                Text1_5_M4();
+                UseTextWithFace();
+                ReadText1_5_M4();
         }
         if(readNumberSetTemp == "Text1-5-M4"){
                 readNumber = "Text1-5-M5";
-                nextNumberSet();
-                Text1_5_M5();
+                UseTextWithFace();
+                ReadText1_5_M5();
         }
         if(readNumberSetTemp == "Text1-5-M5"){
                 readNumber = "";
@@ -41,8 +41,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-N1"){
                 readNumber = "Text1-5-N2";
-                nextNumberSet();
-                Text1_5_N2();
+                UseTextWithFace();
+                ReadText1_5_N2();
         }
         if(readNumberSetTemp == "Text1-5-N2"){
                 readNumber = "";
@@ -51,18 +51,18 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-B1"){
                 readNumber = "Text1-5-B2";
-                nextNumberSet();
-                Text1_5_B2();
+                UseTextWithFace();
+                ReadText1_5_B2();
         }
         if(readNumberSetTemp == "Text1-5-B2"){
                 readNumber = "Text1-5-B3";
-                nextNumberSet();
-                Text1_5_B3();
+                UseTextWithFace();
+                ReadText1_5_B3();
         }
         if(readNumberSetTemp == "Text1-5-B3"){
                 readNumber = "Text1-5-B4";
-                nextNumberSet();
-                Text1_5_B4();
+                UseTextWithFace();
+                ReadText1_5_B4();
         }
         if(readNumberSetTemp == "Text1-5-B4"){
                 readNumber = "";
@@ -72,61 +72,61 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-Demo1"){
                 readNumber = "Text1-5-Demo2";
-                nextNumberSet();
-                Text1_5_Demo2();
+                UseTextWithFace();
+                ReadText1_5_Demo2();
         }
         if(readNumberSetTemp == "Text1-5-Demo2"){
                 readNumber = "Text1-5-Demo3";
-                nextNumberSet();
-                Text1_5_Demo3();
+                UseTextWithFace();
+                ReadText1_5_Demo3();
         }
         if(readNumberSetTemp == "Text1-5-Demo3"){
                 readNumber = "Text1-5-Demo4";
-                nextNumberSet();
-                // The NPC turns angry on the line that leads to Demo4. Demo4 then sets it back to
-                // normal when the box closes.
-                Text1_5_Demo4();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().AngryLookLeft();
+                UseTextWithFace();
+                // Leo walks right on the line that leads to Demo4; the read button comes back when he
+                // arrives.
+                ReadText1_5_Demo4();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().nb();
         }
         if(readNumberSetTemp == "Text1-5-Demo4"){
                 readNumber = "";
                 isShow = false;
-                // Resets the NPC pose when the talk ends, so the angry look from Demo3 does not
-                // carry past the dialogue.
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().NormalLookLeft();
+                // Shows the ice-tea icon as the talk ends; nc opens Demo5 2 s later, once the icon
+                // has slid out again.
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().nc();
         }
-        // Demo5 starts a separate chain; Demo4 closes and never reaches it. It opens with a jump,
-        // and Demo8 switches to an angry jump.
+        // Demo5 starts a separate chain, opened by nc after Demo4 closes. Leo waves on Demo6,
+        // and Nell takes her pose on Demo9.
         if(readNumberSetTemp == "Text1-5-Demo5"){
                 readNumber = "Text1-5-Demo6";
-                nextNumberSet();
-                Text1_5_Demo6();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().NormalJump();
+                UseTextWithFace();
+                ReadText1_5_Demo6();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().nd();
         }
         if(readNumberSetTemp == "Text1-5-Demo6"){
                 readNumber = "Text1-5-Demo7";
-                nextNumberSet();
-                Text1_5_Demo7();
+                UseTextWithFace();
+                ReadText1_5_Demo7();
         }
         if(readNumberSetTemp == "Text1-5-Demo7"){
                 readNumber = "Text1-5-Demo8";
-                nextNumberSet();
-                Text1_5_Demo8();
+                UseTextWithFace();
+                ReadText1_5_Demo8();
         }
         if(readNumberSetTemp == "Text1-5-Demo8"){
                 readNumber = "Text1-5-Demo9";
-                nextNumberSet();
-                Text1_5_Demo9();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().AngryJump();
+                UseTextWithFace();
+                ReadText1_5_Demo9();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().ne();
         }
         if(readNumberSetTemp == "Text1-5-Demo9"){
                 readNumber = "Text1-5-Demo10";
-                nextNumberSet();
-                Text1_5_Demo10();
+                UseTextWithFace();
+                ReadText1_5_Demo10();
         }
-        // The NPC looks right and targetObj[3] is hidden as this chain closes.
+        // The end music fades, the stage fade follows, and targetObj[3] is hidden as this chain closes.
         if(readNumberSetTemp == "Text1-5-Demo10"){
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().NormalLookRight();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().nf();
                 readNumber = "";
                 isShow = false;
                 targetObj[3].SetActive(false);
@@ -135,8 +135,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-P2_1A"){
                 readNumber = "Text1-5-P2_2A";
-                nextNumberSet();
-                Text1_5_P2_2A();
+                UseTextWithFace();
+                ReadText1_5_P2_2A();
         }
         // Keeps each object's x and y, but puts targetObj[0] at z 0 and targetObj[1] at z -1000,
         // before the box closes.
@@ -152,18 +152,18 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-P3_1A"){
                 readNumber = "Text1-5-P3_2A";
-                nextNumberSet();
-                Text1_5_P3_2A();
+                UseTextWithFace();
+                ReadText1_5_P3_2A();
         }
         if(readNumberSetTemp == "Text1-5-P3_2A"){
                 readNumber = "Text1-5-P3_3A";
-                nextNumberSet();
-                Text1_5_P3_3A();
+                UseTextWithFace();
+                ReadText1_5_P3_3A();
         }
         if(readNumberSetTemp == "Text1-5-P3_3A"){
                 readNumber = "Text1-5-P3_4A";
-                nextNumberSet();
-                Text1_5_P3_4A();
+                UseTextWithFace();
+                ReadText1_5_P3_4A();
         }
         if(readNumberSetTemp == "Text1-5-P3_4A"){
                 readNumber = "";
@@ -175,7 +175,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // closes.
         if(readNumberSetTemp == "Sand1-1-1"){
                 readNumber = "Sand1-1-2";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_2();
                 targetObj[1].GetComponent<Animator>().Play("Duck");
         }
@@ -198,12 +198,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "Sand1-1-5"){
                 readNumber = "Sand1-1-6";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_6();
         }
         if(readNumberSetTemp == "Sand1-1-6"){
                 readNumber = "Sand1-1-7";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_7();
         }
         if(readNumberSetTemp == "Sand1-1-7"){
@@ -212,43 +212,43 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
             targetObj[0].GetComponent<SandSceneScript>().Action23();
         }
         // From here the Sand chain runs from 8 to 52 in one press-by-press sequence, firing
-        // SandSceneScript actions on chosen lines. The same action, such as Action24 or Action61,
+        // SandSceneScript actions on chosen lines. The same action, such as LeoSideEye or LeoSmug,
         // recurs on several lines.
         if(readNumberSetTemp == "Sand1-1-8"){
                 readNumber = "Sand1-1-9";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_9();
-                targetObj[0].GetComponent<SandSceneScript>().Action22();
+                targetObj[0].GetComponent<SandSceneScript>().NellJump();
         }
         if(readNumberSetTemp == "Sand1-1-9"){
                 readNumber = "Sand1-1-10";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_10();
-                targetObj[0].GetComponent<SandSceneScript>().Action23X();
+                targetObj[0].GetComponent<SandSceneScript>().LeoMockery();
         }
         if(readNumberSetTemp == "Sand1-1-10"){
                 readNumber = "Sand1-1-11";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_11();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
         if(readNumberSetTemp == "Sand1-1-11"){
                 readNumber = "Sand1-1-12";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_12();
         }
         if(readNumberSetTemp == "Sand1-1-12"){
                 readNumber = "Sand1-1-13";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_13();
         }
-        // Two actions fire on the same step, Action21 then Action31, in that order.
+        // Two actions fire on the same step, LeoPokerface then Action27, in that order.
         if(readNumberSetTemp == "Sand1-1-13"){
                 readNumber = "Sand1-1-14";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_14();
-                targetObj[0].GetComponent<SandSceneScript>().Action21();
-                targetObj[0].GetComponent<SandSceneScript>().Action31();
+                targetObj[0].GetComponent<SandSceneScript>().LeoPokerface();
+                targetObj[0].GetComponent<SandSceneScript>().Action27();
         }
         if(readNumberSetTemp == "Sand1-1-14"){
                 readNumber = "";
@@ -259,212 +259,212 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // 15 leads to 15x before 16, so 15x sits between them in the sequence.
         if(readNumberSetTemp == "Sand1-1-15"){
                 readNumber = "Sand1-1-15x";
-                nextNumberSet();
-                Sand1_1_15x();
+                UseTextWithFace();
+                ReadSand1_1_15x();
         }
         if(readNumberSetTemp == "Sand1-1-15x"){
                 readNumber = "Sand1-1-16";
-                nextNumberSet();
-                Sand1_1_16();
-                targetObj[0].GetComponent<SandSceneScript>().Action41();
+                UseTextWithFace();
+                ReadSand1_1_16();
+                targetObj[0].GetComponent<SandSceneScript>().LeoColdsmile();
         }
         if(readNumberSetTemp == "Sand1-1-16"){
                 readNumber = "Sand1-1-17";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_17();
         }
         if(readNumberSetTemp == "Sand1-1-17"){
                 readNumber = "Sand1-1-18";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_18();
         }
         if(readNumberSetTemp == "Sand1-1-18"){
                 readNumber = "Sand1-1-19";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_19();
         }
         if(readNumberSetTemp == "Sand1-1-19"){
                 readNumber = "Sand1-1-20";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_20();
         }
         if(readNumberSetTemp == "Sand1-1-20"){
                 readNumber = "Sand1-1-21";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_21();
         }
         if(readNumberSetTemp == "Sand1-1-21"){
                 readNumber = "Sand1-1-22";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_22();
-                targetObj[0].GetComponent<SandSceneScript>().Action51();
+                targetObj[0].GetComponent<SandSceneScript>().LeoYey();
         }
         if(readNumberSetTemp == "Sand1-1-22"){
                 readNumber = "Sand1-1-23";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_23();
         }
         if(readNumberSetTemp == "Sand1-1-23"){
                 readNumber = "Sand1-1-24";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_24();
         }
         if(readNumberSetTemp == "Sand1-1-24"){
                 readNumber = "Sand1-1-25";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_25();
-                targetObj[0].GetComponent<SandSceneScript>().Action41();
+                targetObj[0].GetComponent<SandSceneScript>().LeoColdsmile();
         }
         if(readNumberSetTemp == "Sand1-1-25"){
                 readNumber = "Sand1-1-26";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_26();
         }
         if(readNumberSetTemp == "Sand1-1-26"){
                 readNumber = "Sand1-1-27";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_27();
         }
         if(readNumberSetTemp == "Sand1-1-27"){
                 readNumber = "Sand1-1-28";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_28();
-                targetObj[0].GetComponent<SandSceneScript>().Action61();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSmug();
         }
         if(readNumberSetTemp == "Sand1-1-28"){
                 readNumber = "Sand1-1-29";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_29();
         }
         if(readNumberSetTemp == "Sand1-1-29"){
                 readNumber = "Sand1-1-30";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_30();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
         if(readNumberSetTemp == "Sand1-1-30"){
                 readNumber = "Sand1-1-31";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_31();
         }
         if(readNumberSetTemp == "Sand1-1-31"){
                 readNumber = "Sand1-1-32";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_32();
         }
         if(readNumberSetTemp == "Sand1-1-32"){
                 readNumber = "Sand1-1-33";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_33();
-                targetObj[0].GetComponent<SandSceneScript>().Action81();
+                targetObj[0].GetComponent<SandSceneScript>().NellDuck();
         }
         if(readNumberSetTemp == "Sand1-1-33"){
                 readNumber = "Sand1-1-34";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_34();
-                targetObj[0].GetComponent<SandSceneScript>().Action61();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSmug();
         }
         if(readNumberSetTemp == "Sand1-1-34"){
                 readNumber = "Sand1-1-35";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_35();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
         if(readNumberSetTemp == "Sand1-1-35"){
                 readNumber = "Sand1-1-36";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_36();
         }
         if(readNumberSetTemp == "Sand1-1-36"){
                 readNumber = "Sand1-1-37";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_37();
-                targetObj[0].GetComponent<SandSceneScript>().Action71();
+                targetObj[0].GetComponent<SandSceneScript>().LeoPose();
         }
         if(readNumberSetTemp == "Sand1-1-37"){
                 readNumber = "Sand1-1-38";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_38();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
         if(readNumberSetTemp == "Sand1-1-38"){
                 readNumber = "Sand1-1-39";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_39();
         }
         if(readNumberSetTemp == "Sand1-1-39"){
                 readNumber = "Sand1-1-40";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_40();
-                targetObj[0].GetComponent<SandSceneScript>().Action91();
+                targetObj[0].GetComponent<SandSceneScript>().NellIdle();
         }
         if(readNumberSetTemp == "Sand1-1-40"){
                 readNumber = "Sand1-1-41";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_41();
-                targetObj[0].GetComponent<SandSceneScript>().Action61();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSmug();
         }
         if(readNumberSetTemp == "Sand1-1-41"){
                 readNumber = "Sand1-1-42";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_42();
         }
         if(readNumberSetTemp == "Sand1-1-42"){
                 readNumber = "Sand1-1-43";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_43();
-                targetObj[0].GetComponent<SandSceneScript>().Action51();
+                targetObj[0].GetComponent<SandSceneScript>().LeoYey();
         }
         // 43 jumps straight to 45. 44 also leads to 45, so both paths join at 45.
         if(readNumberSetTemp == "Sand1-1-43"){
                 readNumber = "Sand1-1-45";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_45();
         }
         if(readNumberSetTemp == "Sand1-1-44"){
                 readNumber = "Sand1-1-45";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_45();
         }
         if(readNumberSetTemp == "Sand1-1-45"){
                 readNumber = "Sand1-1-46";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_46();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
 
         if(readNumberSetTemp == "Sand1-1-46"){
                 readNumber = "Sand1-1-47";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_47();
         }
         if(readNumberSetTemp == "Sand1-1-47"){
                 readNumber = "Sand1-1-48";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_48();
-                targetObj[0].GetComponent<SandSceneScript>().Action61();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSmug();
         }
         if(readNumberSetTemp == "Sand1-1-48"){
                 readNumber = "Sand1-1-49";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_49();
-                targetObj[0].GetComponent<SandSceneScript>().Action24();
+                targetObj[0].GetComponent<SandSceneScript>().LeoSideEye();
         }
         if(readNumberSetTemp == "Sand1-1-49"){
                 readNumber = "Sand1-1-50";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_50();
         }
         if(readNumberSetTemp == "Sand1-1-50"){
                 readNumber = "Sand1-1-51";
-                nextNumberSet();
+                UseTextWithFace();
                 Sand1_1_51();
-                targetObj[0].GetComponent<SandSceneScript>().Action26();
+                targetObj[0].GetComponent<SandSceneScript>().Action30();
         }
         if(readNumberSetTemp == "Sand1-1-51"){
                 readNumber = "Sand1-1-52";
-                nextNumberSet();
-                Sand1_1_52();
+                UseTextWithFace();
+                ReadSand1_1_52();
         }
         if(readNumberSetTemp == "Sand1-1-52"){
                 readNumber = "";
@@ -486,22 +486,22 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "Shop-1-A3"){
                 readNumber = "Shop-1-A4";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A4();
         }
         if(readNumberSetTemp == "Shop-1-A4"){
                 readNumber = "Shop-1-A5";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A5();
         }
         if(readNumberSetTemp == "Shop-1-A5"){
                 readNumber = "Shop-1-A6";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A6();
         }
         if(readNumberSetTemp == "Shop-1-A6"){
                 readNumber = "Shop-1-A7";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A7();
         }
         if(readNumberSetTemp == "Shop-1-A7"){
@@ -518,7 +518,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // Action12.
         if(readNumberSetTemp == "Shop-1-A9"){
                 readNumber = "Shop-1-A10";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A10();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action11();
         }
@@ -529,97 +529,97 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "Shop-1-A11"){
                 readNumber = "Shop-1-A12";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A12();
         }
         if(readNumberSetTemp == "Shop-1-A12"){
                 readNumber = "Shop-1-A13";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A13();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action14();
         }
         if(readNumberSetTemp == "Shop-1-A13"){
                 readNumber = "Shop-1-A14";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A14();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action15();
         }
         if(readNumberSetTemp == "Shop-1-A14"){
                 readNumber = "Shop-1-A15";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A15();
-                targetObj[0].GetComponent<ShopScenesScripted1_1>().Action22();
+                targetObj[0].GetComponent<ShopScenesScripted1_1>().NellDuck();
         }
         if(readNumberSetTemp == "Shop-1-A15"){
                 readNumber = "Shop-1-A16";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A16();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action16();
         }
         if(readNumberSetTemp == "Shop-1-A16"){
             readNumber = "";
             isShow = false;
-            targetObj[0].GetComponent<ShopScenesScripted1_1>().Action23();
+            targetObj[0].GetComponent<ShopScenesScripted1_1>().Action17();
         }
         if(readNumberSetTemp == "Shop-1-A17"){
                 readNumber = "Shop-1-A18";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A18();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action14();
         }
         if(readNumberSetTemp == "Shop-1-A18"){
                 readNumber = "Shop-1-A19";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A19();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action19();
         }
         if(readNumberSetTemp == "Shop-1-A19"){
                 readNumber = "Shop-1-A20";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A20();
         }
         if(readNumberSetTemp == "Shop-1-A20"){
                 readNumber = "Shop-1-A21";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A21();
         }
         if(readNumberSetTemp == "Shop-1-A21"){
                 readNumber = "Shop-1-A22";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A22();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action16();
         }
         if(readNumberSetTemp == "Shop-1-A22"){
                 readNumber = "Shop-1-A23";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A23();
         }
         if(readNumberSetTemp == "Shop-1-A23"){
                 readNumber = "Shop-1-A24";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A24();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action19();
         }
         if(readNumberSetTemp == "Shop-1-A24"){
                 readNumber = "Shop-1-A25";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A25();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action11();
         }
         if(readNumberSetTemp == "Shop-1-A25"){
                 readNumber = "Shop-1-A26";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A26();
                 targetObj[0].GetComponent<ShopScenesScripted1_1>().Action19();
         }
         if(readNumberSetTemp == "Shop-1-A26"){
                 readNumber = "Shop-1-A27";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A27();
         }
         if(readNumberSetTemp == "Shop-1-A27"){
                 readNumber = "Shop-1-A28";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_A28();
         }
         if(readNumberSetTemp == "Shop-1-A28"){
@@ -633,37 +633,37 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // targetObj[0], so both can live in one array.
         if(readNumberSetTemp == "Shop-1-B1"){
                 readNumber = "Shop-1-B2";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B2();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action4();
         }
         if(readNumberSetTemp == "Shop-1-B2"){
                 readNumber = "Shop-1-B3";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B3();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action7();
         }
         if(readNumberSetTemp == "Shop-1-B3"){
                 readNumber = "Shop-1-B4";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B4();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action8();
         }
         if(readNumberSetTemp == "Shop-1-B4"){
                 readNumber = "Shop-1-B5";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B5();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action9();
         }
         if(readNumberSetTemp == "Shop-1-B5"){
                 readNumber = "Shop-1-B6";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B6();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action10();
         }
         if(readNumberSetTemp == "Shop-1-B6"){
                 readNumber = "Shop-1-B7";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B7();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action15();
         }
@@ -674,63 +674,63 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "Shop-1-B8"){
                 readNumber = "Shop-1-B9";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B9();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action9();
         }
         if(readNumberSetTemp == "Shop-1-B9"){
                 readNumber = "Shop-1-B10";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B10();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action11X();
         }
         if(readNumberSetTemp == "Shop-1-B10"){
                 readNumber = "Shop-1-B11";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B11();
         }
         if(readNumberSetTemp == "Shop-1-B11"){
                 readNumber = "Shop-1-B12";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B12();
         }
         if(readNumberSetTemp == "Shop-1-B12"){
                 readNumber = "Shop-1-B13";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B13();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action7();
         }
         if(readNumberSetTemp == "Shop-1-B13"){
                 readNumber = "Shop-1-B14";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B14();
         }
         if(readNumberSetTemp == "Shop-1-B14"){
                 readNumber = "Shop-1-B15";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B15();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action15();
         }
         if(readNumberSetTemp == "Shop-1-B15"){
                 readNumber = "Shop-1-B16";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B16();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action8();
         }
         if(readNumberSetTemp == "Shop-1-B16"){
                 readNumber = "Shop-1-B17";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B17();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action16();
         }
         if(readNumberSetTemp == "Shop-1-B17"){
                 readNumber = "Shop-1-B18";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B18();
         }
         if(readNumberSetTemp == "Shop-1-B18"){
                 readNumber = "Shop-1-B19";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B19();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action7();
         }
@@ -746,10 +746,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // applies from that call onward.
         if(readNumberSetTemp == "Shop-1-B20"){
                 readNumber = "Shop-1-B21";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_B21();
-                // Action22 then Action15 run in that order on the same press.
-                targetObj[1].GetComponent<ShopScenesScripted1_2>().Action22();
+                // KnockTeaAway then Action15 run in that order on the same press.
+                targetObj[1].GetComponent<ShopScenesScripted1_2>().KnockTeaAway();
                 targetObj[1].GetComponent<ShopScenesScripted1_2>().Action15();
                 typeSpeed = 3f;
         }
@@ -765,45 +765,45 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // targetObj[2] with the same component type.
         if(readNumberSetTemp == "Shop-1-C1"){
                 readNumber = "Shop-1-C2";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C2();
         }
         if(readNumberSetTemp == "Shop-1-C2"){
                 readNumber = "Shop-1-C3";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C3();
         }
         if(readNumberSetTemp == "Shop-1-C3"){
                 readNumber = "Shop-1-C4";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C4();
                 targetObj[1].GetComponent<ShopScenesScripted1_3>().Action3();
         }
         if(readNumberSetTemp == "Shop-1-C4"){
                 readNumber = "Shop-1-C5";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C5();
         }
         if(readNumberSetTemp == "Shop-1-C5"){
                 readNumber = "Shop-1-C6";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C6();
                 targetObj[1].GetComponent<ShopScenesScripted1_3>().Action4();
         }
         if(readNumberSetTemp == "Shop-1-C6"){
                 readNumber = "Shop-1-C7";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C7();
         }
         if(readNumberSetTemp == "Shop-1-C7"){
                 readNumber = "Shop-1-C8";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C8();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action5();
         }
         if(readNumberSetTemp == "Shop-1-C8"){
                 readNumber = "Shop-1-C9";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C9();
         }
         if(readNumberSetTemp == "Shop-1-C9"){
@@ -811,122 +811,122 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 isShow = false;
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action6();
         }
-        // Most steps from C10 to C26 pair Action12 or Action13 with Action21. Action21 runs after
+        // Most steps from C10 to C26 pair Action12 or Action13 with PlayRandomVoice, which runs after
         // the other action on each of these lines.
         if(readNumberSetTemp == "Shop-1-C10"){
                 readNumber = "Shop-1-C11";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C11();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action22();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayAmbientSound();
         }
         if(readNumberSetTemp == "Shop-1-C11"){
                 readNumber = "Shop-1-C12";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C12();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action13();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C12"){
                 readNumber = "Shop-1-C13";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C13();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C13"){
                 readNumber = "Shop-1-C14";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C14();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action13();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C14"){
                 readNumber = "Shop-1-C15";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C15();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C15"){
                 readNumber = "Shop-1-C16";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C16();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action13();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C16"){
                 readNumber = "Shop-1-C17";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C17();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C17"){
                 readNumber = "Shop-1-C18";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C18();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action13();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C18"){
                 readNumber = "Shop-1-C19";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C19();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C19"){
                 readNumber = "Shop-1-C20";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C20();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C20"){
                 readNumber = "Shop-1-C21";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C21();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
         }
         if(readNumberSetTemp == "Shop-1-C21"){
                 readNumber = "Shop-1-C22";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C22();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C22"){
                 readNumber = "Shop-1-C23";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C23();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action13();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C23"){
                 readNumber = "Shop-1-C24";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C24();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C24"){
                 readNumber = "Shop-1-C25";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C25();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
         if(readNumberSetTemp == "Shop-1-C25"){
                 readNumber = "Shop-1-C26";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C26();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
-        // C26 runs three actions in order, Action12, Action21 and Action26, before C27 closes.
+        // C26 runs three actions in order, Action12, PlayRandomVoice and FadeOutAmbientSound, before C27 closes.
         if(readNumberSetTemp == "Shop-1-C26"){
                 readNumber = "Shop-1-C27";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C27();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action12();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action21();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action26();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().FadeOutAmbientSound();
         }
         if(readNumberSetTemp == "Shop-1-C27"){
             readNumber = "";
@@ -935,34 +935,34 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "Shop-1-C28"){
                 readNumber = "Shop-1-C29";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C29();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action16();
         }
         if(readNumberSetTemp == "Shop-1-C29"){
                 readNumber = "Shop-1-C30";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C30();
         }
         if(readNumberSetTemp == "Shop-1-C30"){
                 readNumber = "Shop-1-C31";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C31();
         }
         if(readNumberSetTemp == "Shop-1-C31"){
                 readNumber = "Shop-1-C32";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C32();
         }
         if(readNumberSetTemp == "Shop-1-C32"){
                 readNumber = "Shop-1-C33";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C33();
-                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action23();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().LeoSus();
         }
         if(readNumberSetTemp == "Shop-1-C33"){
                 readNumber = "Shop-1-C34";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_C34();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action16();
         }
@@ -978,128 +978,128 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // D1 key is handled here.
         if(readNumberSetTemp == "Shop-1-D2"){
                 readNumber = "Shop-1-D3";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D3();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action6();
         }
         if(readNumberSetTemp == "Shop-1-D3"){
                 readNumber = "Shop-1-D4";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D4();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action7();
         }
         if(readNumberSetTemp == "Shop-1-D4"){
                 readNumber = "Shop-1-D5";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D5();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action8();
         }
         if(readNumberSetTemp == "Shop-1-D5"){
                 readNumber = "Shop-1-D6";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D6();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action6();
         }
         if(readNumberSetTemp == "Shop-1-D6"){
                 readNumber = "Shop-1-D7";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D7();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action9();
         }
         if(readNumberSetTemp == "Shop-1-D7"){
                 readNumber = "Shop-1-D8";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D8();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action10();
         }
         if(readNumberSetTemp == "Shop-1-D8"){
                 readNumber = "Shop-1-D9";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D9();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action11();
         }
         if(readNumberSetTemp == "Shop-1-D9"){
                 readNumber = "Shop-1-D10";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D10();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action12();
         }
         if(readNumberSetTemp == "Shop-1-D10"){
                 readNumber = "Shop-1-D11";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D11();
         }
         if(readNumberSetTemp == "Shop-1-D11"){
                 readNumber = "Shop-1-D12";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D12();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action13();
         }
         if(readNumberSetTemp == "Shop-1-D12"){
                 readNumber = "Shop-1-D13";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D13();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action6();
         }
         if(readNumberSetTemp == "Shop-1-D13"){
                 readNumber = "Shop-1-D14";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D14();
         }
         if(readNumberSetTemp == "Shop-1-D14"){
                 readNumber = "Shop-1-D15";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D15();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action12();
         }
         if(readNumberSetTemp == "Shop-1-D15"){
                 readNumber = "Shop-1-D16";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D16();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action11();
         }
         if(readNumberSetTemp == "Shop-1-D16"){
                 readNumber = "Shop-1-D17";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D17();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action14();
         }
         if(readNumberSetTemp == "Shop-1-D17"){
                 readNumber = "Shop-1-D18";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D18();
         }
         if(readNumberSetTemp == "Shop-1-D18"){
                 readNumber = "Shop-1-D19";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D19();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action12();
         }
         if(readNumberSetTemp == "Shop-1-D19"){
                 readNumber = "Shop-1-D20";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D20();
         }
         if(readNumberSetTemp == "Shop-1-D20"){
                 readNumber = "Shop-1-D21";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D21();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action13();
         }
         if(readNumberSetTemp == "Shop-1-D21"){
                 readNumber = "Shop-1-D22";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D22();
         }
         if(readNumberSetTemp == "Shop-1-D22"){
                 readNumber = "Shop-1-D23";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D23();
                 targetObj[3].GetComponent<ShopScenesScripted1_4>().Action15();
         }
         if(readNumberSetTemp == "Shop-1-D23"){
                 readNumber = "Shop-1-D24";
-                nextNumberSet();
+                UseTextWithFace();
                 Shop_1_D24();
         }
         if(readNumberSetTemp == "Shop-1-D24"){
@@ -1118,77 +1118,77 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "Text1-5-1A"){
                 readNumber = "Text1-5-2A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_2A();
         }
         if(readNumberSetTemp == "Text1-5-2A"){
                 readNumber = "Text1-5-3A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_3A();
         }
         if(readNumberSetTemp == "Text1-5-3A"){
                 readNumber = "Text1-5-4A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_4A();
         }
         if(readNumberSetTemp == "Text1-5-4A"){
                 readNumber = "Text1-5-5A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_5A();
         }
         if(readNumberSetTemp == "Text1-5-5A"){
                 readNumber = "Text1-5-6A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_6A();
         }
         if(readNumberSetTemp == "Text1-5-6A"){
                 readNumber = "Text1-5-7A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_7A();
         }
         if(readNumberSetTemp == "Text1-5-7A"){
                 readNumber = "Text1-5-8A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_8A();
         }
         if(readNumberSetTemp == "Text1-5-8A"){
                 readNumber = "Text1-5-9A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_9A();
         }
         if(readNumberSetTemp == "Text1-5-9A"){
                 readNumber = "Text1-5-10A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_10A();
         }
         if(readNumberSetTemp == "Text1-5-10A"){
                 readNumber = "Text1-5-11A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_11A();
         }
         if(readNumberSetTemp == "Text1-5-11A"){
                 readNumber = "Text1-5-12A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_12A();
         }
         if(readNumberSetTemp == "Text1-5-12A"){
                 readNumber = "Text1-5-13A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_13A();
         }
         if(readNumberSetTemp == "Text1-5-13A"){
                 readNumber = "Text1-5-14A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_14A();
         }
         if(readNumberSetTemp == "Text1-5-14A"){
                 readNumber = "Text1-5-15A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_15A();
         }
         if(readNumberSetTemp == "Text1-5-15A"){
                 readNumber = "Text1-5-16A";
-                nextNumberSet();
+                UseTextWithFace();
                 Text1_5_16A();
         }
         if(readNumberSetTemp == "Text1-5-16A"){
@@ -1214,18 +1214,18 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T9-1"){
                 readNumber = "T-T9-2";
-                nextNumberSet();
-                T_T9_2();
+                UseTextWithFace();
+                ReadT_T9_2();
         }
         if(readNumberSetTemp == "T-T9-2"){
                 readNumber = "T-T9-3";
-                nextNumberSet();
-                T_T9_3();
+                UseTextWithFace();
+                ReadT_T9_3();
         }
         if(readNumberSetTemp == "T-T9-3"){
                 readNumber = "T-T9-4";
-                nextNumberSet();
-                T_T9_4();
+                UseTextWithFace();
+                ReadT_T9_4();
         }
         // targetObj[3] is enabled before isShow is cleared, so it is active by the time the box
         // closes.
@@ -1242,8 +1242,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "T-TR-3"){
                 readNumber = "T-TR-3-2";
-                nextNumberSet();
-                T_TR_3_2();
+                UseTextWithFace();
+                ReadT_TR_3_2();
         }
         if(readNumberSetTemp == "T-TR-3-2"){
                 readNumber = "";
@@ -1268,38 +1268,38 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
 
         // From here on, the T- chains, the stage chains and the 1-x chains move on without calling
-        // nextNumberSet(). Only readNumber and the line method change on each press.
+        // UseTextWithFace(). Only readNumber and the line method change on each press.
         if(readNumberSetTemp == "T-T7-1"){
                 readNumber = "T-T7-2";
-                T_T7_2();
+                ReadT_T7_2();
         }
         if(readNumberSetTemp == "T-T7-2"){
                 readNumber = "T-T7-3";
-                T_T7_3();
+                ReadT_T7_3();
         }
         if(readNumberSetTemp == "T-T7-3"){
                 readNumber = "T-T7-4";
-                T_T7_4();
+                ReadT_T7_4();
         }
         if(readNumberSetTemp == "T-T7-4"){
                 readNumber = "T-T7-5";
-                T_T7_5();
+                ReadT_T7_5();
         }
         if(readNumberSetTemp == "T-T7-5"){
                 readNumber = "T-T7-6";
-                T_T7_6();
+                ReadT_T7_6();
         }
         if(readNumberSetTemp == "T-T7-6"){
                 readNumber = "T-T7-7";
-                T_T7_7();
+                ReadT_T7_7();
         }
         if(readNumberSetTemp == "T-T7-7"){
                 readNumber = "T-T7-8";
-                T_T7_8();
+                ReadT_T7_8();
         }
         if(readNumberSetTemp == "T-T7-8"){
                 readNumber = "T-T7-9";
-                T_T7_9();
+                ReadT_T7_9();
         }
         if(readNumberSetTemp == "T-T7-9"){
                 readNumber = "";
@@ -1311,36 +1311,36 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         // again at its last line.
         if(readNumberSetTemp == "T-TF2-1"){
                 readNumber = "T-TF2-2";
-                T_TF2_2();
+                ReadT_TF2_2();
                 targetObj[6].SetActive(false);
         }
         if(readNumberSetTemp == "T-TF2-2"){
                 readNumber = "T-TF2-3";
-                T_TF2_3();
+                ReadT_TF2_3();
         }
         if(readNumberSetTemp == "T-TF2-3"){
                 readNumber = "T-TF2-4";
-                T_TF2_4();
+                ReadT_TF2_4();
         }
         if(readNumberSetTemp == "T-TF2-4"){
                 readNumber = "T-TF2-5";
-                T_TF2_5();
+                ReadT_TF2_5();
         }
         if(readNumberSetTemp == "T-TF2-5"){
                 readNumber = "T-TF2-6";
-                T_TF2_6();
+                ReadT_TF2_6();
         }
         if(readNumberSetTemp == "T-TF2-6"){
                 readNumber = "T-TF2-7";
-                T_TF2_7();
+                ReadT_TF2_7();
         }
         if(readNumberSetTemp == "T-TF2-7"){
                 readNumber = "T-TF2-8";
-                T_TF2_8();
+                ReadT_TF2_8();
         }
         if(readNumberSetTemp == "T-TF2-8"){
                 readNumber = "T-TF2-9";
-                T_TF2_9();
+                ReadT_TF2_9();
         }
         // targetObj[4] is enabled as the TF2 chain closes.
         if(readNumberSetTemp == "T-TF2-9"){
@@ -1351,75 +1351,75 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-TF1-1"){
                 readNumber = "T-TF1-2";
-                T_TF1_2();
+                ReadT_TF1_2();
         }
         if(readNumberSetTemp == "T-TF1-2"){
                 readNumber = "T-TF1-3";
-                T_TF1_3();
+                ReadT_TF1_3();
         }
         if(readNumberSetTemp == "T-TF1-3"){
                 readNumber = "T-TF1-4";
-                T_TF1_4();
+                ReadT_TF1_4();
         }
         if(readNumberSetTemp == "T-TF1-4"){
                 readNumber = "T-TF1-5";
-                T_TF1_5();
+                ReadT_TF1_5();
         }
         if(readNumberSetTemp == "T-TF1-5"){
                 readNumber = "T-TF1-6";
-                T_TF1_6();
+                ReadT_TF1_6();
         }
         if(readNumberSetTemp == "T-TF1-6"){
                 readNumber = "T-TF1-7";
-                T_TF1_7();
+                ReadT_TF1_7();
         }
         if(readNumberSetTemp == "T-TF1-7"){
                 readNumber = "T-TF1-8";
-                T_TF1_8();
+                ReadT_TF1_8();
         }
         if(readNumberSetTemp == "T-TF1-8"){
                 readNumber = "T-TF1-9";
-                T_TF1_9();
+                ReadT_TF1_9();
         }
         if(readNumberSetTemp == "T-TF1-9"){
                 readNumber = "T-TF1-10";
-                T_TF1_10();
+                ReadT_TF1_10();
         }
         if(readNumberSetTemp == "T-TF1-10"){
                 readNumber = "T-TF1-11";
-                T_TF1_11();
+                ReadT_TF1_11();
         }
         if(readNumberSetTemp == "T-TF1-11"){
                 readNumber = "T-TF1-12";
-                T_TF1_12();
+                ReadT_TF1_12();
         }
         if(readNumberSetTemp == "T-TF1-12"){
                 readNumber = "T-TF1-13";
-                T_TF1_13();
+                ReadT_TF1_13();
         }
         if(readNumberSetTemp == "T-TF1-13"){
                 readNumber = "T-TF1-14";
-                T_TF1_14();
+                ReadT_TF1_14();
         }
         if(readNumberSetTemp == "T-TF1-14"){
                 readNumber = "T-TF1-15";
-                T_TF1_15();
+                ReadT_TF1_15();
         }
         if(readNumberSetTemp == "T-TF1-15"){
                 readNumber = "T-TF1-16";
-                T_TF1_16();
+                ReadT_TF1_16();
         }
         if(readNumberSetTemp == "T-TF1-16"){
                 readNumber = "T-TF1-17";
-                T_TF1_17();
+                ReadT_TF1_17();
         }
         if(readNumberSetTemp == "T-TF1-17"){
                 readNumber = "T-TF1-18";
-                T_TF1_18();
+                ReadT_TF1_18();
         }
         if(readNumberSetTemp == "T-TF1-18"){
                 readNumber = "T-TF1-19";
-                T_TF1_19();
+                ReadT_TF1_19();
         }
         // Shows targetObj[6] again as TF1 closes. It is the object the TF2 chain hides on its
         // first step.
@@ -1432,11 +1432,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T6-1"){
                 readNumber = "T-T6-2";
-                T_T6_2();
+                ReadT_T6_2();
         }
         if(readNumberSetTemp == "T-T6-2"){
                 readNumber = "T-T6-3";
-                T_T6_3();
+                ReadT_T6_3();
         }
         // Gives targetObj[2] an upward velocity of 10 and marks its Nell_Script as not on the
         // ground. Both are set together, so the script treats the jump as already airborne.
@@ -1450,7 +1450,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T5-1"){
                 readNumber = "T-T5-2";
-                T_T5_2();
+                ReadT_T5_2();
         }
         if(readNumberSetTemp == "T-T5-2"){
                 readNumber = "";
@@ -1460,15 +1460,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T4-1"){
                 readNumber = "T-T4-2";
-                T_T4_2();
+                ReadT_T4_2();
         }
         if(readNumberSetTemp == "T-T4-2"){
                 readNumber = "T-T4-3";
-                T_T4_3();
+                ReadT_T4_3();
         }
         if(readNumberSetTemp == "T-T4-3"){
                 readNumber = "T-T4-4";
-                T_T4_4();
+                ReadT_T4_4();
         }
         if(readNumberSetTemp == "T-T4-4"){
                 readNumber = "";
@@ -1478,11 +1478,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T3-1"){
                 readNumber = "T-T3-2";
-                T_T3_2();
+                ReadT_T3_2();
         }
         if(readNumberSetTemp == "T-T3-2"){
                 readNumber = "T-T3-3";
-                T_T3_3();
+                ReadT_T3_3();
         }
         // 3 leads to 3x before 4, so 3x sits between them in the sequence.
         if(readNumberSetTemp == "T-T3-3"){
@@ -1491,7 +1491,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "T-T3-3x"){
                 readNumber = "T-T3-4";
-                T_T3_4();
+                ReadT_T3_4();
         }
         if(readNumberSetTemp == "T-T3-4"){
                 readNumber = "";
@@ -1507,7 +1507,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T2-1"){
                 readNumber = "T-T2-2";
-                T_T2_2();
+                ReadT_T2_2();
         }
         if(readNumberSetTemp == "T-T2-2"){
                 readNumber = "";
@@ -1561,15 +1561,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-S1-1"){
                 readNumber = "T-S1-1-1";
-                T_S1_1_1();
+                ReadT_S1_1_1();
         }
         if(readNumberSetTemp == "T-S1-1-1"){
                 readNumber = "T-S1-1-2";
-                T_S1_1_2();
+                ReadT_S1_1_2();
         }
         if(readNumberSetTemp == "T-S1-1-2"){
                 readNumber = "T-S1-1-3";
-                T_S1_1_3();
+                ReadT_S1_1_3();
         }
         if(readNumberSetTemp == "T-S1-1-3"){
                 readNumber = "";
@@ -1620,7 +1620,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "T-T-2"){
                 readNumber = "T-T-3";
-                T_T_3();
+                ReadT_T_3();
         }
         if(readNumberSetTemp == "T-T-3"){
                 readNumber = "T-T-3-1";
@@ -1646,11 +1646,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T-5"){
                 readNumber = "T-T-6";
-                T_T_6();
+                ReadT_T_6();
         }
         if(readNumberSetTemp == "T-T-6"){
                 readNumber = "T-T-7";
-                T_T_7();
+                ReadT_T_7();
         }
         if(readNumberSetTemp == "T-T-7"){
                 readNumber = "";
@@ -1660,11 +1660,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T-8"){
                 readNumber = "T-T-9";
-                T_T_9();
+                ReadT_T_9();
         }
         if(readNumberSetTemp == "T-T-9"){
                 readNumber = "T-T-10";
-                T_T_10();
+                ReadT_T_10();
         }
         if(readNumberSetTemp == "T-T-10"){
                 readNumber = "";
@@ -1674,15 +1674,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T-11"){
                 readNumber = "T-T-12";
-                T_T_12();
+                ReadT_T_12();
         }
         if(readNumberSetTemp == "T-T-12"){
                 readNumber = "T-T-13";
-                T_T_13();
+                ReadT_T_13();
         }
         if(readNumberSetTemp == "T-T-13"){
                 readNumber = "T-T-14";
-                T_T_14();
+                ReadT_T_14();
         }
         if(readNumberSetTemp == "T-T-14"){
                 readNumber = "";
@@ -1692,7 +1692,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-T-15"){
                 readNumber = "T-T-16";
-                T_T_16();
+                ReadT_T_16();
         }
         if(readNumberSetTemp == "T-T-16"){
                 readNumber = "";
@@ -1702,11 +1702,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "T-TBro-1"){
                 readNumber = "T-TBro-2";
-                T_TBro_2();
+                ReadT_TBro_2();
         }
         if(readNumberSetTemp == "T-TBro-2"){
                 readNumber = "T-TBro-3";
-                T_TBro_3();
+                ReadT_TBro_3();
         }
         if(readNumberSetTemp == "T-TBro-3"){
                 readNumber = "";
@@ -1833,9 +1833,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 Stage1_3_14L();
         }
         // The action runs before the box closes, so Stage1_3StoryScript sees isShow still true
-        // during Action24.
+        // during stage1_3Talk3.
         if(readNumberSetTemp == "1-3-14L"){
-            targetObj[0].GetComponent<Stage1_3StoryScript>().Action24();
+            targetObj[0].GetComponent<Stage1_3StoryScript>().stage1_3Talk3();
             readNumber = "";
             isShow = false;
         }
@@ -1852,7 +1852,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         // Same closing action as 14L, but on targetObj[1] instead of targetObj[0].
         if(readNumberSetTemp == "1-3-17L"){
-            targetObj[1].GetComponent<Stage1_3StoryScript>().Action24();
+            targetObj[1].GetComponent<Stage1_3StoryScript>().stage1_3Talk3();
             readNumber = "";
             isShow = false;
         }
@@ -1896,7 +1896,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         if(readNumberSetTemp == "1-4-2"){
                 readNumber = "1-4-3";
-                Stage1_4_3();
+                Read1_4_3();
         }
         if(readNumberSetTemp == "1-4-3"){
                 readNumber = "1-4-4";
@@ -1910,15 +1910,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "1-4-M1"){
                 readNumber = "1-4-M2";
-                Stage1_4_M2();
+                Read1_4_M2();
         }
         if(readNumberSetTemp == "1-4-M2"){
                 readNumber = "1-4-M3";
-                Stage1_4_M3();
+                Read1_4_M3();
         }
         if(readNumberSetTemp == "1-4-M3"){
                 readNumber = "1-4-M4";
-                Stage1_4_M4();
+                Read1_4_M4();
         }
         if(readNumberSetTemp == "1-4-M4"){
                 readNumber = "";
@@ -1940,28 +1940,28 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "1-6-1"){
                 readNumber = "1-6-2";
-                Stage1_6_2();
+                Read1_6_2();
         }
         if(readNumberSetTemp == "1-6-2"){
                 readNumber = "1-6-3";
-                Stage1_6_3();
+                Read1_6_3();
         }
         if(readNumberSetTemp == "1-6-3"){
                 readNumber = "1-6-4";
-                Stage1_6_4();
+                Read1_6_4();
         }
         // 1-6-4 and 1-6-5 both close the box, each with a different Stage1_6StoryScript action on
         // targetObj[0].
         if(readNumberSetTemp == "1-6-4"){
                 readNumber = "";
                 isShow = false;
-                targetObj[0].GetComponent<Stage1_6StoryScript>().Action4();
+                targetObj[0].GetComponent<Stage1_6StoryScript>().stage1_6Talk1_2();
         }
 
         if(readNumberSetTemp == "1-6-5"){
                 readNumber = "";
                 isShow = false;
-                targetObj[0].GetComponent<Stage1_6StoryScript>().Action5();
+                targetObj[0].GetComponent<Stage1_6StoryScript>().stage1_6Talk1_3();
         }
 
 
@@ -2053,7 +2053,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         if(readNumberSetTemp == "1-6-T10"){
                 readNumber = "";
                 isShow = false;
-                targetObj[1].GetComponent<Stage1_6StoryScript>().Action7();
+                targetObj[1].GetComponent<Stage1_6StoryScript>().stage1_6Talk2_2();
         }
 
 
@@ -2114,15 +2114,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if(readNumberSetTemp == "1-6-E14"){
                 readNumber = "1-6-E15";
-                Stage1_6_E15();
+                Read1_6_E15();
         }
         if(readNumberSetTemp == "1-6-E15"){
                 readNumber = "1-6-E16";
-                Stage1_6_E16();
+                Read1_6_E16();
         }
         if(readNumberSetTemp == "1-6-E16"){
                 readNumber = "1-6-E17";
-                Stage1_6_E17();
+                Read1_6_E17();
         }
 
         if(readNumberSetTemp == "1-6-E18"){

@@ -54,7 +54,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 	/// and sometimes one mark, clear the text, then restart typing. hideTalkImage must run before
 	/// the portrait is turned on, or it hides the portrait it just showed.
 	/// </summary>
-	private void show2()
+	private void Read1_4_G()
 	{
 		// GetInt returns 0 when "Language" was never saved, so a fresh install gets the English
 		// line. A value other than 0, 1 or 2 matches no branch and leaves readInformation holding
@@ -87,7 +87,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show22()
+	private void ReadT_T1_1test()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -110,7 +110,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show3()
+	private void ReadText1_5_1A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -139,7 +139,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show4()
+	private void Text1_5_2A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -163,7 +163,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show5()
+	private void Text1_5_3A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -187,7 +187,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show6()
+	private void Text1_5_4A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -211,7 +211,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show7()
+	private void Text1_5_5A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -235,7 +235,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show8()
+	private void Text1_5_6A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -259,7 +259,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show9()
+	private void Text1_5_7A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -283,7 +283,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show10()
+	private void Text1_5_8A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -307,7 +307,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show11()
+	private void Text1_5_9A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -331,7 +331,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show12()
+	private void Text1_5_10A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -355,12 +355,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 		// Swaps which of the first two target objects sits at z = 0 and which at z = -1000,
-		// keeping their x and y. show16 reverses the swap, so the two steps must run as a pair to
+		// keeping their x and y. Text1_5_14A reverses the swap, so the two steps must run as a pair to
 		// restore the scene.
 		targetObj[0].transform.position = new Vector3(targetObj[0].transform.position.x, targetObj[0].transform.position.y, -1000);
 		targetObj[1].transform.position = new Vector3(targetObj[1].transform.position.x, targetObj[1].transform.position.y, 0);
 	}
-	private void show13()
+	private void Text1_5_11A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -387,11 +387,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show14()
+	private void Text1_5_12A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
-			// Starts with the same dots and spaces as show13, then a newline and a short line, so
+			// Starts with the same dots and spaces as Text1_5_11A, then a newline and a short line, so
 			// the second line appears only after that same run has typed out.
 			readInformation = "……………………………………………………                                   \nAh?";
 		}
@@ -413,7 +413,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show15()
+	private void Text1_5_13A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -437,7 +437,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show16()
+	private void Text1_5_14A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -460,12 +460,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		typeCount = 0;
 		readButton.active = false;
 		isType = true;
-		// Undoes the z swap from show12. Object 0 returns to z = 0 and object 1 moves to z =
+		// Undoes the z swap from Text1_5_10A. Object 0 returns to z = 0 and object 1 moves to z =
 		// -1000.
 		targetObj[0].transform.position = new Vector3(targetObj[0].transform.position.x, targetObj[0].transform.position.y, 0);
 		targetObj[1].transform.position = new Vector3(targetObj[1].transform.position.x, targetObj[1].transform.position.y, -1000);
 	}
-	private void show17()
+	private void Text1_5_15A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -489,7 +489,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show18()
+	private void Text1_5_16A()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -546,7 +546,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		isType = true;
 	}
 
-	private void show8_v2()
+	private void ReadT_1B_1_1()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -570,7 +570,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		isType = true;
 	}
 
-	private void show10_v2()
+	private void ReadT_TR_F()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -594,7 +594,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		isType = true;
 	}
 
-	private void show11_v2()
+	private void ReadT_TR_FX()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -617,7 +617,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show12_v2()
+	private void ReadT_TF2_9()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -640,7 +640,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show13_v2()
+	private void ReadT_TF2_8()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -663,7 +663,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show14_v2()
+	private void ReadT_TF2_7()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -686,7 +686,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show15_v2()
+	private void ReadT_TF2_6()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -710,7 +710,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		isType = true;
 	}
 
-	private void show16_v2()
+	private void ReadT_TF2_5()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -733,7 +733,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show17_v2()
+	private void ReadT_TF2_4()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -757,9 +757,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		isType = true;
 	}
 	/// <summary>
-	/// Same text as show17_v2 in every language. Only the portrait differs: 27 here, 25 there.
+	/// Same text as ReadT_TF2_4 in every language. Only the portrait differs: 27 here, 25 there.
 	/// </summary>
-	private void show18_v2()
+	private void ReadT_TF2_3()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -782,7 +782,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show19_v2()
+	private void ReadT_TF2_2()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -813,7 +813,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		targetObj[2].GetComponent<Nell_Script>().isLeftButtonPush = true;
 	}
 
-	private void show20_v2()
+	private void ReadT_TF2_1()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -836,7 +836,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show21_v2()
+	private void ReadT_TF1_19()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -859,7 +859,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show22_v2()
+	private void ReadT_TF1_18()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -882,7 +882,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show23_v2()
+	private void ReadT_TF1_17()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -905,7 +905,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show24_v2()
+	private void ReadT_TF1_16()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -928,7 +928,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show25_v2()
+	private void ReadT_TF1_15()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -953,7 +953,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show26_v2()
+	private void ReadT_TF1_14()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -976,7 +976,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show27_v2()
+	private void ReadT_TF1_13()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -999,7 +999,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show28_v2()
+	private void ReadT_TF1_12()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1022,7 +1022,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show29_v2()
+	private void ReadT_TF1_11()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1045,7 +1045,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show30_v2()
+	private void ReadT_TF1_10()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1068,7 +1068,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show31_v2()
+	private void ReadT_TF1_9()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1091,7 +1091,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show32_v2()
+	private void ReadT_TF1_8()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1114,7 +1114,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show33_v2()
+	private void ReadT_TF1_7()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1137,7 +1137,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show34_v2()
+	private void ReadT_TF1_6()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1160,7 +1160,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		readButton.active = false;
 		isType = true;
 	}
-	private void show35_v2()
+	private void ReadT_TF1_5()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{
@@ -1187,7 +1187,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 	/// No show36_v2 exists in this file, so the numbering jumps from 35 to 37. Whatever code steps
 	/// through these methods must not expect a 36.
 	/// </summary>
-	private void show37_v2()
+	private void ReadT_TF1_4()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{

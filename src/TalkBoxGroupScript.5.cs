@@ -5,11 +5,11 @@ using UnityEngine.UI;
 
 public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
-    /// Each method below follows one pattern: choose readInformation by language, call bcx, show
+    /// Each method below follows one pattern: choose readInformation by language, call hideTalkImage, show
     /// one portrait by index, and reset the box for typing. Only the strings and the nellImage
     /// index differ. This line shows portrait 0.
     /// </summary>
-    void bgu()
+    void T_S_4()
     {
 
 
@@ -34,9 +34,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
 
         
-        // bcx runs after readInformation is set and before the box is reset, so it sees the new
+        // hideTalkImage runs after readInformation is set and before the box is reset, so it sees the new
         // line. Keep this order in every line method below.
-        bcx();
+        hideTalkImage();
 
 
         // The index picks one portrait from nellImage. It must be within the array set on this
@@ -61,7 +61,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 0.
     /// </summary>
-    void bgv()
+    void T_S_3()
     {
 
 
@@ -79,7 +79,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "そして、最後のバグは、私は数時間のために家に帰る機会を持っている可能性があります...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[0].active = true;
@@ -91,9 +91,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Shows portrait 14, which bhp, bhr, bib and bip also use.
+    /// Shows portrait 14, which ReadT_T_3, T_T_3_2, Read1_4_M2 and Stage1_3_3L also use.
     /// </summary>
-    void bgw()
+    void T_S_2()
     {
 
 
@@ -111,7 +111,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "パーティーAが一時的に変更されなかったら、私は今週4回目にそんなに遅くまで残業しませんでした。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[14].active = true;
@@ -125,7 +125,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 0.
     /// </summary>
-    void bgx()
+    void ReadT_S_1()
     {
 
 
@@ -143,7 +143,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "うーん、眠いね... 私は本当にコーヒーに耐性を開発し始めているとは思わなかった...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[0].active = true;
@@ -156,7 +156,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// A silent line padded with spaces, shown with portrait 11.
     /// </summary>
-    void bgy()
+    void ReadT_TBro_1()
     {
 
 
@@ -177,7 +177,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "......................                                            ";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[11].active = true;
@@ -190,13 +190,13 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// A shorter padded silence, shown with portrait 10.
     /// </summary>
-    void bgz()
+    void ReadT_TBro_2()
     {
 
 
         if (PlayerPrefs.GetInt("Language") == 0)
         {
-            // Fewer trailing spaces than in bgy give a shorter wait before the line is finished.
+            // Fewer trailing spaces than in ReadT_TBro_1 give a shorter wait before the line is finished.
             readInformation = "......................                   ";
         }
 
@@ -209,7 +209,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "......................                   ";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -223,7 +223,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows "next room" with portrait 3.
     /// </summary>
-    void bha()
+    void ReadT_TBro_3()
     {
 
 
@@ -243,7 +243,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
             // languages stay on one.
             readInformation = "つぎの おへやに \nすすみましょう。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[3].active = true;
@@ -254,9 +254,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
     }
     /// <summary>
-    /// Shows portrait 28, which bhx also uses.
+    /// Shows portrait 28, which ReadT_1_1 also uses.
     /// </summary>
-    void bhb()
+    void ReadT_T_16()
     {
 
 
@@ -279,7 +279,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
             readInformation = "しかし、今日は皆さんと別れを告げる時です。\n最後にもう一度踏むよ!";
         }
 
-        bcx();
+        hideTalkImage();
 
 
         nellImage[28].active = true;
@@ -292,7 +292,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 0.
     /// </summary>
-    void bhc()
+    void ReadT_T_15()
     {
 
 
@@ -310,7 +310,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "会社の解凍人形... \nある意味では、彼らは私の同僚です。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[0].active = true;
@@ -323,7 +323,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 2.
     /// </summary>
-    void bhd()
+    void ReadT_T_14()
     {
 
 
@@ -341,7 +341,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "でも、これは誰かのせいだよ。\nどうしていつも誰かが私を傷つけようとする!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[2].active = true;
@@ -355,7 +355,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 12.
     /// </summary>
-    void bhe()
+    void ReadT_T_13()
     {
 
 
@@ -373,7 +373,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "だから電気が落ちた時、\n私がしゃがんでいるだけでは当たらないんですよ。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[12].active = true;
@@ -386,7 +386,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 4.
     /// </summary>
-    void bhf()
+    void ReadT_T_12()
     {
 
 
@@ -406,7 +406,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "予感はしていたが、そんな「特別な」ものは、わたしが近づいてくるのを待っていた。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[4].active = true;
@@ -419,7 +419,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 10.
     /// </summary>
-    void bhg()
+    void ReadT_T_11()
     {
 
 
@@ -437,7 +437,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "待って!\n前のシャンデリアは今にも落ちそうに揺れていた。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -450,7 +450,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 2.
     /// </summary>
-    void bhh()
+    void ReadT_T_10()
     {
 
 
@@ -469,7 +469,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "会社の仕入れ担当者ですか?いつもこんなにめちゃくちゃにして帰ってくる。\nみなさんに多めに給料をあげるのは悪いですか?";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[2].active = true;
@@ -482,7 +482,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhi()
+    void ReadT_T_9()
     {
 
 
@@ -502,7 +502,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "でも壁の上のいくつかの棚は踏み台になるかもしれないし、\nその上にジャンプしてしまえば済むはずだ。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -516,7 +516,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 9.
     /// </summary>
-    void bhj()
+    void ReadT_T_8()
     {
 
 
@@ -535,7 +535,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "またそういう棚だ。\nでも今度は踏み台になる小机がない。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[9].active = true;
@@ -550,7 +550,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 12.
     /// </summary>
-    void bhk()
+    void ReadT_T_7()
     {
 
 
@@ -571,7 +571,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "私は本当に天才だ!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[12].active = true;
@@ -585,7 +585,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhl()
+    void ReadT_T_6()
     {
 
 
@@ -604,7 +604,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "そうだ、ちょうどこの先に小さなテーブルがある。これを踏んで飛び越せると思います。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -618,7 +618,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 2.
     /// </summary>
-    void bhm()
+    void ReadT_T_5()
     {
 
         if (PlayerPrefs.GetInt("Language") == 0)
@@ -635,7 +635,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "これはひどいですね。これはまだ普通の棚ですか?会社の連中がどこから注文してきたのか。\n上の引き出しを開けることができる人がいるかどうかは別として、こんな高さに私が飛んでいくわけがない。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[2].active = true;
@@ -649,7 +649,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Tells the player how to clear the tall obstacle, with portrait 10.
     /// </summary>
-    void bhn()
+    void ReadT_T_4()
     {
 
 
@@ -671,7 +671,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "これは誰の小さい天才が発明した棚ですか?こんなに高くたためることができて本当に彼らを困らせた。\nどうやら私は一気にジャンプしなければならないらしい。\n(ジャンプボタンを押してジャンプして壁を越えてください)";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -685,7 +685,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 10.
     /// </summary>
-    void bho()
+    void ReadT_T_2()
     {
 
 
@@ -703,7 +703,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "私は... 私はここから出るつもりだ";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -717,7 +717,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 14.
     /// </summary>
-    void bhp()
+    void ReadT_T_3()
     {
 
 
@@ -735,7 +735,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "さっそく!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[14].active = true;
@@ -749,9 +749,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
     /// <summary>
     /// A padded silence with portrait 0. The spaces lengthen the typed string in the same way as in
-    /// bgy.
+    /// ReadT_TBro_1.
     /// </summary>
-    void bhq()
+    void T_T_3_1()
     {
 
 
@@ -769,7 +769,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = ".......                                           ";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[0].active = true;
@@ -786,7 +786,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 14.
     /// </summary>
-    void bhr()
+    void T_T_3_2()
     {
 
 
@@ -804,7 +804,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "ガラスのお金を失いたくない!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[14].active = true;
@@ -817,7 +817,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhs()
+    void ReadT_TR_5()
     {
 
 
@@ -837,7 +837,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "...... S キーまたは下方向キーを押してしゃがむこのアクションは、ゲーム内で小さすぎます。\nこの機能を必要とするより多くのレベルを追加することを検討してください...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -850,7 +850,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 1.
     /// </summary>
-    void bht()
+    void ReadT_TR_3_2()
     {
 
 
@@ -868,7 +868,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "今の人はいったい何をやっているのだろう......。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[1].active = true;
@@ -882,7 +882,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhu()
+    void ReadT_TR_3()
     {
 
 
@@ -902,7 +902,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "現在、多くのモバイルゲームがジャンプ機能を持っていないので、\nだから、プレイヤーに「ジャンプキーが長く押され、キャラクターが高くジャンプする」方法を教える方法は難しいです。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -916,7 +916,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhv()
+    void ReadT_TR_2()
     {
 
 
@@ -936,7 +936,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "...... ゲームのコアアクションは、[Z] または [K] ジャンプを押すです...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -949,7 +949,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bhw()
+    void ReadT_T_1()
     {
 
 
@@ -971,7 +971,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "……[x] や [j] をゲームの交互ボタンとして使うことを考えると……";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -986,7 +986,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 28.
     /// </summary>
-    void bhx()
+    void ReadT_1_1()
     {
 
 
@@ -1004,7 +1004,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "「同僚」には「別れ」はありません。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[28].active = true;
@@ -1017,7 +1017,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 16.
     /// </summary>
-    void bhy()
+    void Read1_4_M5()
     {
 
 
@@ -1035,7 +1035,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "これは無料でアルバイトをしていますか？";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[16].active = true;
@@ -1048,7 +1048,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 9.
     /// </summary>
-    void bhz()
+    void Read1_4_M4()
     {
 
 
@@ -1066,7 +1066,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "おい、待ってよ!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[9].active = true;
@@ -1081,7 +1081,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 8.
     /// </summary>
-    void bia()
+    void Read1_4_M3()
     {
 
 
@@ -1100,7 +1100,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "またお会いしましょう。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[8].active = true;
@@ -1115,7 +1115,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 14.
     /// </summary>
-    void bib()
+    void Read1_4_M2()
     {
 
 
@@ -1134,7 +1134,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "よくやったよ、あいつ。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[14].active = true;
@@ -1147,7 +1147,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bic()
+    void Read1_4_M1()
     {
 
 
@@ -1165,7 +1165,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "あなた達は進化できるのですか？";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -1178,7 +1178,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 18.
     /// </summary>
-    void bid()
+    void Stage1_4_4()
     {
 
 
@@ -1197,7 +1197,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "華やかなカーテンコールにしよう。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[18].active = true;
@@ -1210,7 +1210,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 16.
     /// </summary>
-    void bie()
+    void Read1_4_3()
     {
 
 
@@ -1230,7 +1230,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "華やかなカーテンコールにしよう。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[16].active = true;
@@ -1243,7 +1243,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 17.
     /// </summary>
-    void bif()
+    void Read1_4_2()
     {
 
 
@@ -1262,7 +1262,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "武器の種類も増えているのに、私は何を待っているのだろう。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[17].active = true;
@@ -1275,7 +1275,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 17.
     /// </summary>
-    void big()
+    void Read1_4_1()
     {
 
 
@@ -1295,7 +1295,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "この弾薬は私の最後のご褒美になると思います。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[17].active = true;
@@ -1308,7 +1308,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 12.
     /// </summary>
-    void bih()
+    void Read1_3_6()
     {
 
 
@@ -1326,7 +1326,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "じゃあ、俺がやる!";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[12].active = true;
@@ -1340,7 +1340,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 5.
     /// </summary>
-    void bii()
+    void Stage1_3_5()
     {
 
 
@@ -1359,7 +1359,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "しかし、私が見たので...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[5].active = true;
@@ -1372,7 +1372,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 18.
     /// </summary>
-    void bij()
+    void Stage1_3_4()
     {
 
 
@@ -1391,7 +1391,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "この武器を先住民に投げ捨て、彼らが破壊のために使用されるのを見る?";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[18].active = true;
@@ -1404,7 +1404,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 18.
     /// </summary>
-    void bik()
+    void Stage1_3_3()
     {
 
 
@@ -1423,7 +1423,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "人間の自然な破壊欲を証明する社会実験とは何か。";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[18].active = true;
@@ -1436,7 +1436,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 10.
     /// </summary>
-    void bil()
+    void Stage1_3_2()
     {
 
 
@@ -1454,7 +1454,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "そして、送信機は別の1つ追加しました... \n私は、この男が意図的に私にこれらのものを残しているかどうか疑問に思い始めた...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -1467,7 +1467,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 10.
     /// </summary>
-    void bim()
+    void Read1_3_1()
     {
 
 
@@ -1485,7 +1485,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[10].active = true;
@@ -1498,7 +1498,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 17.
     /// </summary>
-    void bin()
+    void Read1_3_1L()
     {
 
 
@@ -1516,7 +1516,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[17].active = true;
@@ -1531,7 +1531,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 7.
     /// </summary>
-    void bio()
+    void Stage1_3_2L()
     {
 
 
@@ -1551,7 +1551,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[7].active = true;
@@ -1564,7 +1564,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
     /// <summary>
     /// Shows portrait 14.
     /// </summary>
-    void bip()
+    void Stage1_3_3L()
     {
 
 
@@ -1584,7 +1584,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         {
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
-        bcx();
+        hideTalkImage();
 
 
         nellImage[14].active = true;

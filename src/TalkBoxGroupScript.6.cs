@@ -7,7 +7,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 {
     /// <summary>
     /// Each Qn method shows one dialogue line and follows the same steps: pick the text by
-    /// language, call Reset(), show one portrait (and in some lines an effect image), clear the
+    /// language, call hideTalkImage(), show one portrait (and in some lines an effect image), clear the
     /// box, then start typing. Later methods in this file depend on these steps staying in this
     /// order.
     /// </summary>
@@ -30,9 +30,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        // The portrait is switched on only after Reset(), so whatever Reset() changes cannot undo
+        // The portrait is switched on only after hideTalkImage(), so whatever hideTalkImage() changes cannot undo
         // this line's portrait.
-        Reset();
+        hideTalkImage();
         // Every nellImage index used in these methods must exist in the array. The highest index
         // here is 22, so the array needs at least 23 entries, or an IndexOutOfRangeException stops
         // the line partway through.
@@ -50,7 +50,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         // typing never begins with a stale count or with the old text still in the box.
         isType = true;
     }
-    void Q2()
+    void Stage1_3_5L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -65,14 +65,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[6].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q3()
+    void Stage1_3_6L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -87,14 +87,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q4()
+    void Stage1_3_7L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -109,14 +109,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[21].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q5()
+    void Stage1_3_8L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -131,14 +131,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q6()
+    void Stage1_3_9L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -153,14 +153,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[18].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q7()
+    void Stage1_3_10L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -175,14 +175,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q8()
+    void Stage1_3_11L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -197,14 +197,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[14].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q9()
+    void Stage1_3_12L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -219,14 +219,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q10()
+    void Stage1_3_13L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -241,14 +241,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[6].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q11()
+    void Stage1_3_14L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -263,14 +263,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q12()
+    void Read1_3_15L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -285,14 +285,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[21].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q13()
+    void Stage1_3_16L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -307,14 +307,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[22].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q14()
+    void Stage1_3_17L()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -329,7 +329,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[21].active = true;
         text.text = "";
         typeCount = 0;
@@ -337,7 +337,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void Q15()
+    void Read1_2_6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -352,14 +352,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ヘイ、ヘイ\n何ができるか見せて!!!!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[12].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q16()
+    void Stage1_2_5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -376,14 +376,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "うーん 、 とにかく、 \"花火\"は、何も殺す...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[6].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q17()
+    void Stage1_2_4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -398,14 +398,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "送信機がもう1つあるように...?";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q18()
+    void Stage1_2_3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -426,14 +426,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "そして、それは弾薬の別の束を残しているようだ...               \n咳と咳、つまり花火。 まあ、花火。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[4].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q19()
+    void Stage1_2_2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -448,14 +448,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "不審者を見つけた!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[8].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q20()
+    void Read1_2_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -470,14 +470,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "うーん、あの男...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q21()
+    void Read1_1_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -492,14 +492,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "えっ? 花火は?";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q22()
+    void Stage1_1_2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -514,14 +514,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "そして、あなたの前には、送信機のようなものがあります、なぜ...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q23()
+    void Stage1_1_3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -536,14 +536,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "ああ - 私は参照してください!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[3].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q24()
+    void Stage1_1_4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -558,14 +558,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "これは、スーパーマ****オリーの通関花火のようなものでなければなりません!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[3].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q25()
+    void Stage1_1_5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -580,14 +580,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "花火の打ち上げを担当する従業員は、なぜいないのですか? シフトは?";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[1].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q26()
+    void Read1_1_6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -602,14 +602,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "その後、私は自分自身に来て、花火や爆竹を発射する前に住んでいた場所、私は良い時間を過ごす必要があります!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[3].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q27()
+    void ReadText1_5_P3_1A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -624,7 +624,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "うーん、まだ私の秘密の研究室を見つけたとは思ってもみなかった。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[14].active = true;
         // bangImage is a separate effect layer shown next to the portrait. Index 3 needs the array
         // to hold at least 4 entries. Across this file the highest index used is 6, so bangImage
@@ -642,7 +642,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         // can run.
         targetObj[1].transform.position = new Vector3(targetObj[1].transform.position.x, targetObj[1].transform.position.y, 0);
     }
-    void Q28()
+    void ReadText1_5_P3_2A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -657,7 +657,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "だから、私は何もしなかったと言う!!!!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[10].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -665,7 +665,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.active = false;
         isType = true;
     }
-    void Q29()
+    void ReadText1_5_P3_3A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -680,21 +680,21 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "しかし、今ここに着いたので... 私はこの良いものを使用することができます!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[14].active = true;
         bangImage[5].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
-        // This is the reverse of the swap in Q27 and Q31. targetObj[0] comes back to z = 0 and
+        // This is the reverse of the swap in ReadText1_5_P3_1A and ReadText1_5_P2_1A. targetObj[0] comes back to z = 0 and
         // targetObj[1] goes to z = -1000. If lines run out of order, the two objects can end up
         // both at 0 or both at -1000.
         targetObj[0].transform.position = new Vector3(targetObj[0].transform.position.x, targetObj[0].transform.position.y, 0);
-        // Like the swap in Q27, only z changes and x and y are carried over unchanged.
+        // Like the swap in ReadText1_5_P3_1A, only z changes and x and y are carried over unchanged.
         targetObj[1].transform.position = new Vector3(targetObj[1].transform.position.x, targetObj[1].transform.position.y, -1000);
     }
-    void Q30()
+    void ReadText1_5_P3_4A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -709,7 +709,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "どんなシールドだ トリッキーに見える... それを取り除く方法を見つける必要があります...";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -717,7 +717,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.active = false;
         isType = true;
     }
-    void Q31()
+    void ReadText1_5_P2_1A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -732,19 +732,19 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "うーん、 - あなたはまだ私の秘密の武器を発見したとは思わなかった、私はあなたを戻す方法がないように見えた!";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[14].active = true;
         bangImage[5].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
-        // This repeats the Q27 arrangement. If Q29 ran between Q27 and this line, its swap is
+        // This repeats the ReadText1_5_P3_1A arrangement. If ReadText1_5_P3_3A ran between ReadText1_5_P3_1A and this line, its swap is
         // undone here.
         targetObj[0].transform.position = new Vector3(targetObj[0].transform.position.x, targetObj[0].transform.position.y, -1000);
         targetObj[1].transform.position = new Vector3(targetObj[1].transform.position.x, targetObj[1].transform.position.y, 0);
     }
-    void Q32()
+    void ReadText1_5_P2_2A()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -759,7 +759,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "しかし、私は何もしませんでした。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[8].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -768,7 +768,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
    
-    void Q33()
+    void ReadSand1_1_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -783,14 +783,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[12].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q34()
+    void Sand1_1_2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -805,14 +805,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q35()
+    void ReadSand1_1_3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -827,14 +827,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[19].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q36()
+    void ReadSand1_1_4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -849,14 +849,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[4].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q37()
+    void ReadSand1_1_5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -871,14 +871,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q38()
+    void Sand1_1_6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -893,14 +893,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[8].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q39()
+    void Sand1_1_7()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -915,14 +915,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[2].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q40()
+    void ReadSand1_1_8()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -937,14 +937,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[20].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q41()
+    void Sand1_1_9()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -959,14 +959,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[1].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q42()
+    void Sand1_1_10()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -981,14 +981,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[21].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q43()
+    void Sand1_1_11()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1003,14 +1003,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[7].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q44()
+    void Sand1_1_12()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1025,14 +1025,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[17].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q45()
+    void Sand1_1_13()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1047,14 +1047,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[16].active = true;
         text.text = "";
         typeCount = 0;
         readButton.active = false;
         isType = true;
     }
-    void Q46()
+    void Sand1_1_14()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1071,7 +1071,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
 
-        Reset();
+        hideTalkImage();
         nellImage[22].active = true;
         text.text = "";
         typeCount = 0;

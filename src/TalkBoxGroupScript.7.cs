@@ -4,11 +4,11 @@ using UnityEngine.UI;
 public partial class TalkBoxGroupScript : MonoBehaviour
 {
     /// <summary>
-    /// Every line method follows the same order: choose the text for the saved language, call bcx,
+    /// Every line method follows the same order: choose the text for the saved language, call hideTalkImage,
     /// show a portrait, then reset the typing state. isType is set last, so typing starts only
     /// after the text box and counter have been reset.
     /// </summary>
-    private void bkk()
+    private void ReadSand1_1_15()
     {
         // PlayerPrefs.GetInt returns 0 when the "Language" key was never saved, so a fresh install
         // gets the English line. Any value other than 0, 1 or 2 matches no branch and leaves
@@ -25,9 +25,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        // bcx runs before the portrait is activated. Any portrait state it changes is settled
+        // hideTalkImage runs before the portrait is activated. Any portrait state it changes is settled
         // before this line's portrait is turned on.
-        bcx();
+        hideTalkImage();
         // The nellImage index picks the portrait for this line. It must be below the array length
         // set in the Inspector, or SetActive is never reached and an IndexOutOfRangeException is
         // thrown.
@@ -45,10 +45,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
     /// <summary>
-    /// This line sets isFastRead to false, so it does not inherit the fast setting that bkm turns
+    /// This line sets isFastRead to false, so it does not inherit the fast setting that ReadSand1_1_16 turns
     /// on. Lines that never assign isFastRead keep whatever value the previous line left.
     /// </summary>
-    private void bkl()
+    private void ReadSand1_1_15x()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -62,9 +62,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
-        // isFastRead is cleared after bcx and the portrait, before typing starts, so this line
+        // isFastRead is cleared after hideTalkImage and the portrait, before typing starts, so this line
         // types with the flag off no matter which line ran before it.
         isFastRead = false;
         text.text = "";
@@ -74,9 +74,9 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     }
     /// <summary>
     /// Only this method turns isFastRead on. The flag then carries over to following lines until a
-    /// method such as bkl sets it to false again.
+    /// method such as ReadSand1_1_15x sets it to false again.
     /// </summary>
-    private void bkm()
+    private void ReadSand1_1_16()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -90,7 +90,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[23].SetActive(true);
         // isFastRead is set before isType, so the fast setting is already in place when typing of
         // this line begins.
@@ -100,7 +100,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkn()
+    private void Sand1_1_17()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -114,7 +114,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[8].SetActive(true);
         text.text = "";
         typeCount = 0;
@@ -125,7 +125,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// The language branches are separate if statements rather than else-if. This still works
     /// because each branch compares against a different value, so at most one of them assigns.
     /// </summary>
-    private void bko()
+    private void Sand1_1_18()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -139,14 +139,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[24].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkp()
+    private void Sand1_1_19()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -160,14 +160,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[9].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkq()
+    private void Sand1_1_20()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -183,14 +183,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[10].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkr()
+    private void Sand1_1_21()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -204,14 +204,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[8].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bks()
+    private void Sand1_1_22()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -225,14 +225,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[25].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkt()
+    private void Sand1_1_23()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -246,7 +246,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[23].SetActive(true);
         text.text = "";
         typeCount = 0;
@@ -257,7 +257,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// Starts the passage at the cave entrance, as the Chinese comment on this method says. The
     /// methods below continue that conversation one line each.
     /// </summary>
-    private void bku()//在洞口一段话的开始
+    private void Sand1_1_24()//在洞口一段话的开始
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -271,14 +271,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkv()
+    private void Sand1_1_25()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -294,14 +294,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[26].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkw()
+    private void Sand1_1_26()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -315,14 +315,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[27].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkx()
+    private void Sand1_1_27()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -336,14 +336,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[6].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bky()
+    private void Sand1_1_28()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -357,14 +357,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[26].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bkz()
+    private void Sand1_1_29()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -378,14 +378,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[27].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bla()
+    private void Sand1_1_30()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -399,14 +399,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[28].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blb()
+    private void Sand1_1_31()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -420,14 +420,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blc()
+    private void Sand1_1_32()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -441,14 +441,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[29].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bld()
+    private void Sand1_1_33()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -462,14 +462,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void ble()
+    private void Sand1_1_34()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -483,14 +483,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[23].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blf()
+    private void Sand1_1_35()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -504,7 +504,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[14].SetActive(true);
         text.text = "";
         typeCount = 0;
@@ -513,10 +513,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     }
     /// <summary>
     /// Lines spoken from the same mood reuse the same portrait index, for example 10 here and in
-    /// bkq, and 23 in several other methods. Changing the order of the portraits in nellImage
+    /// Sand1_1_20, and 23 in several other methods. Changing the order of the portraits in nellImage
     /// changes the face shown for all of them.
     /// </summary>
-    private void blg()
+    private void Sand1_1_36()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -530,14 +530,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[10].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blh()
+    private void Sand1_1_37()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -551,14 +551,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[23].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bli()
+    private void Sand1_1_38()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -572,14 +572,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[22].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blj()
+    private void Sand1_1_39()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -593,14 +593,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[5].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blk()
+    private void Sand1_1_40()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -614,14 +614,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[1].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bll()
+    private void Sand1_1_41()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -635,14 +635,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[26].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blm()
+    private void Sand1_1_42()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -656,14 +656,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[3].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bln()
+    private void Sand1_1_43()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -677,7 +677,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[25].SetActive(true);
         text.text = "";
         typeCount = 0;
@@ -698,14 +698,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[25].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blp()
+    private void Sand1_1_45()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -719,14 +719,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blq()
+    private void Sand1_1_46()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -740,14 +740,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[22].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blr()
+    private void Sand1_1_47()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -761,14 +761,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[5].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void bls()
+    private void Sand1_1_48()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -782,14 +782,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[25].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blt()
+    private void Sand1_1_49()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -805,14 +805,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blu()
+    private void Sand1_1_50()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -826,14 +826,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[28].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blv()
+    private void Sand1_1_51()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -847,14 +847,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[14].SetActive(true);
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
     }
-    private void blw()
+    private void ReadSand1_1_52()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -868,7 +868,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あ";
         }
-        bcx();
+        hideTalkImage();
         nellImage[29].SetActive(true);
         text.text = "";
         typeCount = 0;
@@ -879,7 +879,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// Starts the level-ten dialogue, as the Chinese comment on this method says. From here on
     /// every line also turns on bangImage[6], the alert icon, next to the portrait.
     /// </summary>
-    private void blx()//第十关1
+    private void ReadText1_5_S1()//第十关1
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -893,7 +893,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
         // bangImage[6] is activated after the portrait and before the text reset. Like nellImage,
         // the index must exist in the bangImage array or this call throws.
@@ -903,7 +903,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bly()
+    private void ReadText1_5_M2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -919,7 +919,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             // Language 2 get lines that match this part of the story.
             readInformation= "この男は本当に奇妙です... 全身は1つのリングを除いてぶら下がっている。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -927,7 +927,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void blz()
+    private void ReadText1_5_M3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -941,7 +941,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "俺も無言だと言ったな?";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -949,7 +949,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bma()
+    private void ReadText1_5_M4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -963,7 +963,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "私は原始的な人であり、少しぶら下がっているのが普通ですか?";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -971,7 +971,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bmb()
+    private void ReadText1_5_M5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -985,7 +985,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "ステレオタイプか?";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -997,7 +997,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// print writes readNumber to the Unity console before this line is set up. It does not change
     /// the dialogue state.
     /// </summary>
-    private void bmc()
+    private void ReadText1_5_N1()
     {
         print(readNumber);
         if (PlayerPrefs.GetInt("Language") == 0)
@@ -1015,7 +1015,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "ハ - 私は何時間も彼を見つめている... \nNell 急いで彼を殴って 監視任務を終わらせてくれないか? 夜更かしは美貌の敵だ。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[15].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -1023,7 +1023,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bmd()
+    private void ReadText1_5_N2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1037,7 +1037,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "中継ポイントに変装したの? おっと、ささいなことは気にしないでください。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -1045,7 +1045,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bme()
+    private void ReadText1_5_B1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1059,7 +1059,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "その男は奇妙なものを浮かべて、それを踏むのをやめてよい。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -1067,7 +1067,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bmf()
+    private void ReadText1_5_B2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1081,7 +1081,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "火炎放射器を搭載したドローンのよう...\nどういうわけか、ちょっと欲しいのですね。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -1089,7 +1089,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bmg()
+    private void ReadText1_5_B3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1103,7 +1103,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "ドローンを知ってるの?";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";
@@ -1116,7 +1116,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// level ends, as the Chinese comment says. It still shows the alert icon like the rest of this
     /// group.
     /// </summary>
-    private void bmh()//在一间小屋门口，第10关结束后
+    private void ReadText1_5_B4()//在一间小屋门口，第10关结束后
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1132,7 +1132,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation= "2xxx年の原始的な人々がドローンを知っているのも不思議ではありません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         bangImage[6].SetActive(true);
         text.text = "";

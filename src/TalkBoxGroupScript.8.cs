@@ -10,14 +10,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// used until a language is saved. Any other value matches no branch and leaves readInformation
     /// holding the previous line's text.
     /// </summary>
-    void DemoEndTalk1()
+    void ReadText1_5_Demo1()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "OK.";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "好的。";}
         if(PlayerPrefs.GetInt("Language") == 2){readInformation = "わかったよ。";}
-        // nellSet() runs before the portrait below is enabled, so this line's own portrait is
+        // hideTalkImage() runs before the portrait below is enabled, so this line's own portrait is
         // switched on last.
-        nellSet();
+        hideTalkImage();
         nellImage[22].active = true;
         // bangImage[6] is enabled only in the DemoEnd lines. The trial, impostor, check, rebuild
         // and robot lines never enable it.
@@ -35,12 +35,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk2()
+    void ReadText1_5_Demo2()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Here's the end of DEMO,thank you for your play";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "这里就是DEMO的结尾部分啦，感谢大家的游玩。";}
         if(PlayerPrefs.GetInt("Language") == 2){readInformation = "DEMOの終わりです、 みんなで遊んでくださん、ありがとうございました。";}
-        nellSet();
+        hideTalkImage();
         nellImage[20].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -49,12 +49,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk3()
+    void ReadText1_5_Demo3()
     {    
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "What DEMO? \nWhat's the situation now?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "什么Demo？\n现在是什么情况？";}
         if(PlayerPrefs.GetInt("Language") == 2){readInformation = "何のDemo? \n今の状況は? ";}
-        nellSet();
+        hideTalkImage();
         nellImage[7].active = true;     
         bangImage[6].active = true;
         text.text = "";
@@ -63,12 +63,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
     
-    void DemoEndTalk4()
+    void ReadText1_5_Demo4()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Ah, come here nell, you take this cup of grapefruit lemon tea to drink.";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation ="啊啊，来诺尔，你拿着这杯柚子柠檬茶去喝吧。";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "ああ、ここに来て、ノエル。グレープフルーツレモンティーのこのカップを飲みに行く。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[21].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -77,12 +77,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk5()
+    void ReadText1_5_Demo5()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="All right.";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "好耶！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "はい！"; }
-        nellSet();
+        hideTalkImage();
         nellImage[12].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -91,12 +91,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk6()
+    void ReadText1_5_Demo6()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Then then just the topic, this game is currently only developed a small part, although as you can see, the first four levels are completely a lot of organs of the cross-section of the action pit to the difficulty of the game, but will not continue to do so Oh!";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation ="那么接着刚刚的话题，这个游戏目前只开发了很小一部分，虽然如大家所见，前四关都完全是有很多机关的横版动作坑向难度游戏，但是并不会一直这样下去哦！";}
         if(PlayerPrefs.GetInt("Language") == 2){readInformation ="さて、ちょうど話題が続き、このゲームは、現在、非常に小さな部分しか開発していないが、誰もが見たように、最初の4つの関門は、完全に多くの臓器の横版アクションピットの難易度ゲームですが、それは常にこのままではありません！";}
-        nellSet();
+        hideTalkImage();
         nellImage[22].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -105,12 +105,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk7()
+    void ReadText1_5_Demo7()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Turn-based RPG, mining, randomly generated dungeons, flying shooting, puzzle-solving adventures... Then every time you enter a new area, the type of game changes! \nIf you want to know what adventure Noel will take after, and what secrets exist on this island, keep an eye on us!.";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "回合制RPG、挖矿、随机生成地牢、飞行射击、解谜冒险……之后每进入一个新的区域，游戏的类型就会发生改变！\n如果想要知道诺尔之后会有怎样的冒险，这个岛上又有什么秘密存在，就请继续关注咱们！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "ターンベースのRPG、マイニング、ランダム生成ダンジョン、フライングシューティング、パズルを解く冒険... その後、新しい領域に入るごとに、ゲームの種類が変更されます! \nノワールの冒険と島に秘密がある方法を知りたい場合は、私たちに従います!！"; }
-        nellSet();
+        hideTalkImage();
         nellImage[21].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -119,12 +119,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void DemoEndTalk8()
+    void ReadText1_5_Demo8()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Of course, if you want to support our three-person team, you can come and sponsor us! You can see the latest progress of the game every week, as well as get the game soundtracing set Oh! And sponsors have the opportunity to join the game to become guest NPC, have a personal avatar, or even become a controllable role!";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "当然如果想要支援咱们这个三人小团队的话，\n可以来（爱发电 网址：“https://afdian.net/@ExampleTeam”）上面赞助我们！可以每周看到游戏的最新进度，以及获得游戏原声集哦！而且赞助者还有机会加入游戏成为客串NPC，拥有个人头像，甚至成为可控角色！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "もちろん、この3人の小さなチームをサポートしたい場合は、私たちをスポンサーすることができます! 毎週ゲームの最新の進行状況を確認するだけでなく、ああ、ゲームのサウンドトラックを取得することができます! そして、スポンサーは、ゲストNPCになるためにゲームに参加する機会を持っています, 個人的なアバターを持っている, あるいは制御可能な文字になります!"; }
-        nellSet();
+        hideTalkImage();
         nellImage[22].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -137,12 +137,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].SetActive(true);
     }
 
-    void DemoEndTalk9()
+    void ReadText1_5_Demo9()
     {
         if (PlayerPrefs.GetInt("Language") == 0) { readInformation = "There will be many other rewards! Probably!"; }
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "还会有很多其他的奖励哦！大概！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "他にもたくさんの報酬があります! たぶん!"; }
-        nellSet();
+        hideTalkImage();
         nellImage[3].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -150,12 +150,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    void DemoEndTalk10()
+    void ReadText1_5_Demo10()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Then thank you again for your play, bye.";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation ="那么再次感谢您的游玩，再见。";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "その後、再びあなたの訪問をありがとう、さようなら。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[20].active = true;
         bangImage[6].active = true;
         text.text = "";
@@ -168,12 +168,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// The trial lines keep the same reset steps as the demo lines but change only the portrait,
     /// with no bang image.
     /// </summary>
-    void TrialSiteTalk1()
+    void Read1_6_1()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="There seems to be something wrong with this test site... \nAt least it wasn't the same as when I was in the trial...";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "这一块试炼场地似乎有点不对劲……\n起码和我当时参加试炼的时候不太一样啦……"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "試練場のこの部分は、何かが間違っているようです... \n少なくとも、私が試練に行ったときとは違います。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
@@ -181,12 +181,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void TrialSiteTalk2()
+    void Read1_6_2()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Could it be... \nWhat did the naked perverted dog do?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "会不会是……\n那个裸体变态狗动了什么手脚啊？"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "それは... \n裸の変態犬は何を動かしたの?"; }
-        nellSet();
+        hideTalkImage();
         nellImage[10].active = true;
         text.text = "";
         typeCount = 0;
@@ -194,12 +194,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void TrialSiteTalk3()
+    void Read1_6_3()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Ooh...... \nThere are robots in the distance.";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "嚯……\n远处还有机器人呐。"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "えーと... \n遠くにロボットがいた"; }
-        nellSet();
+        hideTalkImage();
         nellImage[14].active = true;
         text.text = "";
         typeCount = 0;
@@ -207,12 +207,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void TrialSiteTalk4()
+    void Read1_6_4()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "You go on to try it out, I'll take a look at the front first.";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "你接着进行试炼吧，我先一步去前面看看好了。";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "試練に進みましょう。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
@@ -220,12 +220,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void TrialSiteTalk5()
+    void Read1_6_5()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Where are you going?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "你这家伙在往哪里走啊!";}
         if(PlayerPrefs.GetInt("Language") == 2){readInformation = "どこに行くんだ!";}
-        nellSet();
+        hideTalkImage();
         nellImage[2].active = true;
         text.text = "";
         typeCount = 0;
@@ -239,12 +239,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// [5] an AudioSource and [6] a StageSystemScript1_6. GetComponent returns null if a component
     /// is missing, and the call after it then throws.
     /// </summary>
-    void ImpostorTalk1()
+    void Read1_6_E1()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "你……？"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[17].active = true;
         text.text = "";
         typeCount = 0;
@@ -252,15 +252,15 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
         // The animation state is chosen by name. A typo in the string fails without a compile
         // error.
-        targetObj[2].GetComponent<Nell_Script>().uy("Idle");
+        targetObj[2].GetComponent<Nell_Script>().SwitchAppearance("Idle");
     }
 
-    void ImpostorTalk2()
+    void Stage1_6_E2()
     {
         if (PlayerPrefs.GetInt("Language") == 0) { readInformation = "Nell! Are you all right?"; }
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "等等！是我！我是真的列奥！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[19].active = true;
         text.text = "";
         typeCount = 0;
@@ -271,31 +271,31 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Seye");
     }
 
-    void ImpostorTalk3()
+    void Stage1_6_E3()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "你、你站着别动！\n不要靠过来啊！之前那些家伙也是像你这样说的！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[10].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
         // The shake started here keeps running through the next line and is stopped in
-        // ImpostorTalk5.
-        targetObj[2].GetComponent<Nell_Script>().uy("Duck");
-        // Shaking begins with this line. It ends only when ImpostorTalk5 sets isRun back to false,
+        // Stage1_6_E5.
+        targetObj[2].GetComponent<Nell_Script>().SwitchAppearance("Duck");
+        // Shaking begins with this line. It ends only when Stage1_6_E5 sets isRun back to false,
         // so skipping that line leaves the character shaking.
         targetObj[4].GetComponent<CharacterShakeScript>().isRun = true;
     }
 
-    void ImpostorTalk4()
+    void Stage1_6_E4()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "啊……啊！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[14].active = true;
         text.text = "";
         typeCount = 0;
@@ -306,44 +306,44 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Beye");
     }
 
-    void ImpostorTalk5()
+    void Stage1_6_E5()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "你看，我这可是真皮！\n不像那些假货，是扯不下来的那种哦？";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[19].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
         targetObj[3].GetComponent<Animator>().Play("Face1");
-        // This stops the shake that ImpostorTalk3 started.
+        // This stops the shake that Stage1_6_E3 started.
         targetObj[4].GetComponent<CharacterShakeScript>().isRun = false;
     }
 
-    void ImpostorTalk6()
+    void Stage1_6_E6()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "呃，可能劲够大的话还是能扯的下来的吧……但那不是重点！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[26].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
         targetObj[3].GetComponent<Animator>().Play("Speechless");
-        // This returns Nell to "Idle" after ImpostorTalk3 set "Duck".
-        targetObj[2].GetComponent<Nell_Script>().uy("Idle");
+        // This returns Nell to "Idle" after Stage1_6_E3 set "Duck".
+        targetObj[2].GetComponent<Nell_Script>().SwitchAppearance("Idle");
     }
 
-    void ImpostorTalk7()
+    void Stage1_6_E7()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "而且你根本就没有用劲嘛！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[2].active = true;
         text.text = "";
         typeCount = 0;
@@ -356,12 +356,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[5].GetComponent<AudioSource>().Play();
     }
 
-    void ImpostorTalk8()
+    void Stage1_6_E8()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "嗯~~\n一般这种时候，是要问一些只有真货才会知道答案的问题来区分真假的吧……";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[27].active = true;
         text.text = "";
         typeCount = 0;
@@ -369,12 +369,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void ImpostorTalk9()
+    void Stage1_6_E9()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "我问你！之前我在店里点了什么喝的至今也没有喝到？！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[27].active = true;
         text.text = "";
         typeCount = 0;
@@ -382,12 +382,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void ImpostorTalk10()
+    void Stage1_6_E10()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "额……\n柚子柠檬冰茶？"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
@@ -396,12 +396,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Beye");
     }
 
-    void ImpostorTalk11()
+    void Stage1_6_E11()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "没错……\n还有就是我的内裤颜色是什么？！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[17].active = true;
         text.text = "";
         typeCount = 0;
@@ -409,12 +409,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void ImpostorTalk12()
+    void Stage1_6_E12()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "你这家伙平时不都是一丝不挂的嘛？！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[28].active = true;
         text.text = "";
         typeCount = 0;
@@ -423,26 +423,26 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Seye");
     }
 
-    void ImpostorTalk13()
+    void Stage1_6_E13()
     {
         if (PlayerPrefs.GetInt("Language") == 0) { readInformation = "Nell! Are you all right?"; }
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "也是哦……\n咳哼！其实刚刚那是一个陷阱问题，你答对了！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[23].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
-        targetObj[2].GetComponent<Nell_Script>().uy("Shoot");
+        targetObj[2].GetComponent<Nell_Script>().SwitchAppearance("Shoot");
     }
 
-    void ImpostorTalk14()
+    void Stage1_6_E14()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "呼……所以，我们没事了嘛？";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[29].active = true;
         text.text = "";
         typeCount = 0;
@@ -451,14 +451,14 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Idle");
     }
 
-    void ImpostorTalk15()
+    void Read1_6_E15()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         // The run of spaces is typed like any other characters, so it holds the first sentence on
         // screen for a moment before the line break.
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "没错……                     \n我已经确定你是真货了……";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[5].active = true;
         text.text = "";
         typeCount = 0;
@@ -472,7 +472,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     }
     
     /// <summary>
-    /// This is the delayed callback from ImpostorTalk15. It is referenced through nameof, so
+    /// This is the delayed callback from Read1_6_E15. It is referenced through nameof, so
     /// renaming it keeps the Invoke in step.
     /// </summary>
     void Text1_6_E14Invoke()
@@ -483,12 +483,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[6].GetComponent<StageSystemScript1_6>().Action1();
     }
     
-    void CheckTalk1()
+    void Read1_6_E16()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "嘿！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[30].active = true;
         text.text = "";
         typeCount = 0;
@@ -496,12 +496,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void CheckTalk2()
+    void Read1_6_E17()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "啊！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[19].active = true;
         text.text = "";
         typeCount = 0;
@@ -509,12 +509,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void CheckTalk3()
+    void Read1_6_E18()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "嗯……\n看来是真货……"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[6].active = true;
         text.text = "";
         typeCount = 0;
@@ -522,13 +522,13 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void CheckTalk4()
+    void Stage1_6_E19()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         // The padding spaces are typed out too, giving a pause before the final exclamation.
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "唔啊……\n结果大意了的人反而是我吗……     \n好痛！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[26].active = true;
         text.text = "";
         typeCount = 0;
@@ -541,7 +541,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "在经历了这么多欺诈之后，果然还是得这样验证下才放心。"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[17].active = true;
         text.text = "";
         typeCount = 0;
@@ -549,27 +549,27 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void RebuildTalk1()
+    void Stage1_6_E20x()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "……"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
-        // RebuildTalk1 and RebuildTalk2 both play "Sus", so the face holds across the two lines.
+        // Stage1_6_E20x and Stage1_6_E21 both play "Sus", so the face holds across the two lines.
         targetObj[3].GetComponent<Animator>().Play("Sus");
     }
 
-    void RebuildTalk2()
+    void Stage1_6_E21()
     {
         if (PlayerPrefs.GetInt("Language") == 0) { readInformation = "Nell! Are you all right?"; }
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "这最后一条试炼之路，看来已经面目全非了啊……"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[15].active = true;
         text.text = "";
         typeCount = 0;
@@ -578,12 +578,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         targetObj[3].GetComponent<Animator>().Play("Sus");
     }
 
-    void RebuildTalk3()
+    void Stage1_6_E22()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "诺尔，虽然之前我一直对你狂轰滥炸的行为有所不满……\n但是这块区域真的是得重建了。";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[25].active = true;
         text.text = "";
         typeCount = 0;
@@ -591,44 +591,44 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void RebuildTalk4()
+    void Stage1_6_E23()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "有些东西，是要把原先存在的东西全部摧毁掉才能建立的。";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[31].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
         // The colour applies to the whole text component, not just this line. The red stays on
-        // every later line until RebuildTalk5 sets it back to white (1, 1, 1).
+        // every later line until Stage1_6_E24 sets it back to white (1, 1, 1).
         text.color = new Color(1, 0, 0);
     }
 
-    void RebuildTalk5()
+    void Stage1_6_E24()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "所以，这次就由我拜托你，把这一路上的东西全部轰炸至渣吧！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[32].active = true;
         text.text = "";
         typeCount = 0;
         readButton.SetActive(false);
         isType = true;
-        // This restores white after the red of RebuildTalk4. Any path that reaches later lines
+        // This restores white after the red of Stage1_6_E23. Any path that reaches later lines
         // without passing here keeps red text.
         text.color =new Color(1,1,1);
     }
 
-    void RebuildTalk6()
+    void Stage1_6_E25()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation ="Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "这些武器甚至又多了一种……"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[23].active = true;
         text.text = "";
         typeCount = 0;
@@ -636,12 +636,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void RebuildTalk7()
+    void Stage1_6_E26()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "吼吼~~\n那么我就不客气啦！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[12].active = true;
         text.text = "";
         typeCount = 0;
@@ -650,12 +650,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         
     }
 
-    void RebuildTalk8()
+    void Read1_6_E28()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "去吧！诺尔！！";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[33].active = true;
         text.text = "";
         typeCount = 0;
@@ -670,12 +670,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// The robot lines use the same reset steps and change only the text and portrait, with no
     /// character actions.
     /// </summary>
-    void RobotTalk1()
+    void Read1_6_T1()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if(PlayerPrefs.GetInt("Language") == 1){readInformation = "诺尔！你没事吧？";}
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[19].active = true;
         text.text = "";
         typeCount = 0;
@@ -683,12 +683,12 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void RobotTalk2()
+    void Stage1_6_T2()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "I saw a bunch of robots that looked the same as me. When I saw me, I attacked them directly!";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "我看到了一堆和我长得一样的机器人，见到我之后直接就袭击了过来！"; }
         if (PlayerPrefs.GetInt("Language") == 2) { readInformation = "すみませんが、ここを通りすくわけにはいきしません。"; }
-        nellSet();
+        hideTalkImage();
         nellImage[14].active = true;
         text.text = "";
         typeCount = 0;

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class TalkBoxGroupScript : MonoBehaviour
 {
-    private void bob()
+    private void Stage1_6_T3()
     {
         // With no saved "Language" key, PlayerPrefs.GetInt returns 0, so this branch is the
         // default. A value other than 0, 1 or 2 matches no branch and readInformation keeps the
@@ -22,11 +22,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        // bcx() runs before the portrait below is switched on. Whatever it changes is applied
+        // hideTalkImage() runs before the portrait below is switched on. Whatever it changes is applied
         // first, and this step's portrait is activated after it.
-        bcx();
+        hideTalkImage();
         // The index must be less than nellImage's length, or SetActive is never reached and an
-        // IndexOutOfRangeException is thrown. Steps bob, bof, boj and bol all reuse portrait 17.
+        // IndexOutOfRangeException is thrown. Steps Stage1_6_T3, Stage1_6_T7, Read1_6C_1 and Stage1_6A_2 all reuse portrait 17.
         nellImage[17].SetActive(true);
         
         // The text box is emptied before typing restarts, so no characters from the previous line
@@ -43,10 +43,10 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Same sequence as bob: choose the line, run bcx(), show one nell portrait, then reset and
+    /// Same sequence as Stage1_6_T3: choose the line, run hideTalkImage(), show one nell portrait, then reset and
     /// start typing. Only the line and portrait 15 differ.
     /// </summary>
-    private void boc()
+    private void Stage1_6_T4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -61,7 +61,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[15].SetActive(true);
 
         text.text = "";
@@ -69,7 +69,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bod()
+    private void Stage1_6_T5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -83,7 +83,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[20].SetActive(true);
 
         text.text = "";
@@ -91,7 +91,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boe()
+    private void Stage1_6_T6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -105,7 +105,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[21].SetActive(true);
 
         text.text = "";
@@ -113,7 +113,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bof()
+    private void Stage1_6_T7()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -127,7 +127,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
 
         text.text = "";
@@ -135,7 +135,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bog()
+    private void Stage1_6_T8()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -149,7 +149,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[2].SetActive(true);
 
         text.text = "";
@@ -157,7 +157,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boh()
+    private void Stage1_6_T9()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -171,7 +171,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[22].SetActive(true);
 
         text.text = "";
@@ -179,7 +179,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boi()
+    private void Stage1_6_T10()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -193,7 +193,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[23].SetActive(true);
 
         text.text = "";
@@ -201,7 +201,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boj()
+    private void Read1_6C_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -215,7 +215,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
 
         text.text = "";
@@ -223,7 +223,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bok()
+    private void Read1_6A_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -239,7 +239,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
 
         text.text = "";
@@ -247,7 +247,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bol()
+    private void Stage1_6A_2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -261,7 +261,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[17].SetActive(true);
 
         text.text = "";
@@ -269,7 +269,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bom()
+    private void Stage1_6A_3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -284,7 +284,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
 
         text.text = "";
@@ -292,7 +292,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bon()
+    private void Stage1_6A_4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -306,7 +306,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[24].SetActive(true);
 
         text.text = "";
@@ -314,7 +314,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boo()
+    private void Stage1_6A_5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -328,7 +328,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
 
         text.text = "";
@@ -336,7 +336,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bop()
+    private void Read1_6B_1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -350,7 +350,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].SetActive(true);
 
         text.text = "";
@@ -358,7 +358,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boq()
+    private void Stage1_6B_2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -372,7 +372,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[16].SetActive(true);
 
         text.text = "";
@@ -380,7 +380,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bor()
+    private void Stage1_6B_3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -394,7 +394,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].SetActive(true);
 
         text.text = "";
@@ -402,7 +402,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bos()
+    private void Stage1_6B_4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -416,7 +416,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[2].SetActive(true);
 
         text.text = "";
@@ -428,7 +428,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// From this step on, each step activates a leoImage as well as a nellImage. Both indices must
     /// be within their arrays' lengths.
     /// </summary>
-    private void bot()
+    private void ReadShop_1_A1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -442,8 +442,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
-        // Steps that pair nellImage[0] with a leoImage index switch on two portraits after bcx().
+        hideTalkImage();
+        // Steps that pair nellImage[0] with a leoImage index switch on two portraits after hideTalkImage().
         // Both calls come before the typing reset, so both portraits are visible when typing
         // begins.
         nellImage[0].SetActive(true);
@@ -454,7 +454,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bou()
+    private void ReadShop_1_A2()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -468,7 +468,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[4].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -477,7 +477,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bov()
+    private void ReadShop_1_A3()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -493,7 +493,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[5].SetActive(true);
 
@@ -502,7 +502,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bow()
+    private void Shop_1_A4()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -516,7 +516,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[5].SetActive(true);
 
@@ -525,7 +525,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void box()
+    private void Shop_1_A5()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -539,7 +539,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[18].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -548,7 +548,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boy()
+    private void Shop_1_A6()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -562,7 +562,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[6].SetActive(true);
 
@@ -571,7 +571,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void boz()
+    private void Shop_1_A7()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -585,7 +585,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[3].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -594,7 +594,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpa()
+    private void ReadShop_1_A8()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -608,7 +608,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[10].SetActive(true);
 
@@ -617,7 +617,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpb()
+    private void ReadShop_1_A9()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -631,7 +631,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[6].SetActive(true);
 
@@ -640,7 +640,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpc()
+    private void Shop_1_A10()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -654,7 +654,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[10].SetActive(true);
 
@@ -663,7 +663,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpd()
+    private void ReadShop_1_A11()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -677,7 +677,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -686,7 +686,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpe()
+    private void Shop_1_A12()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -700,7 +700,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[3].SetActive(true);
 
@@ -709,7 +709,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpf()
+    private void Shop_1_A13()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -723,7 +723,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[8].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -732,7 +732,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpg()
+    private void Shop_1_A14()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -746,7 +746,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[10].SetActive(true);
 
@@ -755,7 +755,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bph()
+    private void Shop_1_A15()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -769,7 +769,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[19].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -778,7 +778,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpi()
+    private void Shop_1_A16()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -792,7 +792,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[6].SetActive(true);
 
@@ -801,7 +801,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpj()
+    private void ReadShop_1_A17()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -815,7 +815,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[3].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -824,7 +824,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpk()
+    private void Shop_1_A18()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -838,7 +838,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[7].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -847,7 +847,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpl()
+    private void Shop_1_A19()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -861,7 +861,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[11].SetActive(true);
 
@@ -870,7 +870,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpm()
+    private void Shop_1_A20()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -884,7 +884,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[10].SetActive(true);
 
@@ -893,7 +893,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpn()
+    private void Shop_1_A21()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -907,7 +907,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[11].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -916,7 +916,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpo()
+    private void Shop_1_A22()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -930,7 +930,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[6].SetActive(true);
 
@@ -939,7 +939,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpp()
+    private void Shop_1_A23()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -953,7 +953,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[3].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -962,7 +962,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpq()
+    private void Shop_1_A24()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -976,7 +976,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[11].SetActive(true);
 
@@ -985,7 +985,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpr()
+    private void Shop_1_A25()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -999,7 +999,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[11].SetActive(true);
 
@@ -1008,7 +1008,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bps()
+    private void Shop_1_A26()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1022,7 +1022,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[10].SetActive(true);
 
@@ -1031,7 +1031,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpt()
+    private void Shop_1_A27()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1045,7 +1045,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[1].SetActive(true);
         leoImage[0].SetActive(true);
 
@@ -1054,7 +1054,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void bpu()
+    private void Shop_1_A28()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1068,7 +1068,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[11].SetActive(true);
 
@@ -1080,7 +1080,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// <summary>
     /// This is the only step in this part that also changes isFastRead.
     /// </summary>
-    private void bpv()
+    private void ReadShop_1_B1()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {
@@ -1094,7 +1094,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         {
             readInformation = "すみませんが、ここを通りすくわけにはいきしません。";
         }
-        bcx();
+        hideTalkImage();
         nellImage[0].SetActive(true);
         leoImage[6].SetActive(true);
 

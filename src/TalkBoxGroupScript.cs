@@ -69,19 +69,19 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 	{
 		if (readNumber == "Text1-5-9A")
 		{
-			AdvanceTalk(readNumber);
+			readNumberSet(readNumber);
 		}
 		if (readNumber == "Sand1-1-15x")
 		{
-			AdvanceTalk(readNumber);
+			readNumberSet(readNumber);
 		}
 		if (readNumber == "Shop-1-B1")
 		{
-			AdvanceTalk(readNumber);
+			readNumberSet(readNumber);
 		}
 		if (readNumber == "Shop-1-B20")
 		{
-			AdvanceTalk(readNumber);
+			readNumberSet(readNumber);
 		}
 	}
 
@@ -242,7 +242,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 		// are not listed here, so they can only skip typing in FixedUpdate and never advance.
 		if (readButton.active && (Input.GetMouseButtonDown(0) || Input.GetKeyDown(KeyCode.J) || Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Joystick1Button2)) && fastReadCDTime < 0f)
 		{
-			AdvanceTalk(readNumber);
+			readNumberSet(readNumber);
 		}
 	}
 

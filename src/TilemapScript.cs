@@ -861,18 +861,18 @@ public class TilemapScript : MonoBehaviour
     {
         if (Random.Range(0, 100) <= 1)
         {
-            coinPoolScript.Instantiate(position);
+            coinPoolScript.CoinSet(position);
         }
 
     }
     /// <summary>
-    /// Clears the cell whatever tile it holds, and returns the block to the pool first. The
+    /// Clears the cell whatever tile it holds, and launches the break fragments first. The
     /// collision argument is not read.
     /// </summary>
     void CellTileDestoryBulletLine(Vector3Int position, Collider2D collision)
     {
 
-        blockPoolScript.Despawn(position);
+        blockPoolScript.InvokeStageBrickBreak(position);
         tilemap.SetTile(position, null);
 
 
@@ -880,7 +880,7 @@ public class TilemapScript : MonoBehaviour
     public void CellTileDestoryBulletLine(Vector3Int position)
     {
 
-        blockPoolScript.Despawn(position);
+        blockPoolScript.InvokeStageBrickBreak(position);
         tilemap.SetTile(position, null);
 
 
@@ -900,7 +900,7 @@ public class TilemapScript : MonoBehaviour
     {
         if (tilemap.GetTile(position).name == "可以破坏的名字")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
             // This assumes the collider carries a CubeBroken component; without one the call
             // throws and the rest of this method is skipped.
@@ -1028,47 +1028,47 @@ public class TilemapScript : MonoBehaviour
     {
         if (tilemap.GetTile(position).name == "ground1")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "R belt")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "L belt")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "Cube")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "Cube(used)")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "block")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "BrokenBlock")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "ItemCube(used)")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
         if (tilemap.GetTile(position).name == "ItemCube")
         {
-            blockPoolScript.Despawn(position);
+            blockPoolScript.InvokeStageBrickBreak(position);
             tilemap.SetTile(position, null);
         }
     }
@@ -1078,7 +1078,7 @@ public class TilemapScript : MonoBehaviour
     public void CellTileDestroyAll(Vector3Int position, Collider2D collision)
     {
 
-        blockPoolScript.Despawn(position);
+        blockPoolScript.InvokeStageBrickBreak(position);
         tilemap.SetTile(position, null);
 
     }
@@ -1086,7 +1086,7 @@ public class TilemapScript : MonoBehaviour
     {
 
 
-        blockPoolScript.Despawn(position);
+        blockPoolScript.InvokeStageBrickBreak(position);
         tilemap.SetTile(position, null);
 
     }

@@ -136,6 +136,6 @@ public class TredreSceneTScript : MonoBehaviour
         activeChange = true;
         talkBoxGroup.isShow = true;
         // Uses whatever trainNumber holds now, so set it before calling.
-        talkBoxGroup.TalkBoxGroupContentChange(trainNumber);
+        talkBoxGroup.StartTalk(trainNumber);
     }
 }

@@ -43,7 +43,7 @@ public class UnoScript : MonoBehaviour
         {
             Instantiate(audio, new Vector3(0, 0, 0), Quaternion.identity);
             unoSystem.StartEarthquake();
-            gamePadVibrateScript.mt(5.5f);
+            gamePadVibrateScript.Vibrate(5.5f);
         }
     }
 }

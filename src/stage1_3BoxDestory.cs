@@ -66,7 +66,7 @@ public class stage1_3BoxDestory : MonoBehaviour
             collider[2].GetComponent<TilemapScript>().tilemap.SetTile(new Vector3Int(152 - count * 2+1, -9, 0), null);
             count++;
             time = 1.5f;
-            gamePadVibrateScript.mt(0.1f);
+            gamePadVibrateScript.Vibrate(0.1f);
         }
     }
 }

@@ -73,14 +73,14 @@ public class talkBoxScript : MonoBehaviour
     {
         isTalking = true;
         talkBoxGroup.isShow = true;
-        talkBoxGroup.aaa(trainNumber);
+        talkBoxGroup.StartTalk(trainNumber);
     }
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
         isTalking = true;
         talkBoxGroup.isShow = true;
-        talkBoxGroup.aaa(trainNumber);
+        talkBoxGroup.StartTalk(trainNumber);
         // Disabling the collider makes entering start the talk only once.
         GetComponent<BoxCollider2D>().enabled = false;
     }

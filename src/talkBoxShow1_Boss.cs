@@ -9,7 +9,7 @@ public class talkBoxShow1_Boss : MonoBehaviour
     {
         // Dialogue "1-1-1" shows as soon as this object starts, with no trigger.
         talkBoxGroup.isShow = true;
-        talkBoxGroup.aaa("1-1-1");
+        talkBoxGroup.StartTalk("1-1-1");
     }
 
     // Update is called once per frame

@@ -77,7 +77,7 @@ public class NPCGroundX1_5Script : MonoBehaviour
         bgmEnd.active = true;
         talkBoxGroup.isShow = true;
         leoAnim.Play("Wave1");
-        talkBoxGroup.bcv("Text1-5-Demo1");
+        talkBoxGroup.StartTalk("Text1-5-Demo1");
     }
 
     public void nb()
@@ -103,7 +103,7 @@ public class NPCGroundX1_5Script : MonoBehaviour
     private void Step4()
     {
         talkBoxGroup.isShow = true;
-        talkBoxGroup.bcv("Text1-5-Demo5");
+        talkBoxGroup.StartTalk("Text1-5-Demo5");
     }
 
     public void nd()

@@ -1,0 +1,7 @@
+public enum PS2DDirection
+{
+    Up,
+    Right,
+    Down,
+    Left
+}

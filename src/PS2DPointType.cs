@@ -1,0 +1,6 @@
+public enum PS2DPointType
+{
+    None,
+    Sharp,
+    Rounded
+}
