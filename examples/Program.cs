@@ -1,10 +1,93 @@
-// The start: does Unity's part for a player who opens the game at the main menu (scene 1).
+// The start: does Unity's part for a player who opens the game at the main menu (scene 1), enters
+// stage 1-1 from the map, clears its goal area (scene 2) and comes back to the map.
+using System;
+using Com.LuisPedroFonseca.ProCamera2D;
+using UnityEngine;
+using UnityEngine.Tilemaps;
+using UnityEngine.UI;
+using static SceneKit;
+
 public static class Start
 {
     public static int Main() { return Run(true); }
 
-    public static int Run(bool print)
+    static bool print;
+    static void Say(string line) { if (print) Console.WriteLine(line); }
+
+    /// <summary>Plays the fixed input from the main menu; returns 0 when stage 1-1 ends cleared on the map.</summary>
+    public static int Run(bool printSteps)
     {
-        return 0;
+        print = printSteps;
+        launches = 0;
+        heights.Clear();
+        Host.Reset();
+        Host.PrintErrors = printSteps;
+        Scenes.Register();
+        Host.LoadScene(1);
+        Say("scene " + Host.ActiveScene + ": the stage-select map");
+        Host.Step(30);
+
+        // Click the 1-1 cell of the map, then the yes button.
+        var map = UnityEngine.Object.FindObjectOfType<StageTilemapScript>();
+        Host.MousePosition(Camera.main.WorldToScreenPoint(new Vector3(-4.5f, 1.5f, 0f)));
+        Host.MouseDown(0); Host.Step(); Host.MouseUp(0);
+        Host.Run(1f);
+        Say("clicked stage 1-1: " + GameObject.Find("StageText").GetComponent<Text>().text + " / " + UnityEngine.Object.FindObjectOfType<StageInformationTextScript>().stageNumber);
+        map.EnterStage();
+        Say("entered: the fade covers the map");
+        Host.RunUntil(() => Host.ActiveScene == 2, 3f);
+        Say("scene " + Host.ActiveScene + ": stage 1-1, the goal area");
+
+        // Hold the right arrow to the goal.
+        var nell = GameObject.Find("Nell");
+        var goal = UnityEngine.Object.FindObjectOfType<StageSystemScript1_1>();
+        Host.Press(KeyCode.RightArrow);
+        bool reached = Host.RunUntil(() => goal.isClear, 20f);
+        Host.Release(KeyCode.RightArrow);
+        Say("the hero: Nell_Script on \"Nell\", hold the right arrow");
+        Say("walked right to x " + nell.transform.position.x.ToString("F1") + (reached ? ": the goal is reached" : ": the goal was not reached"));
+
+        // Press J through the dialogue.
+        var talk = UnityEngine.Object.FindObjectOfType<TalkBoxGroupScript>();
+        Host.RunUntil(() => talk.isShow, 20f);
+        Say("Nell walks off; the talk box opens: " + talk.readNumber);
+        while (talk.isShow && Time.time < 120f)
+        {
+            Host.Run(0.5f);
+            if (talk.readButton.activeSelf) Say("  \"" + talk.text.text + "\"");
+            Host.Tap(KeyCode.J);
+        }
+        Say("the talk closes; the camera scrolls left");
+
+        // Hold J during the scroll: KeyButtonActionScript fires the rockets.
+        var button = Host.Get<GameObject>(goal, "rocketButton");
+        Host.RunUntil(() => button.activeSelf, 10f);
+        Say("the rocket button shows at camera x " + Camera.main.transform.position.x.ToString("F1"));
+        Host.Press(KeyCode.J);
+        int launched = 0;
+        Host.RunUntil(() => { launched = Rockets(); return Host.ActiveScene == 1 || PlayerPrefs.GetInt("StageClear1-1") == 1; }, 60f);
+        Host.Release(KeyCode.J);
+        Say("rockets launched while J was held: " + launched + "; StageClear1-1 = " + PlayerPrefs.GetInt("StageClear1-1"));
+        Host.RunUntil(() => Host.ActiveScene == 1, 10f);
+        Say("scene " + Host.ActiveScene + ": the map again");
+        Host.Run(1f);
+        var dots = GameObject.Find("DotMap").GetComponent<Tilemap>();
+        Say("cleared dot on 1-1: " + dots.HasTile(new Vector3Int(-5, 1, 0)) + "; event icon (shop story first): " + Host.Get<GameObject>(UnityEngine.Object.FindObjectOfType<RoadShowScript>(), "eventicon").activeSelf);
+        Say(Host.Errors.Count + " script exceptions");
+        return Host.ActiveScene == 1 && PlayerPrefs.GetInt("StageClear1-1") == 1 ? 0 : 1;
+    }
+
+    static readonly System.Collections.Generic.Dictionary<RocketSmasherScript, float> heights = new System.Collections.Generic.Dictionary<RocketSmasherScript, float>();
+    static int launches;
+    // A rocket counts as launched each time SetRocket puts it back up at the firing height.
+    static int Rockets()
+    {
+        foreach (var r in UnityEngine.Object.FindObjectsOfType<RocketSmasherScript>())
+        {
+            float y = r.transform.position.y;
+            if (Host.Get<bool>(r, "isMove") && (!heights.TryGetValue(r, out float last) || y > last)) launches++;
+            heights[r] = Host.Get<bool>(r, "isMove") ? y : float.MaxValue;
+        }
+        return launches;
     }
 }

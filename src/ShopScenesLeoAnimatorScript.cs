@@ -8,8 +8,8 @@ public class ShopScenesLeoAnimatorScript : ShopScenesAnimatorScript {
     /// </summary>
     public void PlayLeoAction(string action)
     {
-        // shopPlayerAnim runs for every action, including the expression names handled below, and runs before
-        // any of them.
+        // shopPlayerAnim runs for every action, including the expression names handled below,
+        // and runs before any of them.
         shopPlayerAnim(action);
         if (action == "Seye")
         {

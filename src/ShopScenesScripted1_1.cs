@@ -172,8 +172,8 @@ public class ShopScenesScripted1_1 : ShopScenesScriptCtrl {
 
     public void Action17()
     {
-        // jumpCheckON runs before the jump and jumpCheckOff in Action18 two seconds later, so these two must stay
-        // paired.
+        // jumpCheckON runs before the jump and jumpCheckOff in Action18 two seconds later, so
+        // these two must stay paired.
         shopScenesNellAnimatorScript.jumpCheckON();
         shopScenesNellAnimatorScript.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 10);
         Invoke("Action18", 2);

@@ -83,8 +83,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         if(readNumberSetTemp == "Text1-5-Demo3"){
                 readNumber = "Text1-5-Demo4";
                 UseTextWithFace();
-                // Leo walks right on the line that leads to Demo4; the read button comes back when he
-                // arrives.
+                // Leo walks right on the line that leads to Demo4; the read button comes back when
+                // he arrives.
                 ReadText1_5_Demo4();
                 targetObj[2].GetComponent<NPCGroundX1_5Script>().nb();
         }
@@ -124,7 +124,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 UseTextWithFace();
                 ReadText1_5_Demo10();
         }
-        // The end music fades, the stage fade follows, and targetObj[3] is hidden as this chain closes.
+        // The end music fades into the stage fade, and targetObj[3] is hidden as this chain closes.
         if(readNumberSetTemp == "Text1-5-Demo10"){
                 targetObj[2].GetComponent<NPCGroundX1_5Script>().nf();
                 readNumber = "";
@@ -811,8 +811,8 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 isShow = false;
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().Action6();
         }
-        // Most steps from C10 to C26 pair Action12 or Action13 with PlayRandomVoice, which runs after
-        // the other action on each of these lines.
+        // Most steps from C10 to C26 pair Action12 or Action13 with PlayRandomVoice, which runs
+        // after the other action on each of these lines.
         if(readNumberSetTemp == "Shop-1-C10"){
                 readNumber = "Shop-1-C11";
                 UseTextWithFace();
@@ -919,7 +919,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 Shop_1_C26();
                 targetObj[2].GetComponent<ShopScenesScripted1_3>().PlayRandomVoice();
         }
-        // C26 runs three actions in order, Action12, PlayRandomVoice and FadeOutAmbientSound, before C27 closes.
+        // C26 runs Action12, PlayRandomVoice, then FadeOutAmbientSound before C27 closes.
         if(readNumberSetTemp == "Shop-1-C26"){
                 readNumber = "Shop-1-C27";
                 UseTextWithFace();
