@@ -164,14 +164,17 @@ public static class Scenes
         rb.gravityScale = 3f;
         rb.constraints = RigidbodyConstraints2D.FreezeRotation;
         var body = go.AddComponent<BoxCollider2D>();
-        body.size = new Vector2(0.9f, 1.8f);
-        go.AddComponent<Animator>();
+        // Her feet at 1.4 below the centre, where Nell_Script's ground rays start.
+        body.size = new Vector2(0.9f, 2.8f);
+        // The body animator sits on a child: the hurt blink moves its local position and the fat
+        // form and the character switch hide it.
+        var anim = Make("NellAnim", go.transform).AddComponent<Animator>();
         GameObject hurt = Make("PlayerHurtZone", go.transform);
         var hurtBox = hurt.AddComponent<BoxCollider2D>();
         hurtBox.isTrigger = true;
         var life = hurt.AddComponent<IsLifeCheck>();
         var nell = go.AddComponent<Nell_Script>();
-        nell.anim = go.GetComponent<Animator>();
+        nell.anim = anim;
         nell.boxCollider2D = body;
         nell.hurtArea = hurtBox;
         nell.lifeCheck = life;

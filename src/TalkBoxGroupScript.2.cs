@@ -761,8 +761,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
 
 
-        // C1 to C6 use targetObj[1] with ShopScenesScripted1_3. From C7 on, the blocks use
-        // targetObj[2] with the same component type.
+        // The C blocks use targetObj[2] with ShopScenesScripted1_3.
         if(readNumberSetTemp == "Shop-1-C1"){
                 readNumber = "Shop-1-C2";
                 UseTextWithFace();
@@ -777,7 +776,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 readNumber = "Shop-1-C4";
                 UseTextWithFace();
                 Shop_1_C4();
-                targetObj[1].GetComponent<ShopScenesScripted1_3>().Action3();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action3();
         }
         if(readNumberSetTemp == "Shop-1-C4"){
                 readNumber = "Shop-1-C5";
@@ -788,7 +787,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 readNumber = "Shop-1-C6";
                 UseTextWithFace();
                 Shop_1_C6();
-                targetObj[1].GetComponent<ShopScenesScripted1_3>().Action4();
+                targetObj[2].GetComponent<ShopScenesScripted1_3>().Action4();
         }
         if(readNumberSetTemp == "Shop-1-C6"){
                 readNumber = "Shop-1-C7";

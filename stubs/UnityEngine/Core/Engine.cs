@@ -28,6 +28,11 @@ namespace UnityEngine
         internal static void Reset()
         {
             Resetting?.Invoke();
+            foreach (GameObject go in Objects)
+            {
+                go.destroyed = true;
+                foreach (Component c in go.components) c.destroyed = true;
+            }
             Objects = new List<GameObject>();
             invokes.Clear();
             coroutines.Clear();

@@ -208,8 +208,8 @@ namespace UnityEngine
             }
         }
 
-        // Pushes the body out of each overlapping solid box along the shortest free way out; the body
-        // loses its velocity into that box.
+        // Pushes the body out of each overlapping solid box along its shortest way out, if that face is
+        // free (through a closed face the neighbouring tile pushes it); the body loses its velocity into that box.
         static void Solve(Rigidbody2D body, List<Collider2D> own, List<Collider2D> solids, List<Box2D> solidBoxes)
         {
             bool fx = body.Frozen(RigidbodyConstraints2D.FreezePositionX), fy = body.Frozen(RigidbodyConstraints2D.FreezePositionY);
@@ -231,7 +231,8 @@ namespace UnityEngine
                         if (!fx && (b.closed & 2) == 0 && r < best) { best = r; push = new Vector2(r, 0f); }
                         if (!fy && (b.closed & 4) == 0 && dn < best) { best = dn; push = new Vector2(0f, -dn); }
                         if (!fy && (b.closed & 8) == 0 && up < best) { best = up; push = new Vector2(0f, up); }
-                        if (best == float.MaxValue) continue;
+                        float least = Mathf.Min(fx ? float.MaxValue : Mathf.Min(l, r), fy ? float.MaxValue : Mathf.Min(dn, up));
+                        if (best == float.MaxValue || best > least) continue;
                         body.transform.position += new Vector3(push.x, push.y, 0f);
                         a.min += push;
                         a.max += push;
