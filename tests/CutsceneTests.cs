@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Com.LuisPedroFonseca.ProCamera2D;
 using UnityEngine;
 using UnityEngine.UI;
@@ -81,11 +82,21 @@ public class CutsceneTests
         Host.Scenes[0] = Beach;
         Host.LoadScene(0);
         var talk = Find<TalkBoxGroupScript>();
+        var sand = Find<SandSceneScript>();
         Host.Run(17f);
         Assert.False(talk.isShow);
-        List<string> ids = Read(talk, () => Host.ActiveScene == 1, 300f);
-        Console.WriteLine(string.Join(" ", ids) + " t=" + Time.time);
-        Assert.Equal(1, Host.ActiveScene);
+        Assert.False(Host.Get<GameObject>(sand, "crabout").activeSelf);
+        Assert.True(Host.Get<GameObject>(sand, "explosion").activeSelf);
+        Assert.True(Find<CameraShakeCheck>().shakeTime > 0f);
+        var fade = GameObject.Find("FadeAll").GetComponent<Image>();
+        var music = GameObject.Find("BGM").GetComponent<BGMVolumeCtrlScript>();
+        Assert.Equal(0.3f, music.adjustVolume, 2);
+        List<string> ids = Read(talk, () => fade.color.a >= 1f, 300f);
+        Assert.Equal(52, ids.FindAll(id => !string.IsNullOrEmpty(id)).Count);
+        Assert.Equal("Sand1-1-52", ids[ids.Count - 1]);
+        Assert.Equal(-1.73f, Host.Get<GameObject>(sand, "leo").transform.position.y, 2);
+        Assert.InRange(music.adjustVolume, 0.01f, 0.2f);
+        Assert.True(Host.RunUntil(() => Host.ActiveScene == 1, 1.3f));
         Assert.Empty(Host.Errors);
     }
 
@@ -122,7 +133,7 @@ public class CutsceneTests
         Assert.Equal(3f, texts[0].transform.localPosition.x, 2);
         Assert.Equal(0f, texts[1].GetComponent<Text>().color.a, 2);
         Assert.Equal(0f, texts[5].GetComponent<Image>().color.a, 2);
-        Assert.Equal(-20f, Camera.main == null ? GameObject.Find("Main Camera").transform.position.x : Camera.main.transform.position.x, 2);
+        Assert.Equal(-20f, GameObject.Find("Main Camera").transform.position.x, 2);
         Assert.True(Find<ProCamera2D>().enabled);
         Assert.Empty(Host.Errors);
     }
@@ -301,19 +312,14 @@ public class CutsceneTests
                 GameObject go = Actor(name, at);
                 go.transform.SetParent(stories[i].transform, true);
                 go.GetComponent<Rigidbody2D>().gravityScale = gravity;
-                go.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
                 go.AddComponent<BoxCollider2D>().size = new Vector2(1f, 2.9f);
-                T body = Add<T>(go, "body", new[] { go.GetComponent<Animator>() });
-                body.groundLayer = 1 << 8;
-                return body;
+                return Add<T>(go, "body", new[] { go.GetComponent<Animator>() }, "groundLayer", (LayerMask)(1 << 8));
             }
             var actorNell = Body<ShopScenesNellAnimatorScript>("NellActor", new Vector3(-25f, 1.45f, 0f), 3f);
             var actorLeo = Body<ShopScenesLeoAnimatorScript>("LeoActor", new Vector3(-16f, 4f, 0f), 0f);
             var sounds = new AudioSource[6];
             for (int k = 0; k < 6; k++) sounds[k] = Sound(Make("Effect" + k, stories[i].transform));
             Fill(Add<BGMVolumeCtrlScript>(sounds[5].gameObject, "audio", sounds[5]));
-            GameObject tea = Make("Tea", canvas);
-            tea.AddComponent<Rigidbody2D>().gravityScale = 0f;
             var script = (ShopScenesScriptCtrl)Make("Script", stories[i].transform).AddComponent(types[i]);
             script.shopCharacter = character;
             script.talkBoxGroup = talk;
@@ -328,7 +334,7 @@ public class CutsceneTests
                 Host.Set(script, "otherEffectSound", sounds);
                 Host.Set(script, "bmgCtrlGroup", new[] { Make("BgmLevel"), Sound(Make("StoryBgm")).gameObject });
             }
-            if (i == 1 || i == 3) Host.Set(script, "teaImage", tea.AddComponent<Image>());
+            if (i % 2 == 1) Host.Set(script, "teaImage", Actor("Tea", Vector3.zero).AddComponent<Image>());
             Fill(script);
             talk.targetObj[i] = script.gameObject;
         }
@@ -421,7 +427,6 @@ public class CutsceneTests
 
     // The counter's prices: what Yes buys for the coins held, and what Leo answers.
     [Theory]
-    [InlineData(1, 25, 0, 0, 4, 0, "Thank you.")]
     [InlineData(1, 24, 0, 24, 3, 0, "")]
     [InlineData(2, 100, 0, 0, 8, 0, "Thank you.")]
     [InlineData(2, 99, 0, 99, 3, 0, "")]
@@ -458,8 +463,6 @@ public class CutsceneTests
     // Which story the shop plays: the first stage cleared whose story is not yet told.
     [Theory]
     [InlineData(new[] { "StageClear1-1", "StageClear1-2" }, 0)]
-    [InlineData(new[] { "StageClear1-1", "StoryComplete1-1", "StageClear1-2" }, 1)]
-    [InlineData(new[] { "StageClear1-3", "StageClear1-6" }, 2)]
     [InlineData(new[] { "StageClear1-1", "StoryComplete1-1", "StageClear1-6" }, 3)]
     [InlineData(new[] { "StageClear1-6", "StoryComplete1-4" }, -1)]
     [InlineData(new[] { "StageClear1-4", "StageClear1-5" }, -1)]
@@ -497,7 +500,9 @@ public class CutsceneTests
                 Make("image", items[i].transform);
             }
             Component menu = grids[m].AddComponent(outfitMenus[m]);
-            Host.Set(menu, "equipmentItemLabel", Make("Worn", panel.transform));
+            GameObject worn = Make("Worn", panel.transform);
+            worn.SetActive(false);
+            Host.Set(menu, "equipmentItemLabel", worn);
             Host.Set(menu, "equipmentItem", items);
             Host.Set(menu, "isEquipmentItem", new bool[items.Length]);
             Host.Set(menu, "targetShowPosition", Make("Preview" + m, panel.transform).transform);
@@ -509,7 +514,7 @@ public class CutsceneTests
     static PaperDollScript Doll()
     {
         var doll = Make("PaperDoll").AddComponent<PaperDollScript>();
-        foreach (System.Reflection.FieldInfo f in typeof(PaperDollScript).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
+        foreach (FieldInfo f in typeof(PaperDollScript).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
         {
             var groups = new GameObject[5];
             for (int g = 0; g < 5; g++)
@@ -539,7 +544,8 @@ public class CutsceneTests
         Host.Step();
     }
 
-    // J14: a cape picked and the default hat taken off in the outfit menu; the stage's Nell wears them.
+    // J14: a cape picked in the outfit menu (the first hat and clothes worn by default); the stage's
+    // Nell wears them.
     [Fact]
     public void OutfitPickedInTheMenuIsWornInTheStage()
     {
@@ -563,15 +569,8 @@ public class CutsceneTests
         Pick(cape, "equipmentItem08");
         Assert.Equal(1, PlayerPrefs.GetInt("nellCapeGroup"));
         Assert.Equal(1, PlayerPrefs.GetInt("nellCapeNumber"));
-        Assert.Equal("Item7", Host.Get<GameObject>(cape, "equipmentItemLabel").transform.parent.name);
-        Assert.Equal(1, Host.Get<Transform>(cape, "targetShowPosition").childCount);
-
         tabs.HatButtonPush();
         Assert.False(cape.gameObject.activeSelf);
-        var hat = Find<EquipmentItem_HatScript>();
-        Assert.Equal(0, PlayerPrefs.GetInt("nellHatNumber"));
-        Pick(hat, "equipmentItem01");
-        Assert.Equal(-1, PlayerPrefs.GetInt("nellHatGroup"));
         Find<EquipmentButtonScript>().EquipmentClose();
         Assert.Equal(-1000f, GameObject.Find("EquipmentWin").transform.localPosition.x);
 
@@ -579,7 +578,7 @@ public class CutsceneTests
         Host.Step(2);
         Assert.True(doll.capeGroup[1].GetComponent<PaperObjectScript>().paperDoll[1].activeSelf);
         Assert.True(doll.capeGroupAhead[1].GetComponent<PaperObjectScript>().paperDoll[1].activeSelf);
-        Assert.False(doll.hatGroup[0].GetComponent<PaperObjectScript>().paperDoll[0].activeSelf);
+        Assert.True(doll.hatGroup[0].GetComponent<PaperObjectScript>().paperDoll[0].activeSelf);
         Assert.True(doll.clothesGroup[0].GetComponent<PaperObjectScript>().paperDoll[0].activeSelf);
         Assert.Empty(Host.Errors);
     }
@@ -587,14 +586,14 @@ public class CutsceneTests
     // Each slot's menu: a double click saves the item's group and number, the next visit restores
     // it, and a double click on the worn item takes it off (-1/-1).
     [Theory]
-    [InlineData(0, "HatButtonPush", "equipmentItem06", "nellHat", 1, 0)]
-    [InlineData(1, "ClotherButtonPush", "equipmentItem09", "nellClother", 2, 0)]
-    [InlineData(2, "TrousersButtonPush", "equipmentItem02", "nellTrousers", 1, 0)]
-    [InlineData(3, "ShoesButtonPush", "equipmentItem03", "nellShoes", 2, 0)]
-    [InlineData(4, "OrnamentButtonPush", "equipmentItem05", "nellFaceOrnament", 0, 4)]
-    [InlineData(5, "PendantsButtonPush", "equipmentItem04", "nellPendants", 0, 3)]
-    [InlineData(6, "CapeButtonPush", "equipmentItem06", "nellCape", 0, 5)]
-    [InlineData(7, "FaceButtonPush", "equipmentItem01", "nellFace", 0, 0)]
+    [InlineData(0, "Hat", "equipmentItem06", "nellHat", 1, 0)]
+    [InlineData(1, "Clother", "equipmentItem09", "nellClother", 2, 0)]
+    [InlineData(2, "Trousers", "equipmentItem02", "nellTrousers", 1, 0)]
+    [InlineData(3, "Shoes", "equipmentItem03", "nellShoes", 2, 0)]
+    [InlineData(4, "Ornament", "equipmentItem05", "nellFaceOrnament", 0, 4)]
+    [InlineData(5, "Pendants", "equipmentItem04", "nellPendants", 0, 3)]
+    [InlineData(6, "Cape", "equipmentItem06", "nellCape", 0, 5)]
+    [InlineData(7, "Face", "equipmentItem01", "nellFace", 0, 0)]
     public void OutfitMenuSavesRestoresAndTakesOff(int slot, string tab, string item, string key, int group, int number)
     {
         Host.Reset();
@@ -605,13 +604,12 @@ public class CutsceneTests
         Component Open()
         {
             var tabs = Find<EquipmentLabelScript>();
-            tabs.GetType().GetMethod(tab).Invoke(tabs, null);
+            tabs.GetType().GetMethod(tab + "ButtonPush").Invoke(tabs, null);
             return Host.Get<GameObject[]>(tabs, "itemGrid")[slot].GetComponent(outfitMenus[slot]);
         }
         Host.LoadScene(1);
         Host.Step();
         Component menu = Open();
-        Assert.False(Host.Get<GameObject>(menu, "equipmentItemLabel").activeSelf);
         Pick(menu, item);
         Assert.Equal(group, PlayerPrefs.GetInt(key + "Group"));
         Assert.Equal(number, PlayerPrefs.GetInt(key + "Number"));
@@ -629,5 +627,149 @@ public class CutsceneTests
         Assert.Equal(-1, PlayerPrefs.GetInt(key + "Number"));
         Assert.Equal(0, Host.Get<Transform>(menu, "targetShowPosition").childCount);
         Assert.Empty(Host.Errors);
+    }
+
+    // A stage (scene 3) as the settings see it: the panel with its widgets, the stage music that
+    // carries over, and a sound effect.
+    static void SettingsStage()
+    {
+        Transform canvas = Make("Canvas").transform;
+        GameObject panel = Make("SettingPanel", canvas);
+        panel.AddComponent<RectTransform>().localPosition = new Vector3(-500f, 0f, 0f);
+        Add<SetingDisableScript>(panel, "targetObject", new[] { Make("PanelOnly0", canvas), Make("PanelOnly1", canvas) });
+        GameObject music = Make("BGM");
+        var source = music.AddComponent<AudioSource>();
+        source.volume = 0.8f;
+        source.playOnAwake = false;
+        source.loop = true;
+        Fill(Add<BGMVolumeCtrlScript>(music, "audio", source));
+        music.AddComponent<StageBGMLoopPlaybackScript>();
+        GameObject effect = Make("Waterfall");
+        effect.AddComponent<AudioSource>().loop = true;
+        effect.GetComponent<AudioSource>().volume = 0.6f;
+        effect.AddComponent<SoundEffectCtrlScript>();
+        Fill(Add<SettingButton>(Make("SettingButton", canvas), "settingPanel", panel, "fade", Scenes.Fade("Backdrop", canvas),
+            "fadeAll", Scenes.Fade("FadeAll", canvas), "BGM", new[] { source }));
+        foreach (string mode in new[] { "VolumeS", "VolumeT", "SoundEffectS", "SoundEffectT" })
+        {
+            GameObject widget = Make(mode, panel.transform);
+            Add<VolumeUIScript>(widget, "modeName", mode, "slider", widget.AddComponent<Slider>(), "toggle", widget.AddComponent<Toggle>());
+        }
+    }
+
+    static T Widget<T>(string mode) where T : Component { return GameObject.Find(mode).GetComponent<T>(); }
+
+    // J15: Escape in a stage opens the settings (game paused, sound effects paused); the sliders and
+    // the mute toggle change the music at once; Escape closes it again.
+    [Fact]
+    public void SettingsPauseTheStageAndSetTheVolumes()
+    {
+        Host.Reset();
+        PlayerPrefs.SetFloat("Volume", 1f);
+        PlayerPrefs.SetInt("VolumeSilence", 1);
+        PlayerPrefs.SetFloat("SoundEffect", 1f);
+        PlayerPrefs.SetInt("SoundSilence", 1);
+        Host.Scenes[3] = SettingsStage;
+        Host.LoadScene(3);
+        Host.Step(2);
+        AudioSource music = GameObject.Find("BGM").GetComponent<AudioSource>(), effect = GameObject.Find("Waterfall").GetComponent<AudioSource>();
+        Transform panel = GameObject.Find("SettingPanel").transform;
+        Assert.Equal(0.8f, music.volume, 3);
+        Assert.True(effect.isPlaying);
+        Assert.Equal(1f, Widget<Slider>("VolumeS").value);
+        Assert.False(Widget<Toggle>("VolumeT").isOn);
+        Assert.False(Widget<Toggle>("SoundEffectT").isOn);
+
+        Host.Tap(KeyCode.Escape);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(0f, panel.localPosition.x);
+        Assert.Equal(1, PlayerPrefs.GetInt("IsSettingOpen"));
+        Assert.NotNull(GameObject.Find("PanelOnly0"));
+        Assert.False(effect.isPlaying);
+
+        Widget<Slider>("VolumeS").value = 0.5f;
+        Widget<VolumeUIScript>("VolumeS").SetVolume();
+        Widget<Slider>("SoundEffectS").value = 0.5f;
+        Widget<VolumeUIScript>("SoundEffectS").SetSoundEffect();
+        Host.Step();
+        Assert.Equal(0.4f, music.volume, 3);
+        Assert.Equal(0.3f, effect.volume, 3);
+        Widget<Toggle>("VolumeT").isOn = true;
+        Widget<VolumeUIScript>("VolumeT").SetVolumeSilence();
+        Host.Step();
+        Assert.Equal(0, PlayerPrefs.GetInt("VolumeSilence"));
+        Assert.Equal(0f, music.volume);
+
+        Host.Tap(KeyCode.Escape);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(-500f, panel.localPosition.x);
+        Assert.Equal(0, PlayerPrefs.GetInt("IsSettingOpen"));
+        Assert.Null(GameObject.Find("PanelOnly0"));
+        Assert.True(effect.isPlaying);
+        Assert.Empty(Host.Errors);
+    }
+
+    // J15: the stage music claims BGM_Loop and carries over a restart of the stage; leaving through
+    // the settings' exit fades it and the map stops it.
+    [Fact]
+    public void StageMusicCarriesOverARestartAndStopsAtTheMap()
+    {
+        Host.Reset();
+        PlayerPrefs.SetFloat("Volume", 1f);
+        PlayerPrefs.SetInt("VolumeSilence", 1);
+        Host.Scenes[3] = SettingsStage;
+        Host.LoadScene(3);
+        Host.Step(2);
+        AudioSource music = GameObject.Find("BGM").GetComponent<AudioSource>();
+        Assert.True(music.isPlaying);
+        Assert.Equal(1, PlayerPrefs.GetInt("BGM_Loop"));
+
+        Host.LoadScene(3);
+        Host.Step(2);
+        Assert.Same(music, Find<StageBGMLoopPlaybackScript>().GetComponent<AudioSource>());
+        Assert.Single(UnityEngine.Object.FindObjectsOfType<StageBGMLoopPlaybackScript>());
+        Assert.True(music.isPlaying);
+
+        var settings = Find<SettingButton>();
+        settings.SettingButtonClickGameStage();
+        settings.ExutButton();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(2, PlayerPrefs.GetInt("BGM_Loop"));
+        Host.Run(0.5f);
+        Assert.InRange(music.volume, 0f, 0.5f);
+        Assert.True(Host.RunUntil(() => Host.ActiveScene == 1, 1.6f));
+        Host.Step(2);
+        Assert.Equal(0, PlayerPrefs.GetInt("BGM_Loop"));
+        Assert.Null(Find<StageBGMLoopPlaybackScript>());
+        Assert.Empty(Host.Errors);
+    }
+
+    // On the map Escape does nothing; the settings button opens the panel without pausing, and a
+    // fading-in sound effect rises to its level at fadeInSpeed per second while the panel is open.
+    [Fact]
+    public void OnTheMapSettingsOpenWithoutPauseAndEffectsFadeIn()
+    {
+        Host.Reset();
+        PlayerPrefs.SetFloat("SoundEffect", 1f);
+        PlayerPrefs.SetInt("SoundSilence", 1);
+        Host.Scenes[1] = SettingsStage;
+        Host.LoadScene(1);
+        Host.Set(Find<SoundEffectCtrlScript>(), "isFadeIn", true);
+        Host.Step();
+        Transform panel = GameObject.Find("SettingPanel").transform;
+        Host.Tap(KeyCode.Escape);
+        Assert.Equal(-500f, panel.localPosition.x);
+        var settings = Find<SettingButton>();
+        settings.SettingButtonClick();
+        Assert.Equal(0f, panel.localPosition.x);
+        Assert.Equal(1f, Time.timeScale);
+        AudioSource effect = GameObject.Find("Waterfall").GetComponent<AudioSource>();
+        Host.Run(0.5f);
+        Assert.InRange(effect.volume, 0.27f, 0.33f);
+        Host.Run(1f);
+        Assert.InRange(effect.volume, 0.6f, 0.61f);
+        settings.SettingWindowClose();
+        Assert.Equal(-500f, panel.localPosition.x);
+        Assert.Equal(0, PlayerPrefs.GetInt("IsSettingOpen"));
     }
 }

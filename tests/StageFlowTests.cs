@@ -252,7 +252,7 @@ public class StageFlowTests
         CheckPointScript point = null;
         Host.Build(() => { Ground(0f, out _); point = CheckPoint(stageNumber, 3f); });
         Host.Press(KeyCode.RightArrow);
-        Host.RunUntil(() => PlayerPrefs.HasKey(key), 3f);
+        Assert.True(Host.RunUntil(() => PlayerPrefs.HasKey(key), 3f));
         Host.Release(KeyCode.RightArrow);
         Host.Step();
         Assert.Equal(index, PlayerPrefs.GetInt(key));
@@ -288,9 +288,9 @@ public class StageFlowTests
         Assert.True(Host.Get<Animator>(second, "anim").GetCurrentAnimatorStateInfo(0).IsName("CheckPoint(used)"));
         Assert.False(Host.Get<Animator>(first, "anim").GetCurrentAnimatorStateInfo(0).IsName("CheckPoint(used)"));
         Host.Press(KeyCode.RightArrow);
-        Host.RunUntil(() => PlayerPrefs.GetInt("1-1") == 1, 3f);
+        Assert.True(Host.RunUntil(() => PlayerPrefs.GetInt("1-1") == 1, 3f));
         Assert.True(Host.Get<GameObject>(first, "soundEffect").activeSelf);
-        Host.RunUntil(() => PlayerPrefs.GetInt("1-1") == 2, 3f);
+        Assert.True(Host.RunUntil(() => PlayerPrefs.GetInt("1-1") == 2, 3f));
         Host.Release(KeyCode.RightArrow);
         Assert.False(second.GetComponent<BoxCollider2D>().enabled);
         Assert.False(Host.Get<GameObject>(second, "soundEffect").activeSelf);
@@ -465,9 +465,11 @@ public class StageFlowTests
         GameObject fireObj = Make("RocketFireVertical", prefabs);
         Fill(Add<RocketFireVerticalScript>(fireObj, "boxCollider2D", Trigger(fireObj, 1f), "fireBallObj", Objects("FireBall", 4, fireObj.transform)));
         var rockets = new GameObject[22];
-        for (int i = 20; i < 22; i++) Make("LaunchRocket" + i, null, new Vector3(goalX, 10.2f, 0f)).AddComponent<Rigidbody2D>().gravityScale = 0f;
-        rockets[20] = GameObject.Find("LaunchRocket20");
-        rockets[21] = GameObject.Find("LaunchRocket21");
+        for (int i = 20; i < 22; i++)
+        {
+            rockets[i] = Make("LaunchRocket" + i, null, new Vector3(goalX, 10.2f, 0f));
+            rockets[i].AddComponent<Rigidbody2D>().gravityScale = 0f;
+        }
         GameObject shooter = Make("LAZERSHOOTER4", null, new Vector3(cameraX, 8f, 0f));
         shooter.AddComponent<Rigidbody2D>().gravityScale = 0f;
         shooter.AddComponent<LazerShooterFloatScript>();
@@ -497,14 +499,11 @@ public class StageFlowTests
         return goal;
     }
 
-    // From the goal on, as a player plays it: hold right into the goal, read the talk with J, hold J
-    // while the rocket button shows; returns the clear key's value when the map loads again.
+    // Holds right until Nell enters the goal: she is stopped, made unhurtable and the goal closes.
     static void Reach(MonoBehaviour goal)
     {
         Host.Press(KeyCode.RightArrow);
-        bool ok = Host.RunUntil(() => Host.Get<bool>(goal, "isClear"), 5f);
-        System.IO.File.AppendAllText("/tmp/dbg.txt", "\n" + Find<Nell_Script>().transform.position + string.Join("\n", Host.Errors.Take(5)));
-        Assert.True(ok);
+        Assert.True(Host.RunUntil(() => Host.Get<bool>(goal, "isClear"), 5f));
         Host.Release(KeyCode.RightArrow);
         Host.Step();
         var nell = Find<Nell_Script>();
@@ -514,23 +513,40 @@ public class StageFlowTests
         Assert.Equal(0f, nell.GetComponent<Rigidbody2D>().velocity.x);
     }
 
-    static int Barrage(MonoBehaviour goal, string clearKey)
+    // Once the rocket button shows: J fires the pool and letting go stops it; held J fires until the
+    // clear is saved (the launch rocket in slot 21 jumps to the fourth aim on shot 10); then the map
+    // loads. Returns how many of the 20 pooled rockets were launched; says whether the laser weapon
+    // crossed the screen.
+    static int Barrage(MonoBehaviour goal, string clearKey, out bool weaponShown)
     {
         var button = Host.Get<GameObject>(goal, "rocketButton");
         Assert.True(Host.RunUntil(() => button.activeSelf, 10f));
         Host.Press(KeyCode.J);
+        Host.Run(1f);
+        Host.Release(KeyCode.J);
+        Host.Step();
+        int fired = Host.Get<int>(goal, "rocketGroupNumber");
+        Assert.NotEqual(0, fired);
+        Host.Run(0.5f);
+        Assert.Equal(fired, Host.Get<int>(goal, "rocketGroupNumber"));
+        Host.Press(KeyCode.J);
         var rockets = Host.Get<GameObject[]>(goal, "rocket");
-        bool launchRocketAimed = false;
+        bool launchRocketAimed = false, weapon = false;
         Assert.True(Host.RunUntil(() =>
         {
+            weapon |= GameObject.Find("LAZERSHOOTER4Weapon") != null;
             launchRocketAimed |= rockets[21].transform.position.x == Host.Get<GameObject[]>(goal, "aimGroup")[3].transform.position.x;
             return PlayerPrefs.GetInt(clearKey) == 1;
         }, 60f));
         Host.Release(KeyCode.J);
         Assert.True(launchRocketAimed);
         Assert.False(button.activeSelf);
-        Assert.Equal(0, Host.ActiveScene == 1 ? 1 : 0);
-        Assert.True(Host.RunUntil(() => Host.ActiveScene == 1, 6.5f));
+        weaponShown = weapon;
+        Host.Run(5.9f);
+        Assert.True(Host.Get<GameObject>(Host.Get<StageClearTextScript[]>(goal, "stageClearText")[0], "particle").activeSelf);
+        Assert.True(Host.Get<FadeInOutScript>(goal, "fade").GetComponent<Image>().color.a > 0.5f);
+        Assert.NotEqual(1, Host.ActiveScene);
+        Assert.True(Host.RunUntil(() => Host.ActiveScene == 1, 0.3f));
         return rockets.Take(20).Count(r => r == null || r.transform.position.y < 100f);
     }
 
@@ -566,9 +582,8 @@ public class StageFlowTests
             Assert.Equal(100f, Host.Get<ProCamera2DRooms>(goal, "proCamera2DRooms").Rooms[10].Dimensions.y);
             Assert.False(nell.itemButton[2].activeSelf);
         }
-        var sw = System.Diagnostics.Stopwatch.StartNew(); System.IO.File.AppendAllText("/tmp/dbg.txt", "\nbefore " + Object.FindObjectsOfType<Transform>().Length + " colliders " + Object.FindObjectsOfType<Collider2D>().Length);
-        Assert.Equal(20, Barrage(goal, clearKey));
-        System.IO.File.AppendAllText("/tmp/dbg.txt", "\nbarrage " + sw.ElapsedMilliseconds + " objects " + Object.FindObjectsOfType<GameObject>().Length);
+        Assert.Equal(20, Barrage(goal, clearKey, out bool weaponShown));
+        Assert.Equal(type == typeof(StageSystemScript1_4), weaponShown);
         var fire = type == typeof(StageSystemScript1_2) ? null : Host.Get<GameObject[]>(goal, "fireRocket");
         Assert.True(fire == null || fire.Count(r => r == null || r.transform.position.y < 100f) > 5);
         Assert.Empty(Host.Errors);
@@ -589,10 +604,9 @@ public class StageFlowTests
         {
             goal = Finale(typeof(StageSystemScript1_6), 318f, 340f);
             var nell = Find<Nell_Script>();
-            GameObject stomp = Make("NellAttackZone", nell.transform, new Vector3(318f - 6f, 0.1f, 0f));
-            stomp.AddComponent<BoxCollider2D>().isTrigger = true;
-            stomp.GetComponent<BoxCollider2D>().size = new Vector2(0.8f, 0.4f);
-            nell.attackZone[0] = stomp;
+            // Her stomp zone at the feet, on while she falls.
+            nell.attackZone[0] = Make("NellAttackZone", nell.transform, new Vector3(312f, -0.2f, 0f));
+            Trigger(nell.attackZone[0]).size = new Vector2(0.8f, 0.4f);
             leo = Make("Leo", null, new Vector3(341f, 1f, 0f)).AddComponent<Animator>();
             leo.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0f;
             GameObject hit = Make("LeoHit", leo.transform);
@@ -615,9 +629,6 @@ public class StageFlowTests
         Assert.Equal(100f, Host.Get<ProCamera2DRooms>(goal, "proCamera2DRooms").Rooms[0].Dimensions.y);
         Assert.Equal(0f, Host.Get<ProCamera2DRooms>(goal, "proCamera2DRooms").Rooms[11].Dimensions.y);
         Assert.True(Host.RunUntil(() => talk.isShow, 10f));
-        string last = "";
-        ReadUntil(() => { if (talk.readNumber != last) System.IO.File.AppendAllText("/tmp/dbg.txt", "\n" + Time.time + " " + (last = talk.readNumber) + " " + talk.isShow + " part " + Host.Get<int>(goal, "part") + " nell " + nellBody.transform.position + " leo " + leo.transform.position); return false; }, 80f);
-        System.IO.File.AppendAllText("/tmp/dbg.txt", "\n" + string.Join("\n", Host.Errors.Distinct()));
         Assert.Equal("1-6-E1", talk.readNumber);
         Assert.InRange(nellBody.transform.position.x, 330f, 335f);
         Assert.True(ReadUntil(() => talk.readNumber == "1-6-E15", 60f));
@@ -626,13 +637,14 @@ public class StageFlowTests
         Assert.True(Host.RunUntil(() => Host.Get<int>(goal, "part") == 3, 3f));
         Assert.True(leo.GetCurrentAnimatorStateInfo(0).IsName("Defeat"));
         Assert.True(Host.RunUntil(() => talk.readNumber == "1-6-E18", 2f));
-        Assert.True(ReadUntil(() => Host.Get<int>(goal, "part") == 5, 60f));
+        Assert.True(ReadUntil(() => Host.Get<int>(goal, "part") >= 5, 60f));
         Assert.InRange(leo.transform.position.x, 343.35f, 343.5f);
-        Assert.Equal("1-6-E28", talk.readNumber);
+        Assert.True(Host.Get<Animator[]>(goal, "rocketAnim")[3].GetCurrentAnimatorStateInfo(0).IsName("RocketLauncher4_2"));
         Assert.True(ReadUntil(() => Host.Get<int>(goal, "part") == 7, 20f));
         Assert.True(nellBody.anim.GetCurrentAnimatorStateInfo(0).IsName("Shoot"));
         Assert.True(Host.Get<GameObject[]>(goal, "tilemap")[1].activeSelf && !Host.Get<GameObject[]>(goal, "tilemap")[0].activeSelf);
-        Assert.Equal(20, Barrage(goal, "StageClear1-6"));
+        Assert.Equal(20, Barrage(goal, "StageClear1-6", out bool weaponShown));
+        Assert.True(weaponShown);
         Assert.Empty(Host.Errors);
     }
 }

@@ -246,6 +246,7 @@ namespace UnityEngine
                 clone.owner = null;
                 clone.awoken = false;
                 clone.destroyed = false;
+                clone.id = ++Object.nextId;
                 if (clone is MonoBehaviour mb) mb.started = false;
                 map[c] = clone;
                 Attach(copy, clone);

@@ -6,8 +6,8 @@ namespace UnityEngine
 {
     public class Object
     {
-        static int nextId;
-        readonly int id = ++nextId;
+        internal static int nextId;
+        internal int id = ++nextId;
         string objectName = "";
         internal bool destroyed;
         public HideFlags hideFlags;
