@@ -323,6 +323,170 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
+    // J18: DeadStar hovers at y 4.5: a second later it charges (flash, "Charging") and fires an ammo
+    // that flies at Nell; Nell walks into it: her hurt zone dies, it falls, explodes and goes 1.5 s on.
+    [Fact]
+    public void NellRunsIntoShootingDeadStar()
+    {
+        Host.Reset();
+        DeadStarScript star = null;
+        Nell_Script nell = null;
+        GameObject flash = null;
+        Host.Build(() =>
+        {
+            Ground(3.5f);
+            Scenes.MainCamera(new Vector3(0f, 4f, -10f)).gameObject.AddComponent<ProCamera2DShake>().ShakePresets.Add(ScriptableObject.CreateInstance<ShakePreset>());
+            nell = Scenes.Hero(new Vector3(0f, 4.9f, 0f));
+            Transform prefabs = Prefabs();
+            GameObject ammo = Make("DeadStarAmmo", prefabs);
+            Add<DeadStarAmmoScript>(ammo, "shootObject", Make("Shot", ammo.transform));
+            GameObject go = Box("DeadStar", null, new Vector3(3f, 4.5f, 0f), Vector2.one, true);
+            go.GetComponent<BoxCollider2D>().enabled = false;
+            go.AddComponent<Rigidbody2D>().gravityScale = 0f;
+            flash = Make("AmmoFlash", go.transform);
+            flash.SetActive(false);
+            star = Add<DeadStarScript>(go, "anim", go.AddComponent<Animator>(), "boxCollider2D", go.GetComponent<BoxCollider2D>(), "rigidbody2D", go.GetComponent<Rigidbody2D>(),
+                "ammoObject", ammo, "ammoFlash", flash, "defeatExplosionEffect", Make("DefeatExplosion", prefabs), "audioSource", new AudioSource[7]);
+            Fill(star);
+        });
+        Host.Run(1.1f);
+        Assert.True(flash.activeSelf);
+        Assert.True(star.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Charging"));
+        Assert.True(Host.RunUntil(() => GameObject.Find("DeadStarAmmo(Clone)") != null, 1.1f));
+        Transform shot = GameObject.Find("DeadStarAmmo(Clone)").transform.Find("Shot");
+        float far = Vector3.Distance(shot.position, nell.transform.position);
+        Host.Run(0.1f);
+        Assert.True(Vector3.Distance(shot.position, nell.transform.position) < far - 1.5f);
+        Assert.False(flash.activeSelf);
+        Walk(KeyCode.RightArrow, 1f);
+        Assert.False(nell.lifeCheck.isLife);
+        Assert.False(flash);
+        Assert.True(star.transform.position.y < 4.5f);
+        Assert.NotNull(GameObject.Find("DefeatExplosion(Clone)"));
+        Host.Run(1f);
+        Assert.False(star);
+        Assert.Empty(Host.Errors);
+    }
+
+    // J18: the black bird (action 1001, switched on in the Inspector) flies left dropping its pooled
+    // shots under it, stops at x 127.5 with its speed wave and sinks to the ground; when its life
+    // check dies it plays "Defeat", shuts its colliders and hops up.
+    [Fact]
+    public void BlackBirdDropsShotsThenFalls()
+    {
+        Host.Reset();
+        BirdScript bird = null;
+        GameObject wave = null;
+        Host.Build(() =>
+        {
+            Ground(0f, 130f);
+            GameObject shot = Make("BirdAmmo", Prefabs());
+            shot.SetActive(false);
+            GameObject go = Box("BlackBird", null, new Vector3(140f, 5f, 0f), new Vector2(1f, 2.8f), true);
+            go.AddComponent<Rigidbody2D>().gravityScale = 0f;
+            GameObject hurt = Box("BirdHurtArea", go.transform, go.transform.position, Vector2.one, true);
+            wave = Make("SpeedWave", go.transform);
+            wave.SetActive(false);
+            bird = Add<BirdScript>(go, "actionNumber", 1001, "isActive", true, "anim", go.AddComponent<Animator>(), "lifeCheck", hurt.AddComponent<IsLifeCheck>(),
+                "birdHurtArea", hurt.GetComponent<BoxCollider2D>(), "boxCollider2D", go.GetComponent<BoxCollider2D>(), "ammo", shot, "ammoPool", new GameObject[40],
+                "ammoPoolTarget", Make("AmmoPool"), "speedWave", wave);
+            bird.groundLayer = 1 << 8;
+            Fill(bird);
+        });
+        Assert.True(Host.RunUntil(() => bird.transform.position.x <= 127.5f, 1f));
+        GameObject[] dropped = bird.ammoPool.Where(a => a.activeSelf).ToArray();
+        Assert.InRange(dropped.Length, 10, 30);
+        Assert.All(dropped, a => Assert.Equal(4f, a.transform.position.y, 1));
+        Assert.All(bird.ammoPool.Except(dropped), a => Assert.Equal(-100f, a.transform.position.x));
+        Host.Run(1.5f);
+        Assert.True(wave.activeSelf);
+        Assert.False(bird.boxCollider2D.isTrigger);
+        Assert.Equal(127.5f, bird.transform.position.x, 2);
+        Assert.Equal(1.4f, bird.transform.position.y, 0);
+        Assert.True(bird.anim.GetCurrentAnimatorStateInfo(0).IsName("Idle"));
+        bird.lifeCheck.isLife = false;
+        Host.Run(0.2f);
+        Assert.True(bird.anim.GetCurrentAnimatorStateInfo(0).IsName("Defeat"));
+        Assert.False(bird.boxCollider2D.enabled || bird.birdHurtArea.enabled);
+        Assert.True(bird.transform.position.y > 1.6f);
+        Assert.Empty(Host.Errors);
+    }
+
+    // J18: stage 1-4's Mouse God: the key mouse reaches x 308 and freezes, Nell walks herself to 303,
+    // the god shows and talks (read with J), leaves upward with its shadows, Nell's line follows,
+    // then her control comes back, camera rooms 9/10 change and the cutscene object goes 3 s later.
+    [Fact]
+    public void KeyMouseAtGoalCallsMouseGod()
+    {
+        Host.Reset();
+        Host.PrintErrors = false;
+        PlayerPrefs.SetInt("Language", 0);
+        KeyMouseEvolutionScript1_4 god = null;
+        Nell_Script nell = null;
+        MouseScript key = null;
+        TalkBoxGroupScript talk = null;
+        ProCamera2DRooms rooms = null;
+        BGMVolumeCtrlScript bgm = null;
+        GameObject[] parts = new GameObject[14];
+        Host.Build(() =>
+        {
+            Ground(0f, 300f);
+            nell = Scenes.Hero(new Vector3(299f, 1.4f, 0f));
+            talk = Scenes.TalkBox(Make("Canvas").transform, nell.GetComponent<Rigidbody2D>());
+            key = Mouse(-1, new Vector3(308.5f, 1.4f, 0f), nell.GetComponent<Rigidbody2D>(), 1);
+            GameObject music = Make("BGM");
+            bgm = Add<BGMVolumeCtrlScript>(music, "audio", music.AddComponent<AudioSource>());
+            Fill(bgm);
+            for (int i = 0; i < parts.Length; i++)
+            {
+                parts[i] = Make("KeyMouseAnim" + i);
+                parts[i].AddComponent<SpriteRenderer>();
+                parts[i].SetActive(i == 0 || i == 11 || i == 12 || i == 13);
+            }
+            parts[5].AddComponent<Animator>();
+            parts[10] = nell.gameObject;
+            rooms = parts[13].AddComponent<ProCamera2DRooms>();
+            for (int i = 0; i < 11; i++) rooms.Rooms.Add(new Room { Dimensions = new Rect(0f, 50f, 10f, 10f) });
+            god = Add<KeyMouseEvolutionScript1_4>(Make("KeyMouseEvolution"), "keyMouse", key.gameObject, "keyMouseAnim", parts, "talkBoxGroup", talk,
+                "mouseShadow", Make("MouseShadow", Prefabs()));
+            Fill(god);
+        });
+        Host.Run(0.2f);
+        Assert.Equal(-999, key.actionNumber);
+        Assert.False(nell.isCanCtrlMoveSys);
+        Assert.True(Host.RunUntil(() => nell.transform.position.x >= 303f, 2f));
+        Host.Run(3.2f);
+        Assert.False(key.gameObject.activeSelf);
+        Assert.True(parts[5].activeSelf);
+        Assert.True(Host.RunUntil(() => talk.isShow, 3f));
+        var ids = new List<string>();
+        void Read()
+        {
+            while (Host.RunUntil(() => talk.readButton.activeSelf || !talk.isShow, 5f) && talk.isShow && ids.Count < 20)
+            {
+                ids.Add(talk.readNumber);
+                Host.Run(0.3f);
+                Host.Tap(KeyCode.J);
+            }
+        }
+        Read();
+        Assert.Equal(new[] { "1-4-M1", "1-4-M2", "1-4-M3", "1-4-M4" }, ids);
+        Assert.True(bgm.adjustVolume < 0.5f);
+        Assert.True(Host.RunUntil(() => talk.isShow, 3f));
+        Assert.True(parts[5].transform.position.y > 20f);
+        Assert.NotNull(GameObject.Find("MouseShadow(Clone)"));
+        ids.Clear();
+        Read();
+        Assert.Equal(new[] { "1-4-M5" }, ids);
+        Host.Step();
+        Assert.True(nell.isCanCtrlMoveSys);
+        Assert.Equal(100f, rooms.Rooms[9].Dimensions.y);
+        Assert.Equal(0f, rooms.Rooms[10].Dimensions.y);
+        Host.Run(3.1f);
+        Assert.False(god);
+        Assert.Empty(Host.Errors);
+    }
+
     // ---- J19 blocks, coins, pools ----
 
     // A pit of tiles on layer 8 (floor row -1, walls at x -4 and 4) with TilemapScript, its fragment

@@ -402,6 +402,23 @@ public class HeroTests
         Assert.Equal("38", text.text);
     }
 
+    // J22: the frame-time overlay shows the last frame's length, scaled time included.
+    [Fact]
+    public void OverlayShowsTheFrameTime()
+    {
+        Host.Reset();
+        Text text = null;
+        Host.Build(() =>
+        {
+            GameObject go = Make("Fps");
+            text = go.AddComponent<Text>();
+            Add<FpsTextShowScript>(go, "text", text);
+        });
+        Time.timeScale = 0.5f;
+        Host.Step(2);
+        Assert.Equal("" + (0.5f / 60f), text.text);
+    }
+
     // J22: the announcement comes on screen on the first run only; CloseWin pages 0 → 1 → 2, then
     // moves the window away.
     [Fact]
