@@ -1,5 +1,6 @@
 // The start: does Unity's part for a player who opens the game at the main menu (scene 1), enters
-// stage 1-1 from the map, clears its goal area (scene 2) and comes back to the map.
+// stage 1-1 from the map, clears its goal area (scene 2), comes back to the map, sees the 1-1 story
+// in the shop (scene 9) and walks out to the map, where the road to 1-2 is drawn.
 using System;
 using Com.LuisPedroFonseca.ProCamera2D;
 using UnityEngine;
@@ -14,7 +15,7 @@ public static class Start
     static bool print;
     static void Say(string line) { if (print) Console.WriteLine(line); }
 
-    /// <summary>Plays the fixed input from the main menu; returns 0 when stage 1-1 ends cleared on the map.</summary>
+    /// <summary>Plays the fixed input from the main menu; returns 0 when stage 1-1 ends cleared on the map with the road to 1-2 drawn.</summary>
     public static int Run(bool printSteps)
     {
         print = printSteps;
@@ -73,8 +74,35 @@ public static class Start
         Host.Run(1f);
         var dots = GameObject.Find("DotMap").GetComponent<Tilemap>();
         Say("cleared dot on 1-1: " + dots.HasTile(new Vector3Int(-5, 1, 0)) + "; event icon (shop story first): " + Host.Get<GameObject>(UnityEngine.Object.FindObjectOfType<RoadShowScript>(), "eventicon").activeSelf);
+
+        // The shop button: the 1-1 story plays; press J through its talk.
+        UnityEngine.Object.FindObjectOfType<ShopButtonScript>().ShopButton();
+        Host.RunUntil(() => Host.ActiveScene == 9, 3f);
+        Say("scene " + Host.ActiveScene + ": the shop; the 1-1 story plays");
+        talk = UnityEngine.Object.FindObjectOfType<TalkBoxGroupScript>();
+        string first = null, last = null;
+        for (int i = 0; i < 200 * 60 && PlayerPrefs.GetInt("StoryComplete1-1") != 1; i++)
+        {
+            if (talk.readButton.activeSelf) { first = first ?? talk.readNumber; last = talk.readNumber; Host.Tap(KeyCode.J); }
+            else Host.Step();
+        }
+        Say("read " + first + " .. " + last + " with J; StoryComplete1-1 = " + PlayerPrefs.GetInt("StoryComplete1-1"));
+
+        // Walk right out of the shop's exit; the settings' silent exit fades back to the map.
+        Host.Run(2.5f);
+        nell = GameObject.Find("Nell");
+        Host.Press(KeyCode.RightArrow);
+        Host.RunUntil(() => Host.ActiveScene == 1, 10f);
+        Host.Release(KeyCode.RightArrow);
+        Say("walked out of the shop from x " + nell.transform.position.x.ToString("F1") + "; scene " + Host.ActiveScene + ": the map again");
+
+        // RoadShowScript lays the road to 1-2 tile by tile.
+        Host.RunUntil(() => PlayerPrefs.GetInt("StageRoadShow1-2") == 1, 10f);
+        var road = GameObject.Find("Tilemap").GetComponent<Tilemap>();
+        bool drawn = road.HasTile(new Vector3Int(-5, 1, 0)) && road.HasTile(new Vector3Int(-4, 1, 0)) && road.HasTile(new Vector3Int(-3, 1, 0));
+        Say("road to 1-2 " + (drawn ? "drawn" : "not drawn") + " at (-5,1) (-4,1) (-3,1); StageRoadShow1-2 = " + PlayerPrefs.GetInt("StageRoadShow1-2"));
         Say(Host.Errors.Count + " script exceptions");
-        return Host.ActiveScene == 1 && PlayerPrefs.GetInt("StageClear1-1") == 1 ? 0 : 1;
+        return Host.ActiveScene == 1 && PlayerPrefs.GetInt("StageClear1-1") == 1 && drawn && PlayerPrefs.GetInt("StageRoadShow1-2") == 1 ? 0 : 1;
     }
 
     static readonly System.Collections.Generic.Dictionary<RocketSmasherScript, float> heights = new System.Collections.Generic.Dictionary<RocketSmasherScript, float>();

@@ -12,6 +12,7 @@ public static class Scenes
     {
         Host.Scenes[1] = Map;
         Host.Scenes[2] = Stage1_1Goal;
+        Host.Scenes[9] = Shop;
     }
 
     public static Camera MainCamera(Vector3 position)
@@ -84,7 +85,11 @@ public static class Scenes
         roads.tile = tiles;
         roads.dotButton = dot;
         Host.Set(roads, "eventicon", Make("EventIcon", canvas));
+        GameObject smoke = Make("PathSmoke", grid.transform);
+        smoke.AddComponent<Animator>();
+        Host.Set(roads, "pathsmoke", smoke);
         Fill(roads);
+        Fill(Add<ShopButtonScript>(Make("ShopButton", canvas), "fade", menu.fade));
     }
 
     /// <summary>Scene 2, stage 1-1's goal area: Nell, the goal, the talk box, the camera and the rockets.</summary>
@@ -98,9 +103,7 @@ public static class Scenes
         Transform canvas = Make("Canvas").transform;
         var ui = canvas.gameObject.AddComponent<Canvas>();
 
-        GameObject ground = Make("Ground", null, new Vector3(240f, -0.5f, 0f));
-        ground.layer = 8;
-        ground.AddComponent<BoxCollider2D>().size = new Vector2(120f, 1f);
+        Ground(240f, 120f);
 
         Nell_Script nell = Hero(new Vector3(240f, 1f, 0f));
         pro.AddCameraTarget(nell.transform);
@@ -204,5 +207,127 @@ public static class Scenes
         talk.readButton.SetActive(false);
         Fill(talk);
         return talk;
+    }
+
+    /// <summary>A sound that plays only when a script plays it, and keeps playing.</summary>
+    public static AudioSource Sound(GameObject go)
+    {
+        var a = go.AddComponent<AudioSource>();
+        a.playOnAwake = false;
+        a.loop = true;
+        return a;
+    }
+
+    /// <summary>A cutscene body: animator, sprite and a rigidbody without gravity.</summary>
+    public static GameObject Actor(string name, Vector3 at)
+    {
+        GameObject go = Make(name, null, at);
+        go.AddComponent<Animator>();
+        go.AddComponent<SpriteRenderer>();
+        go.AddComponent<Rigidbody2D>().gravityScale = 0f;
+        return go;
+    }
+
+    /// <summary>Music under BGMVolumeCtrlScript.</summary>
+    public static BGMVolumeCtrlScript Bgm(string name)
+    {
+        GameObject go = Make(name);
+        var ctrl = Add<BGMVolumeCtrlScript>(go, "audio", go.AddComponent<AudioSource>());
+        Fill(ctrl);
+        return ctrl;
+    }
+
+    /// <summary>A floor on the ground layer, its top at y 0.</summary>
+    public static GameObject Ground(float x, float width)
+    {
+        GameObject ground = Make("Ground", null, new Vector3(x, -0.5f, 0f));
+        ground.layer = 8;
+        ground.AddComponent<BoxCollider2D>().size = new Vector2(width, 1f);
+        return ground;
+    }
+
+    /// <summary>A trigger four high, standing on the ground at x.</summary>
+    public static BoxCollider2D Zone(string name, float x)
+    {
+        var box = Make(name, null, new Vector3(x, 1f, 0f)).AddComponent<BoxCollider2D>();
+        box.isTrigger = true;
+        box.size = new Vector2(1f, 4f);
+        return box;
+    }
+
+    /// <summary>Scene 9, the shop: the playable Nell, the counter with its window and items, the exit, and the
+    /// four story cutscenes (inactive until ShopScenesCtrlScript picks one).</summary>
+    public static void Shop()
+    {
+        MainCamera(new Vector3(-15f, 2f, -10f)).gameObject.AddComponent<ProCamera2DShake>().ShakePresets.Add(ScriptableObject.CreateInstance<ShakePreset>());
+        Transform canvas = Make("Canvas").transform;
+        Ground(-10f, 50f);
+        GameObject character = Make("ShopCharacter");
+        Nell_Script nell = Hero(new Vector3(-19f, 1f, 0f));
+        nell.transform.SetParent(character.transform, true);
+        var rb = nell.GetComponent<Rigidbody2D>();
+        var talk = TalkBox(canvas, rb);
+
+        // The counter: its prompt, the window, four items sharing Leo's offer box.
+        GameObject window = Make("ShopWin", canvas);
+        window.SetActive(false);
+        var offer = Add<ShopTalkBoxScript>(Make("ShopTalkBox", window.transform), "UIText", Make("Text").AddComponent<Text>(),
+            "anim", Make("UILeo").AddComponent<Animator>(), "YesButtonObject", Make("YesButton"));
+        Fill(offer);
+        foreach (int n in new[] { 1, 2, 3, 6 })
+            Fill(Add<ShopItem>(Make("Item" + n, window.transform), "itemNumber", n, "messageBox", offer.gameObject, "shoptbc", offer));
+        var buttons = Add<ShopingButtonCtrlScript>(Make("ShopingButton", canvas), "shopWin", window, "nellRigibody", rb);
+        GameObject prompt = Make("ShopPrompt", canvas);
+        prompt.SetActive(false);
+        Add<ShopScenesButtonShow>(Zone("Counter", -14f).gameObject, "target", prompt, "shopingButtonCtrlScript", buttons);
+
+        // The exit: leaving goes back to the map through the settings' silent exit.
+        GameObject panel = Make("SettingPanel", canvas);
+        panel.AddComponent<RectTransform>();
+        var settings = Add<SettingButton>(Make("SettingButton", canvas), "settingPanel", panel, "fadeAll", Fade("FadeAll", canvas));
+        Fill(settings);
+        BGMVolumeCtrlScript bgm = Bgm("BGM");
+        GameObject exit = Zone("ExitArea", -4f).gameObject;
+        Fill(Add<ShopScenesExitScript>(exit, "settingButton", settings, "playerRigibody", rb, "bgm", bgm.GetComponent<AudioSource>()));
+
+        // The stories: each a group holding its actors and its script.
+        var stories = new GameObject[4];
+        System.Type[] types = { typeof(ShopScenesScripted1_1), typeof(ShopScenesScripted1_2), typeof(ShopScenesScripted1_3), typeof(ShopScenesScripted1_4) };
+        for (int i = 0; i < 4; i++)
+        {
+            stories[i] = Make("ShopScenes1_" + (i + 1));
+            stories[i].SetActive(false);
+            T Body<T>(string name, Vector3 at, float gravity) where T : ShopScenesAnimatorScript
+            {
+                GameObject go = Actor(name, at);
+                go.transform.SetParent(stories[i].transform, true);
+                go.GetComponent<Rigidbody2D>().gravityScale = gravity;
+                go.AddComponent<BoxCollider2D>().size = new Vector2(1f, 2.9f);
+                return Add<T>(go, "body", new[] { go.GetComponent<Animator>() }, "groundLayer", (LayerMask)(1 << 8));
+            }
+            var actorNell = Body<ShopScenesNellAnimatorScript>("NellActor", new Vector3(-25f, 1.45f, 0f), 3f);
+            var actorLeo = Body<ShopScenesLeoAnimatorScript>("LeoActor", new Vector3(-16f, 4f, 0f), 0f);
+            var sounds = new AudioSource[6];
+            for (int k = 0; k < 6; k++) sounds[k] = Sound(Make("Effect" + k, stories[i].transform));
+            Fill(Add<BGMVolumeCtrlScript>(sounds[5].gameObject, "audio", sounds[5]));
+            var script = (ShopScenesScriptCtrl)Make("Script", stories[i].transform).AddComponent(types[i]);
+            script.shopCharacter = character;
+            script.talkBoxGroup = talk;
+            script.exitArea = exit;
+            script.characterGroup = new[] { actorNell.gameObject, actorLeo.gameObject };
+            script.nellPlayer = nell.gameObject;
+            script.animatorFadeOut = Make("FadeOut", canvas).AddComponent<Animator>();
+            Host.Set(script, "shopScenesNellAnimatorScript", actorNell);
+            Host.Set(script, "shopScenesLeoAnimatorScript", actorLeo);
+            if (i > 0)
+            {
+                Host.Set(script, "otherEffectSound", sounds);
+                Host.Set(script, "bmgCtrlGroup", new[] { Make("BgmLevel"), Sound(Make("StoryBgm")).gameObject });
+            }
+            if (i % 2 == 1) Host.Set(script, "teaImage", Actor("Tea", Vector3.zero).AddComponent<Image>());
+            Fill(script);
+            talk.targetObj[i] = script.gameObject;
+        }
+        Fill(Add<ShopScenesCtrlScript>(Make("ShopScenesCtrl"), "shopScenesScripted", stories));
     }
 }

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using static SceneKit;
+using static Scenes;
 
 // Cutscenes, shop, outfits and settings: each scene built as its scene file would hold it, driven by
 // the player's input.
@@ -24,32 +25,6 @@ public class CutsceneTests
             if (talk.readButton.activeSelf) Host.Tap(KeyCode.J); else Host.Step();
         }
         return ids;
-    }
-
-    // A sound that plays only when a script plays it, and keeps playing so a test can see it.
-    static AudioSource Sound(GameObject go)
-    {
-        var a = go.AddComponent<AudioSource>();
-        a.playOnAwake = false;
-        a.loop = true;
-        return a;
-    }
-
-    static GameObject Actor(string name, Vector3 at)
-    {
-        GameObject go = Make(name, null, at);
-        go.AddComponent<Animator>();
-        go.AddComponent<SpriteRenderer>();
-        go.AddComponent<Rigidbody2D>().gravityScale = 0f;
-        return go;
-    }
-
-    static BGMVolumeCtrlScript Bgm(string name)
-    {
-        GameObject go = Make(name);
-        var ctrl = Add<BGMVolumeCtrlScript>(go, "audio", go.AddComponent<AudioSource>());
-        Fill(ctrl);
-        return ctrl;
     }
 
     // Scene 0, the beach: the crab, the boat, Nell and Leo, the talk box, the camera with its shake.
@@ -136,22 +111,6 @@ public class CutsceneTests
         Assert.Equal(-20f, GameObject.Find("Main Camera").transform.position.x, 2);
         Assert.True(Find<ProCamera2D>().enabled);
         Assert.Empty(Host.Errors);
-    }
-
-    static GameObject Ground(float x, float width)
-    {
-        GameObject ground = Make("Ground", null, new Vector3(x, -0.5f, 0f));
-        ground.layer = 8;
-        ground.AddComponent<BoxCollider2D>().size = new Vector2(width, 1f);
-        return ground;
-    }
-
-    static BoxCollider2D Zone(string name, float x)
-    {
-        var box = Make(name, null, new Vector3(x, 1f, 0f)).AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(1f, 4f);
-        return box;
     }
 
     // J12: the tutorial's broken Nell walks in, talks, waits for the attack key, then the lower box talks.
@@ -258,87 +217,116 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // Scene 1 as far as the shop needs it: the map's shop button with its fade.
-    static void ShopMap()
+    // J12: the lower box's talk T-S2-1 … T-S2-4-3 zooms in, fades the music and ends in the "I......"
+    // typewriter; then angry Nell breaks the window and hands control back.
+    [Fact]
+    public void AngryNellBreaksTheWindowAfterTheLowerTalk()
     {
-        Transform canvas = Make("Canvas").transform;
-        Fill(Add<ShopButtonScript>(Make("ShopButton", canvas), "fade", Scenes.Fade("FadeAll", canvas)));
-    }
-
-    // Scene 9, the shop: the playable Nell, the counter with its window and items, the exit, and the
-    // four story cutscenes (inactive until ShopScenesCtrlScript picks one).
-    static void Shop()
-    {
-        Scenes.MainCamera(new Vector3(-15f, 2f, -10f)).gameObject.AddComponent<ProCamera2DShake>().ShakePresets.Add(ScriptableObject.CreateInstance<ShakePreset>());
-        Transform canvas = Make("Canvas").transform;
-        Ground(-10f, 50f);
-        GameObject character = Make("ShopCharacter");
-        Nell_Script nell = Scenes.Hero(new Vector3(-19f, 1f, 0f));
-        nell.transform.SetParent(character.transform, true);
-        var rb = nell.GetComponent<Rigidbody2D>();
-        var talk = Scenes.TalkBox(canvas, rb);
-
-        // The counter: its prompt, the window, four items sharing Leo's offer box.
-        GameObject window = Make("ShopWin", canvas);
-        window.SetActive(false);
-        var offer = Add<ShopTalkBoxScript>(Make("ShopTalkBox", window.transform), "UIText", Make("Text").AddComponent<Text>(),
-            "anim", Make("UILeo").AddComponent<Animator>(), "YesButtonObject", Make("YesButton"));
-        Fill(offer);
-        foreach (int n in new[] { 1, 2, 3, 6 })
-            Fill(Add<ShopItem>(Make("Item" + n, window.transform), "itemNumber", n, "messageBox", offer.gameObject, "shoptbc", offer));
-        var buttons = Add<ShopingButtonCtrlScript>(Make("ShopingButton", canvas), "shopWin", window, "nellRigibody", rb);
-        GameObject prompt = Make("ShopPrompt", canvas);
-        prompt.SetActive(false);
-        Add<ShopScenesButtonShow>(Zone("Counter", -14f).gameObject, "target", prompt, "shopingButtonCtrlScript", buttons);
-
-        // The exit: leaving goes back to the map through the settings' silent exit.
-        GameObject panel = Make("SettingPanel", canvas);
-        panel.AddComponent<RectTransform>();
-        var settings = Add<SettingButton>(Make("SettingButton", canvas), "settingPanel", panel, "fadeAll", Scenes.Fade("FadeAll", canvas));
-        Fill(settings);
-        BGMVolumeCtrlScript bgm = Bgm("BGM");
-        GameObject exit = Zone("ExitArea", -4f).gameObject;
-        Fill(Add<ShopScenesExitScript>(exit, "settingButton", settings, "playerRigibody", rb, "bgm", bgm.GetComponent<AudioSource>()));
-
-        // The stories: each a group holding its actors and its script.
-        var stories = new GameObject[4];
-        Type[] types = { typeof(ShopScenesScripted1_1), typeof(ShopScenesScripted1_2), typeof(ShopScenesScripted1_3), typeof(ShopScenesScripted1_4) };
-        for (int i = 0; i < 4; i++)
+        Host.Reset();
+        TalkBoxGroupScript down = null;
+        AngryNellScene_TScript angry = null;
+        Host.Build(() =>
         {
-            stories[i] = Make("ShopScenes1_" + (i + 1));
-            stories[i].SetActive(false);
-            T Body<T>(string name, Vector3 at, float gravity) where T : ShopScenesAnimatorScript
+            Ground(15f, 40f);
+            Nell_Script nell = Scenes.Hero(new Vector3(20f, 1f, 0f));
+            var rb = nell.GetComponent<Rigidbody2D>();
+            rb.constraints = RigidbodyConstraints2D.FreezePositionX | RigidbodyConstraints2D.FreezeRotation;
+            GameObject camera = Make("Main Camera", null, new Vector3(20f, 0f, -10f));
+            var cam = camera.AddComponent<Camera>();
+            cam.orthographicSize = 5.625f;
+            var pro = camera.AddComponent<ProCamera2D>();
+            pro.AddCameraTarget(nell.transform);
+            camera.AddComponent<ProCamera2DShake>().ConstantShakePresets.Add(ScriptableObject.CreateInstance<ConstantShakePreset>());
+            var blur = camera.AddComponent<ImageEffect_RadialBlur>();
+            blur.enabled = false;
+            Transform canvas = Make("Canvas").transform;
+            down = Scenes.TalkBox(canvas, rb);
+            GameObject size = Make("CameraSizeReference");
+            Add<CameraSizeSetScript>(down.gameObject, "camera", cam, "reference", size, "minSize", 2.8125f, "maxSize", 5.625f);
+            // The broken box's "I......", typing as soon as the talk's end shows it.
+            GameObject typer = Make("TalkBoxDownScriptX", canvas);
+            Fill(Add<TalkBoxSceneT_1Script>(typer, "text", typer.AddComponent<Text>(), "isType", true));
+            typer.SetActive(false);
+            GameObject Hidden(string name)
             {
-                GameObject go = Actor(name, at);
-                go.transform.SetParent(stories[i].transform, true);
-                go.GetComponent<Rigidbody2D>().gravityScale = gravity;
-                go.AddComponent<BoxCollider2D>().size = new Vector2(1f, 2.9f);
-                return Add<T>(go, "body", new[] { go.GetComponent<Animator>() }, "groundLayer", (LayerMask)(1 << 8));
+                GameObject go = Make(name);
+                go.SetActive(false);
+                return go;
             }
-            var actorNell = Body<ShopScenesNellAnimatorScript>("NellActor", new Vector3(-25f, 1.45f, 0f), 3f);
-            var actorLeo = Body<ShopScenesLeoAnimatorScript>("LeoActor", new Vector3(-16f, 4f, 0f), 0f);
-            var sounds = new AudioSource[6];
-            for (int k = 0; k < 6; k++) sounds[k] = Sound(Make("Effect" + k, stories[i].transform));
-            Fill(Add<BGMVolumeCtrlScript>(sounds[5].gameObject, "audio", sounds[5]));
-            var script = (ShopScenesScriptCtrl)Make("Script", stories[i].transform).AddComponent(types[i]);
-            script.shopCharacter = character;
-            script.talkBoxGroup = talk;
-            script.exitArea = exit;
-            script.characterGroup = new[] { actorNell.gameObject, actorLeo.gameObject };
-            script.nellPlayer = nell.gameObject;
-            script.animatorFadeOut = Make("FadeOut", canvas).AddComponent<Animator>();
-            Host.Set(script, "shopScenesNellAnimatorScript", actorNell);
-            Host.Set(script, "shopScenesLeoAnimatorScript", actorLeo);
-            if (i > 0)
-            {
-                Host.Set(script, "otherEffectSound", sounds);
-                Host.Set(script, "bmgCtrlGroup", new[] { Make("BgmLevel"), Sound(Make("StoryBgm")).gameObject });
-            }
-            if (i % 2 == 1) Host.Set(script, "teaImage", Actor("Tea", Vector3.zero).AddComponent<Image>());
-            Fill(script);
-            talk.targetObj[i] = script.gameObject;
-        }
-        Fill(Add<ShopScenesCtrlScript>(Make("ShopScenesCtrl"), "shopScenesScripted", stories));
+            GameObject body = Make("AngryNell");
+            body.AddComponent<Animator>().Play("AngryNellNormal");
+            GameObject glass = Hidden("WinGlassGroup");
+            glass.AddComponent<Rigidbody2D>().gravityScale = 0f;
+            var fly = Add<TextFly>(Make("TextFly"), "isText", false);
+            Host.Set(fly, "textGroup", fly);
+            angry = Add<AngryNellScene_TScript>(body, "camera", cam, "cameraReference", size, "objectShake", camera.GetComponent<ProCamera2DShake>(),
+                "bGM", Bgm("BGM"), "talkBoxDown", down.gameObject, "talkBoxDownScriptX", typer, "nell_Script", nell,
+                "nellFaceImage", new[] { Make("Face0"), Hidden("Face1") }, "imageEffect_RadialBlur", blur, "textFly", fly,
+                "winBreakBefore", Make("WinBreakBefore"), "winBreakLater", Hidden("WinBreakLater"), "winGlassGroup", glass,
+                "animatorNell", Hidden("NellAnimator"), "rigidbody2D", rb, "trTalkBox", Hidden("TrTalkBox"), "proCamera2D", pro,
+                "kickSound", Hidden("KickSound"), "gamePadVibrate", Make("GamePad").AddComponent<GamePadVibrateScript>());
+            Fill(angry);
+            body.SetActive(false);
+            down.targetObj[0] = camera;
+            down.targetObj[1] = Make("TutorialPanel", canvas);
+            down.targetObj[1].AddComponent<ObjectShakeScript>();
+            down.targetObj[2] = GameObject.Find("BGM");
+            down.targetObj[3] = Make("AttackHint", canvas);
+            down.targetObj[4] = body;
+            down.targetObj[5] = typer;
+        });
+        Host.Step();
+        // As BrokeNellScript.TalkBoxDownShow opens it.
+        down.isShow = true;
+        down.StartTalk("T-S2-1");
+        Camera cam = Find<Camera>();
+        BGMVolumeCtrlScript bgm = Find<BGMVolumeCtrlScript>();
+        var typer = Host.Get<GameObject>(angry, "talkBoxDownScriptX").GetComponent<TalkBoxSceneT_1Script>();
+        List<string> ids = Read(down, () => down.readNumber == "T-S2-3", 10f);
+        Assert.Equal(new[] { "T-S2-1", "T-S2-2" }, ids.ToArray());
+        Assert.False(cam.GetComponent<ProCamera2D>().enabled);
+        Assert.True(Find<ObjectShakeScript>().isShake);
+        Assert.False(down.targetObj[3].activeSelf);
+        Assert.True(angry.gameObject.activeSelf);
+        ids = Read(down, () => down.readNumber == "", 30f);
+        Assert.Equal(new[] { "T-S2-3", "T-S2-4", "T-S2-4-1", "T-S2-4-2", "T-S2-4-3" }, ids.ToArray());
+        Assert.True(angry.isTalkOver);
+        Assert.True(typer.gameObject.activeSelf);
+
+        Nell_Script nell = Find<Nell_Script>();
+        Assert.True(Host.RunUntil(() => nell.nellClotherGroup == -1, 6f));
+        Assert.True(cam.orthographicSize <= 2.813f);
+        Assert.Equal(0f, bgm.adjustVolume);
+        Assert.False(typer.isType);
+        Assert.Equal("I........................", Host.Get<Text>(typer, "text").text);
+        Assert.False(down.gameObject.activeSelf);
+        Assert.InRange(cam.transform.position.y, -1.31f, -1.29f);
+        var blur = cam.GetComponent<ImageEffect_RadialBlur>();
+        Assert.True(Host.RunUntil(() => blur.enabled, 1f));
+        Assert.Null(GameObject.Find("Face0"));
+        Assert.NotNull(GameObject.Find("Face1"));
+        Assert.Equal(1f, XInputDotNetPure.GamePad.LeftMotor);
+        Assert.True(Host.Get<GameObject>(angry, "talkBoxBrokenRootEN").activeSelf);
+        Assert.False(typer.gameObject.activeSelf);
+
+        var fly = Host.Get<TextFly>(angry, "textFly");
+        Assert.True(Host.RunUntil(() => fly.isFly, 1f));
+        Assert.Null(GameObject.Find("WinBreakBefore"));
+        Assert.NotNull(GameObject.Find("WinBreakLater"));
+        Assert.Equal(new Vector2(0f, 2f), GameObject.Find("WinGlassGroup").GetComponent<Rigidbody2D>().velocity);
+        Assert.NotNull(GameObject.Find("KickSound"));
+        Host.Run(2.3f);
+        Assert.False(cam.GetComponent<ProCamera2D>().enabled);
+        Assert.False(blur.enabled);
+        Assert.Equal(5.625f, cam.orthographicSize, 3);
+        Host.Run(0.2f);
+        Assert.True(cam.GetComponent<ProCamera2D>().enabled);
+        Assert.NotNull(GameObject.Find("TrTalkBox"));
+        Assert.NotNull(GameObject.Find("NellAnimator"));
+        Assert.Equal(RigidbodyConstraints2D.FreezeRotation, nell.GetComponent<Rigidbody2D>().constraints);
+        Assert.False(angry.gameObject.activeSelf);
+        Assert.Equal(0f, XInputDotNetPure.GamePad.LeftMotor);
+        Assert.Empty(Host.Errors);
     }
 
     // J13: from the map's shop button into the shop, where the story for the last stage cleared plays
@@ -352,7 +340,7 @@ public class CutsceneTests
     {
         Host.Reset();
         PlayerPrefs.SetInt(cleared, 1);
-        Host.Scenes[1] = ShopMap;
+        Host.Scenes[1] = Map;
         Host.Scenes[9] = Shop;
         Host.LoadScene(1);
         Find<ShopButtonScript>().ShopButton();
