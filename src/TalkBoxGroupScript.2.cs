@@ -1196,6 +1196,16 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
 
 
+        if(readNumberSetTemp == "T-1B-1_1"){
+                readNumber = "T-1B-1_2";
+                ReadT_1B_1_2();
+        }
+        if(readNumberSetTemp == "T-1B-1_2"){
+                readNumber = "";
+                isShow = false;
+        }
+
+
         if(readNumberSetTemp == "T-TR-F"){
                 readNumber = "";
                 isShow = false;

@@ -520,7 +520,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
 	/// The _v2 steps set a portrait but no bangImage mark. Because hideTalkImage cleared every
 	/// mark, these lines show none.
 	/// </summary>
-	private void show7_v2()
+	private void ReadT_1B_1_2()
 	{
 		if (PlayerPrefs.GetInt("Language") == 0)
 		{

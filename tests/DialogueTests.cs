@@ -56,6 +56,42 @@ public class DialogueTests
         Assert.Empty(Host.Errors);
     }
 
+    // Bang's talk zone: Nell walks in, T-1B-1_1 and its reply T-1B-1_2 are read with J, the box
+    // closes, and the zone's "1-Boss-1" action starts the fight and plays both sounds.
+    [Theory]
+    [InlineData(0, "I've been waiting for you for a long time.You're the one who tampered with my masterpiece!|Your invention!?")]
+    [InlineData(1, "我等你很久了。就是你擅自动了我的杰作吧！|你的杰作！？")]
+    public void BangsOpeningTalkClosesAndStartsTheFight(int language, string lines)
+    {
+        Host.Reset();
+        PlayerPrefs.SetInt("Language", language);
+        Nell_Script nell = null;
+        TalkBoxGroupScript talk = null;
+        BossBangActionScript bang = null;
+        var sounds = new AudioSource[2];
+        Host.Build(() =>
+        {
+            Scenes.Ground(0f, 40f);
+            nell = Scenes.Hero(new Vector3(0f, 1.4f, 0f));
+            talk = Scenes.TalkBox(Make("Canvas").transform, nell.GetComponent<Rigidbody2D>());
+            bang = Make("Bang").AddComponent<BossBangActionScript>();
+            sounds[0] = Make("BossBGM").AddComponent<AudioSource>();
+            sounds[1] = Make("BossRoar").AddComponent<AudioSource>();
+            Add<talkBoxScript>(Scenes.Zone("BangTalk", 3f).gameObject, "nell", nell, "talkBoxGroup", talk, "trainNumber", "T-1B-1_1", "actionNumber", "1-Boss-1",
+                "targetObject", new[] { bang.gameObject, sounds[0].gameObject, sounds[1].gameObject });
+        });
+        Host.Press(KeyCode.RightArrow);
+        Assert.True(Host.RunUntil(() => talk.isShow, 5f));
+        Host.Release(KeyCode.RightArrow);
+        Assert.Equal(lines.Split('|'), Read(talk));
+        Host.Step();
+        Assert.False(talk.isShow);
+        Assert.Equal(1, bang.actionNumber);
+        Assert.All(sounds, s => Assert.True(s.isPlaying));
+        Assert.True(nell.isCanCtrlMoveSys);
+        Assert.Empty(Host.Errors);
+    }
+
     // Stage 1-3: Nell walks into Leo's two talk triggers; each talk locks her, and its last line
     // hands control back through Stage1_3StoryScript.stage1_3Talk3.
     [Fact]
