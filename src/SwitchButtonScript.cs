@@ -61,7 +61,7 @@ public class SwitchButtonScript : MonoBehaviour
         {
             RunOpenAction();
         }
-        if (!isButtonOpen)
+        else
         {
             RunCloseAction();
         }

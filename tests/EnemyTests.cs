@@ -605,7 +605,8 @@ public class EnemyTests
     // ---- J20 hazards, switches, movers ----
 
     // J20: switch "1-4-2": the prompt shows while Nell stands at the switch; J through the "Switch_"
-    // button lowers the platform 4 over 2 s, J again raises it back; the prompt hides when she leaves.
+    // button lowers the platform 4 over 2 s with its sound kept, J again raises it back and fades the
+    // sound; the prompt hides when she leaves.
     [Fact]
     public void SwitchButtonLowersAndRaisesPlatform()
     {
@@ -636,10 +637,12 @@ public class EnemyTests
         Host.Tap(KeyCode.J);
         Host.Run(2.1f);
         Assert.Equal(-4f, platform.transform.localPosition.y);
+        Assert.Equal(1f, platform.GetComponent<AudioSource>().volume);
         Assert.True(switchScript.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("switch-LRClose"));
         Host.Tap(KeyCode.J);
         Host.Run(2.1f);
         Assert.Equal(0f, platform.transform.localPosition.y);
+        Assert.Equal(0f, platform.GetComponent<AudioSource>().volume);
         Assert.True(switchScript.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("switch-LROpen"));
         Walk(KeyCode.RightArrow, 1f);
         Assert.False(button.activeSelf);
