@@ -19,8 +19,6 @@ public static class Start
     public static int Run(bool printSteps)
     {
         print = printSteps;
-        launches = 0;
-        heights.Clear();
         Host.Reset();
         Host.PrintErrors = printSteps;
         Scenes.Register();
@@ -28,7 +26,7 @@ public static class Start
         Say("scene " + Host.ActiveScene + ": the stage-select map");
         Host.Step(30);
 
-        // Click the 1-1 cell of the map, then the yes button.
+        // Click the 1-1 cell of the map, then call EnterStage as its yes button does.
         var map = UnityEngine.Object.FindObjectOfType<StageTilemapScript>();
         Host.MousePosition(Camera.main.WorldToScreenPoint(new Vector3(-4.5f, 1.5f, 0f)));
         Host.MouseDown(0); Host.Step(); Host.MouseUp(0);
@@ -65,10 +63,9 @@ public static class Start
         Host.RunUntil(() => button.activeSelf, 10f);
         Say("the rocket button shows at camera x " + Camera.main.transform.position.x.ToString("F1"));
         Host.Press(KeyCode.J);
-        int launched = 0;
-        Host.RunUntil(() => { launched = Rockets(); return Host.ActiveScene == 1 || PlayerPrefs.GetInt("StageClear1-1") == 1; }, 60f);
+        Host.RunUntil(() => Host.ActiveScene == 1 || PlayerPrefs.GetInt("StageClear1-1") == 1, 60f);
         Host.Release(KeyCode.J);
-        Say("rockets launched while J was held: " + launched + "; StageClear1-1 = " + PlayerPrefs.GetInt("StageClear1-1"));
+        Say("rockets fired while J was held (the goal's rocketGroupNumber, which wraps at 20: " + Host.Get<int>(goal, "rocketGroupNumber") + "); StageClear1-1 = " + PlayerPrefs.GetInt("StageClear1-1"));
         Host.RunUntil(() => Host.ActiveScene == 1, 10f);
         Say("scene " + Host.ActiveScene + ": the map again");
         Host.Run(1f);
@@ -103,19 +100,5 @@ public static class Start
         Say("road to 1-2 " + (drawn ? "drawn" : "not drawn") + " at (-5,1) (-4,1) (-3,1); StageRoadShow1-2 = " + PlayerPrefs.GetInt("StageRoadShow1-2"));
         Say(Host.Errors.Count + " script exceptions");
         return Host.ActiveScene == 1 && PlayerPrefs.GetInt("StageClear1-1") == 1 && drawn && PlayerPrefs.GetInt("StageRoadShow1-2") == 1 ? 0 : 1;
-    }
-
-    static readonly System.Collections.Generic.Dictionary<RocketSmasherScript, float> heights = new System.Collections.Generic.Dictionary<RocketSmasherScript, float>();
-    static int launches;
-    // A rocket counts as launched each time SetRocket puts it back up at the firing height.
-    static int Rockets()
-    {
-        foreach (var r in UnityEngine.Object.FindObjectsOfType<RocketSmasherScript>())
-        {
-            float y = r.transform.position.y;
-            if (Host.Get<bool>(r, "isMove") && (!heights.TryGetValue(r, out float last) || y > last)) launches++;
-            heights[r] = Host.Get<bool>(r, "isMove") ? y : float.MaxValue;
-        }
-        return launches;
     }
 }

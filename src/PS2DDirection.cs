@@ -1,7 +1,3 @@
 public enum PS2DDirection
 {
-    Up,
-    Right,
-    Down,
-    Left
 }

@@ -1,6 +1,3 @@
 public enum PS2DPointType
 {
-    None,
-    Sharp,
-    Rounded
 }

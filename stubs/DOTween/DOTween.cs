@@ -70,7 +70,13 @@ namespace DG.Tweening
                 killed = true;
                 return;
             }
-            if (write == null) write = startup();
+            if (write == null)
+            {
+                // A startup that throws (its target missing) drops the tween, as DOTween's safe mode does.
+                killed = true;
+                write = startup();
+                killed = false;
+            }
             write(duration > 0f ? DOTween.Evaluate(ease, Math.Min(time / duration, 1f)) : 1f);
         }
 
@@ -133,29 +139,23 @@ namespace DG.Tweening
     public static class DOTween
     {
         internal static readonly List<Tween> tweens = new List<Tween>();
-        static DOTweenRunner runner;
 
-        static DOTween()
+        // The runner is made at each reset, so it is there before any scene's scripts and steps their tweens from the next frame on.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Hook()
         {
             Engine.Resetting += () =>
             {
                 tweens.Clear();
-                runner = null;
+                GameObject go = new GameObject("[DOTween]");
+                UnityEngine.Object.DontDestroyOnLoad(go);
+                go.AddComponent<DOTweenRunner>();
             };
         }
 
         public static Sequence Sequence() { return new Sequence(); }
 
-        internal static void Add(Tween t)
-        {
-            if (runner == null)
-            {
-                GameObject go = new GameObject("[DOTween]");
-                UnityEngine.Object.DontDestroyOnLoad(go);
-                runner = go.AddComponent<DOTweenRunner>();
-            }
-            tweens.Add(t);
-        }
+        internal static void Add(Tween t) { tweens.Add(t); }
 
         // Advances every live tween; tweens made during this pass start next frame.
         internal static void Step()

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 namespace DG.Tweening
 {
-    // snapping is accepted as the scripts pass it (always false) and not used.
+    // snapping is accepted as the scripts pass it (always false) and not used. A finished tween writes its end value exactly.
     public static class ShortcutExtensions
     {
         public static Tweener DOMove(this Transform t, Vector3 endValue, float duration, bool snapping = false) { return Vec(t, () => t.position, v => t.position = v, endValue, duration); }
@@ -45,7 +45,7 @@ namespace DG.Tweening
             return new Tweener(r, duration, () =>
             {
                 Color from = r.color;
-                return e => r.color = from + (endValue - from) * e;
+                return e => r.color = e == 1f ? endValue : from + (endValue - from) * e;
             });
         }
 
@@ -54,7 +54,7 @@ namespace DG.Tweening
             return new Tweener(target, duration, () =>
             {
                 float from = get();
-                return e => set(from + (end - from) * e);
+                return e => set(e == 1f ? end : from + (end - from) * e);
             });
         }
 
@@ -63,7 +63,7 @@ namespace DG.Tweening
             return new Tweener(t, duration, () =>
             {
                 Vector3 from = get();
-                return e => set(from + (end - from) * e);
+                return e => set(e == 1f ? end : from + (end - from) * e);
             });
         }
 

@@ -3,6 +3,5 @@ using UnityEngine;
 
 public class ImageEffect_RadialBlur : MonoBehaviour
 {
-    public float SampleDist = 0.17f;
-    public float SampleStrength = 2.09f;
+    public float SampleStrength;
 }

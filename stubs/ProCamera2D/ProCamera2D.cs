@@ -22,9 +22,7 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     {
         public List<CameraTarget> CameraTargets = new List<CameraTarget>();
         public bool FollowHorizontal = true;
-        public bool FollowVertical = true;
         public float HorizontalFollowSmoothness = 0.15f;
-        public float VerticalFollowSmoothness = 0.15f;
 
         internal ProCamera2DCinematics cinematics;
 
@@ -76,7 +74,7 @@ namespace Com.LuisPedroFonseca.ProCamera2D
                 }
 
                 if (FollowHorizontal) position.x = Follow(position.x, goal.x, HorizontalFollowSmoothness);
-                if (FollowVertical) position.y = Follow(position.y, goal.y, VerticalFollowSmoothness);
+                position.y = Follow(position.y, goal.y, 0.15f);
             }
             transform.position = position + shakeOffset;
         }

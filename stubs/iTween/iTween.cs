@@ -8,8 +8,8 @@ using DG.Tweening;
 // end over "time", then removes itself. Starting stops older running tweens of the same kind there.
 public class iTween : MonoBehaviour
 {
-    // Only the eases the scripts use, plus iTween's default easeOutExpo; each runs the DOTween stand-in's curve of the same name.
-    public enum EaseType { easeInQuad, easeOutQuad, easeInOutQuad, easeInCubic, easeOutCubic, easeOutExpo, linear }
+    // Only the eases the scripts use; each runs the DOTween stand-in's curve of the same name.
+    public enum EaseType { easeInQuad, easeOutQuad, easeOutCubic }
 
     bool scale, isLocal, running, stopped;
     float time = 1f, delay, elapsed;

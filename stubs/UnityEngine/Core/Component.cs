@@ -24,9 +24,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return owner.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
         public T[] GetComponentsInParent<T>(bool includeInactive = false) { return owner.GetComponentsInParent<T>(includeInactive); }
-        public bool CompareTag(string value) { return owner.tag == value; }
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.BroadcastMessage(methodName, value, options); }
 
         // Hooks for the other parts of the stand-in engine.
         internal virtual void EngineAttached() { }
@@ -55,16 +52,11 @@ namespace UnityEngine
     {
         internal bool started;
 
-        public bool useGUILayout { get; set; }
-
         public static void print(object message) { Debug.Log(message); }
 
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.target == this); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName); }
-        public bool IsInvoking() { return Engine.invokes.Exists(i => i.target == this); }
-        public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => i.target == this && i.method == methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -73,10 +65,6 @@ namespace UnityEngine
             object result = Engine.Call(this, methodName, value);
             return result is IEnumerator e ? Engine.StartCoroutine(this, e, methodName) : null;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.stopped = true; }
-        public void StopCoroutine(IEnumerator routine) { Engine.coroutines.ForEach(c => { if (c.owner == this && c.Contains(routine)) c.stopped = true; }); }
-        public void StopCoroutine(string methodName) { Engine.coroutines.ForEach(c => { if (c.owner == this && c.methodName == methodName) c.stopped = true; }); }
-        public void StopAllCoroutines() { Engine.coroutines.ForEach(c => { if (c.owner == this) c.stopped = true; }); }
     }
 
     public class YieldInstruction { }

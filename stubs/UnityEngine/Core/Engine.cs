@@ -27,7 +27,6 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            Resetting?.Invoke();
             foreach (GameObject go in Objects)
             {
                 go.destroyed = true;
@@ -40,6 +39,7 @@ namespace UnityEngine
             deferredAwake = null;
             pendingScene = -1;
             fixedAccumulator = 0f;
+            Resetting?.Invoke();
         }
 
         // ---- messages ----
@@ -391,7 +391,6 @@ namespace UnityEngine
             {
                 fixedAccumulator -= Time.fixedDeltaTime;
                 Time.inFixedStep = true;
-                Time.fixedTime += Time.fixedDeltaTime;
                 Message("FixedUpdate");
                 Physics2D.InternalStep(Time.fixedDeltaTime);
                 RunCoroutines("fixed");

@@ -36,7 +36,6 @@ namespace UnityEngine
             }
         }
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-        public bool isStatic { get; set; }
         public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public void SetActive(bool value)
@@ -78,7 +77,6 @@ namespace UnityEngine
         }
         public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
         public T[] GetComponents<T>() { return Engine.Collect<T>(this, false, true, false).ToArray(); }
-        public Component[] GetComponents(Type type) { return Engine.Collect<Component>(this, false, true, false).FindAll(type.IsInstanceOfType).ToArray(); }
         public T GetComponentInChildren<T>(bool includeInactive = false)
         {
             List<T> all = Engine.Collect<T>(this, true, includeInactive, false);
@@ -91,14 +89,6 @@ namespace UnityEngine
             return all.Count > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInParent<T>(bool includeInactive = false) { return Engine.Collect<T>(this, false, includeInactive, true).ToArray(); }
-
-        public bool CompareTag(string value) { return tag == value; }
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { Engine.SendMessage(this, methodName, value); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            Engine.SendMessage(this, methodName, value);
-            foreach (Transform child in transform) child.gameObject.BroadcastMessage(methodName, value, options);
-        }
 
         public static GameObject Find(string name)
         {
@@ -118,19 +108,5 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return Engine.Objects.FindAll(go => go.activeInHierarchy && go.tag == tag).ToArray();
-        }
-        public static GameObject CreatePrimitive(PrimitiveType type) { return new GameObject(type.ToString()); }
     }
-
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 }

@@ -22,9 +22,6 @@ namespace UnityEngine
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static Vector3 mousePosition { get; internal set; }
-        public static bool anyKey { get { return thisFrame.Count > 0; } }
-        public static bool anyKeyDown { get { foreach (string k in thisFrame) if (!lastFrame.Contains(k)) return true; return false; } }
-        public static int touchCount { get { return 0; } }
 
         internal static string Name(KeyCode key)
         {
@@ -64,13 +61,8 @@ namespace UnityEngine
         public static bool GetKey(string name) { return thisFrame.Contains(name); }
         public static bool GetKeyDown(string name) { return thisFrame.Contains(name) && !lastFrame.Contains(name); }
         public static bool GetKeyUp(string name) { return !thisFrame.Contains(name) && lastFrame.Contains(name); }
-        public static bool GetMouseButton(int button) { return GetKey("mouse" + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown("mouse" + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp("mouse" + button); }
-        public static bool GetButton(string name) { return GetKey("button:" + name); }
-        public static bool GetButtonDown(string name) { return GetKeyDown("button:" + name); }
         public static bool GetButtonUp(string name) { return GetKeyUp("button:" + name); }
         public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : 0f; }
-        public static float GetAxisRaw(string name) { return GetAxis(name); }
     }
 }

@@ -8,33 +8,25 @@ namespace UnityEngine
 
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
-        public static float maximumDeltaTime = 0.3333333f;
         public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : scaledDelta; } }
         public static float unscaledDeltaTime { get { return unscaledDelta; } }
-        public static float smoothDeltaTime { get { return scaledDelta; } }
         public static float time { get; internal set; }
-        public static float unscaledTime { get; internal set; }
-        public static float fixedTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
         public static float timeSinceLevelLoad { get; internal set; }
-        public static int frameCount { get; internal set; }
 
         internal static void Advance(float dt)
         {
             unscaledDelta = dt;
             scaledDelta = dt * timeScale;
             time += scaledDelta;
-            unscaledTime += dt;
             realtimeSinceStartup += dt;
             timeSinceLevelLoad += scaledDelta;
-            frameCount++;
         }
 
         internal static void Reset()
         {
             scaledDelta = unscaledDelta = 0f;
-            time = unscaledTime = fixedTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
-            frameCount = 0;
+            time = realtimeSinceStartup = timeSinceLevelLoad = 0f;
             timeScale = 1f;
             fixedDeltaTime = 0.02f;
             inFixedStep = false;

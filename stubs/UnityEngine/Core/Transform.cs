@@ -14,8 +14,6 @@ namespace UnityEngine
         Quaternion localRot = Quaternion.identity;
         Vector3 localScl = Vector3.one;
 
-        public bool hasChanged { get; set; }
-
         internal void CopyFrom(Transform other)
         {
             localPos = other.localPos;
@@ -27,9 +25,9 @@ namespace UnityEngine
             if (parentTransform != null) parentTransform.children[parentTransform.children.IndexOf(other)] = this;
         }
 
-        public Vector3 localPosition { get { return localPos; } set { localPos = value; hasChanged = true; } }
-        public Quaternion localRotation { get { return localRot; } set { localRot = Normalize(value); hasChanged = true; } }
-        public Vector3 localScale { get { return localScl; } set { localScl = value; hasChanged = true; } }
+        public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
+        public Quaternion localRotation { get { return localRot; } set { localRot = Normalize(value); } }
+        public Vector3 localScale { get { return localScl; } set { localScl = value; } }
 
         static Quaternion Normalize(Quaternion q)
         {
@@ -91,7 +89,6 @@ namespace UnityEngine
             }
             Engine.ApplyActivation(before);
         }
-        public Transform GetChild(int index) { return children[index]; }
         public Transform Find(string path)
         {
             Transform t = this;
@@ -106,10 +103,6 @@ namespace UnityEngine
         }
         public Transform FindChild(string path) { return Find(path); }
 
-        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-        public void Translate(Vector3 translation, Space relativeTo) { position += relativeTo == Space.Self ? rotation * translation : translation; }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
         public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
         public void Rotate(Vector3 eulers, Space relativeTo)
         {
@@ -141,15 +134,6 @@ namespace UnityEngine
             get { return new Vector2(localPosition.x, localPosition.y); }
             set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
         }
-        public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
         public Rect rect { get { return new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y); } }
-        public Vector2 offsetMin { get; set; }
-        public Vector2 offsetMax { get; set; }
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            if (axis == Axis.Horizontal) sizeDelta = new Vector2(size, sizeDelta.y);
-            else sizeDelta = new Vector2(sizeDelta.x, size);
-        }
-        public enum Axis { Horizontal, Vertical }
     }
 }

@@ -14,16 +14,13 @@ namespace UnityEngine
         public static int Abs(int v) { return System.Math.Abs(v); }
         public static float Sin(float f) { return System.MathF.Sin(f); }
         public static float Cos(float f) { return System.MathF.Cos(f); }
-        public static float Tan(float f) { return System.MathF.Tan(f); }
         public static float Asin(float f) { return System.MathF.Asin(f); }
         public static float Acos(float f) { return System.MathF.Acos(f); }
-        public static float Atan(float f) { return System.MathF.Atan(f); }
         public static float Atan2(float y, float x) { return System.MathF.Atan2(y, x); }
         public static float Sqrt(float f) { return System.MathF.Sqrt(f); }
         public static float Pow(float f, float p) { return System.MathF.Pow(f, p); }
         public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
         public static float Floor(float f) { return System.MathF.Floor(f); }
-        public static float Ceil(float f) { return System.MathF.Ceiling(f); }
         public static float Round(float f) { return System.MathF.Round(f); }
         public static int FloorToInt(float f) { return (int)System.MathF.Floor(f); }
         public static int CeilToInt(float f) { return (int)System.MathF.Ceiling(f); }
@@ -91,22 +88,6 @@ namespace UnityEngine
         public static float MoveTowards(float current, float target, float maxDelta)
         {
             return Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta;
-        }
-
-        public static bool Approximately(float a, float b)
-        {
-            return Abs(b - a) < Max(1E-06f * Max(Abs(a), Abs(b)), Epsilon * 8f);
-        }
-
-        public static float Repeat(float t, float length)
-        {
-            return Clamp(t - Floor(t / length) * length, 0f, length);
-        }
-
-        public static float PingPong(float t, float length)
-        {
-            t = Repeat(t, length * 2f);
-            return length - Abs(t - length);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace UnityEngine
             get
             {
                 foreach (Object o in FindObjectsOfType(typeof(Camera)))
-                    if (((Camera)o).CompareTag("MainCamera")) return (Camera)o;
+                    if (((Camera)o).tag == "MainCamera") return (Camera)o;
                 return null;
             }
         }

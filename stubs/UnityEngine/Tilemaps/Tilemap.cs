@@ -14,7 +14,6 @@ namespace UnityEngine
             Vector3 p = transform.InverseTransformPoint(worldPosition), s = cellSize;
             return new Vector3Int(Mathf.FloorToInt(p.x / s.x), Mathf.FloorToInt(p.y / s.y), s.z == 0f ? 0 : Mathf.FloorToInt(p.z / s.z));
         }
-        public Vector3 CellToWorld(Vector3Int cellPosition) { return transform.TransformPoint(Vector3.Scale(cellPosition, cellSize)); }
         public Vector3 GetCellCenterWorld(Vector3Int position) { return transform.TransformPoint(Vector3.Scale(position, cellSize) + cellSize * 0.5f); }
     }
 
