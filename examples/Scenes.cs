@@ -134,14 +134,7 @@ public static class Scenes
         GameObject rocketButton = Make("RocketButton", canvas);
         Add<KeyButtonActionScript>(rocketButton, "buttonName", "Rocket1_1", "actionObject", goalObject);
         rocketButton.SetActive(false);
-        var clearTexts = new StageClearTextScript[2];
-        for (int i = 0; i < 2; i++)
-        {
-            GameObject t = Make("StageClearText" + i, canvas);
-            clearTexts[i] = Add<StageClearTextScript>(t, "image", t.AddComponent<Image>(), "targetPosition", 0f);
-            Fill(clearTexts[i]);
-        }
-        goal.stageClearText = clearTexts;
+        goal.stageClearText = ClearTexts(canvas);
         Host.Set(goal, "audioSourceBGM2", clearSource);
         Host.Set(goal, "nell_Script", nell);
         Host.Set(goal, "proCamera2D", pro);
@@ -157,6 +150,19 @@ public static class Scenes
         Host.Set(goal, "talkBoxGroup", talk);
         Host.Set(goal, "uiGroup", ui);
         Fill(goal);
+    }
+
+    /// <summary>The two "stage clear" texts that slide in at a stage's end.</summary>
+    public static StageClearTextScript[] ClearTexts(Transform canvas)
+    {
+        var texts = new StageClearTextScript[2];
+        for (int i = 0; i < 2; i++)
+        {
+            GameObject t = Make("StageClearText" + i, canvas);
+            texts[i] = Add<StageClearTextScript>(t, "image", t.AddComponent<Image>(), "targetPosition", 0f);
+            Fill(texts[i]);
+        }
+        return texts;
     }
 
     /// <summary>Nell as the stages hold her: body, feet on the ground layer, hurt zone and the outfit layers.</summary>

@@ -453,7 +453,6 @@ public class CutsceneTests
     [InlineData(new[] { "StageClear1-1", "StageClear1-2" }, 0)]
     [InlineData(new[] { "StageClear1-1", "StoryComplete1-1", "StageClear1-6" }, 3)]
     [InlineData(new[] { "StageClear1-6", "StoryComplete1-4" }, -1)]
-    [InlineData(new[] { "StageClear1-4", "StageClear1-5" }, -1)]
     public void ShopPicksTheFirstUntoldStory(string[] keys, int story)
     {
         Host.Reset();

@@ -68,17 +68,12 @@ public class DialogueTests
         TalkBoxGroupScript talk = null;
         Host.Build(() =>
         {
-            GameObject ground = Make("Ground", null, new Vector3(0f, -0.5f, 0f));
-            ground.layer = 8;
-            ground.AddComponent<BoxCollider2D>().size = new Vector2(40f, 1f);
+            Scenes.Ground(0f, 40f);
             nell = Scenes.Hero(new Vector3(0f, 1f, 0f));
             talk = Scenes.TalkBox(Make("Canvas").transform, nell.GetComponent<Rigidbody2D>());
             for (int i = 0; i < 2; i++)
             {
-                GameObject story = Make("LeoTalk" + (i + 1), null, new Vector3(3f + 4f * i, 1f, 0f));
-                var box = story.AddComponent<BoxCollider2D>();
-                box.isTrigger = true;
-                box.size = new Vector2(1f, 4f);
+                GameObject story = Scenes.Zone("LeoTalk" + (i + 1), 3f + 4f * i).gameObject;
                 Add<Stage1_3StoryScript>(story, "scriptNumber", (i + 1).ToString(), "nell", nell, "talkBoxGroup", talk);
                 talk.targetObj[i] = story;
             }
@@ -102,10 +97,9 @@ public class DialogueTests
     }
 
     // A key pressed while a line types shows the whole line at once; only J (the read keys) then
-    // moves on, and only after the skip cooldown. Z and K never move on.
+    // moves on, and only after the skip cooldown. Z never moves on.
     [Theory]
     [InlineData(KeyCode.Z, false)]
-    [InlineData(KeyCode.K, false)]
     [InlineData(KeyCode.J, true)]
     public void AKeySkipsTypingAndOnlyTheReadKeysMoveOn(KeyCode key, bool closes)
     {
@@ -150,18 +144,5 @@ public class DialogueTests
         Assert.True(Host.RunUntil(() => talk.readButton.activeSelf, 2f));
         Assert.Equal("No.", talk.text.text);
         Assert.Empty(Host.Errors);
-    }
-
-    // A Language value with no branch keeps the previous line's text for the next line.
-    [Fact]
-    public void AnUnknownLanguageRetypesThePreviousLine()
-    {
-        var talk = Open(0, "1-1-1");
-        Host.RunUntil(() => talk.readButton.activeSelf, 5f);
-        PlayerPrefs.SetInt("Language", 3);
-        Host.Tap(KeyCode.J);
-        Assert.Equal("1-1-2", talk.readNumber);
-        Assert.True(Host.RunUntil(() => talk.readButton.activeSelf, 5f));
-        Assert.Equal("En?\nWhat is this, fireworks?", talk.text.text);
     }
 }

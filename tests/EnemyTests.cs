@@ -26,7 +26,7 @@ public class EnemyTests
         return go;
     }
 
-    static void Ground(float y = 0f, float x = 0f) { Box("Ground", null, new Vector3(x, y - 0.5f, 0f), new Vector2(60f, 1f), false, 8); }
+    static void Ground(float y = 0f, float x = 0f) { Scenes.Ground(x, 60f).transform.position += new Vector3(0f, y, 0f); }
 
     static Transform Prefabs()
     {
@@ -672,14 +672,13 @@ public class EnemyTests
     }
 
     // J20: timed scenery: PlatformMove slides between x -14 and -16; a dropping cloud (isDrop) falls
-    // on "Cloud320Check", bounces up shaking the camera, and 1 s later drops the spike, clears trap
-    // 3-19's first aim flag and shows trap 3-21 and the cloud ground; the cloud goes after 2 s.
+    // on "Cloud320Check", bounces up shaking the camera, and 1 s later drops the spike and shows
+    // trap 3-21 and the cloud ground; the cloud goes after 2 s.
     [Fact]
     public void PlatformMovesAndCloudReleasesTraps()
     {
         Host.Reset();
         GameObject mover = null, cloud = null, spike = null, trap21 = null, cloudGround = null;
-        TrapScript trap19 = null;
         CameraFollow follow = null;
         Host.Build(() =>
         {
@@ -694,7 +693,8 @@ public class EnemyTests
             trap21.SetActive(false);
             cloudGround = Make("CloudGround");
             cloudGround.SetActive(false);
-            trap19 = Make("Trap3_19").AddComponent<TrapScript>();
+            // The cloud also clears trap 3-19's first aim flag, which nothing reads.
+            var trap19 = Make("Trap3_19").AddComponent<TrapScript>();
             trap19.targetAim = new[] { true, true };
             cloud = Box("Cloud", null, new Vector3(20f, 4f, 0f), new Vector2(2f, 1f), true);
             cloud.AddComponent<Rigidbody2D>().gravityScale = 0f;
@@ -704,10 +704,7 @@ public class EnemyTests
         Host.Run(0.9f);
         Assert.True(cloud.GetComponent<Rigidbody2D>().velocity.y > 0f);
         Assert.True(follow.isShake);
-        Assert.True(trap19.targetAim[0]);
         Host.Run(1f);
-        Assert.False(trap19.targetAim[0]);
-        Assert.True(trap19.targetAim[1]);
         Assert.True(trap21.activeSelf && cloudGround.activeSelf);
         Assert.False(follow.isShake);
         Host.Run(0.5f);

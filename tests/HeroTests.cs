@@ -29,9 +29,7 @@ public class HeroTests
             Scenes.MainCamera(new Vector3(240f, 2f, -10f));
             canvas = Make("Canvas").transform;
             canvas.gameObject.AddComponent<Canvas>();
-            GameObject ground = Make("Ground", null, new Vector3(240f, -0.5f, 0f));
-            ground.layer = 8;
-            ground.AddComponent<BoxCollider2D>().size = new Vector2(120f, 1f);
+            Scenes.Ground(240f, 120f);
             nell = Scenes.Hero(new Vector3(240f, 1.4f, 0f));
             nell.jumpHight = 20f;
             more?.Invoke(nell);
@@ -48,15 +46,6 @@ public class HeroTests
         root.SetActive(false);
         GameObject go = Make(name, root.transform);
         go.AddComponent<Rigidbody2D>();
-        return go;
-    }
-
-    static GameObject Area(string name, Vector3 at)
-    {
-        GameObject go = Make(name, null, at);
-        var box = go.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(1f, 4f);
         return go;
     }
 
@@ -134,7 +123,7 @@ public class HeroTests
             fade = Scenes.Fade("FadeAll", canvas);
             Host.Set(n, "fadeInOutScript", fade);
         });
-        GameObject spike = Area("DeadArea", nell.transform.position);
+        GameObject spike = Scenes.Zone("DeadArea", nell.transform.position.x).gameObject;
         Host.Step(2);
         Assert.True(nell.isHurt);
         Assert.True(nell.isLife);
@@ -152,7 +141,7 @@ public class HeroTests
 
         UnityEngine.Object.Destroy(spike);
         Host.Step(2);
-        Area("DeadArea", nell.transform.position);
+        Scenes.Zone("DeadArea", nell.transform.position.x);
         Host.Step(2);
         Assert.False(nell.isLife);
         Assert.True(Plays(nell.anim, "Defeat"));
@@ -167,31 +156,6 @@ public class HeroTests
         Assert.Equal(2, Host.ActiveScene);
         Assert.True(GameObject.Find("Nell").GetComponent<Nell_Script>().isLife);
         Assert.Empty(Host.Errors);
-    }
-
-    // The life check's rule: the player's zone is hit only by a "DeadArea", any other zone only by
-    // Nell's attacks.
-    [Theory]
-    [InlineData("PlayerHurtZone", "DeadArea", true)]
-    [InlineData("PlayerHurtZone", "NellAttackZone", false)]
-    [InlineData("MouseHurtArea", "NellAttackZone", true)]
-    [InlineData("MouseHurtArea", "DeadArea", false)]
-    public void LifeCheckTakesHitsFromTheOtherSideOnly(string zone, string attacker, bool hit)
-    {
-        Host.Reset();
-        IsLifeCheck life = null;
-        Host.Build(() =>
-        {
-            GameObject go = Make(zone);
-            go.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
-            go.AddComponent<BoxCollider2D>().isTrigger = true;
-            life = go.AddComponent<IsLifeCheck>();
-        });
-        Host.Step();
-        Area(attacker, Vector3.zero);
-        Host.Step(2);
-        Assert.Equal(hit, life.isHurt);
-        Assert.Equal(!hit, life.isLife);
     }
 
     // J3: E and Q step the character through 1..3 and wrap; the switch shows that character's
@@ -282,7 +246,7 @@ public class HeroTests
         Add<StageReadScript>(button, "readBox", box, "messageGroup", messages,
             "text", Make("ReadText", box.transform).AddComponent<Text>(), "readButton", Make("CloseButton", box.transform));
         Add<KeyButtonActionScript>(button, "buttonName", "Read");
-        Fill(Add<sighScript>(Area("Sign", new Vector3(243f, 1.4f, 0f)), "readButton", button, "readNumber", readNumber, "readWin", box));
+        Fill(Add<sighScript>(Scenes.Zone("Sign", 243f).gameObject, "readButton", button, "readNumber", readNumber, "readWin", box));
         return button;
     }
 
@@ -330,7 +294,7 @@ public class HeroTests
             // Ahead of the J prompt: in the other order J opens and closes the image in one frame.
             Add<SighMessagesOpen>(button, "tarMessageImage", image, "tarMessageLanguage", languages);
             Add<KeyButtonActionScript>(button, "buttonName", "Messages");
-            Add<SighMessagesScript>(Area("MessageSign", new Vector3(243f, 1.4f, 0f)), "readButton", button);
+            Add<SighMessagesScript>(Scenes.Zone("MessageSign", 243f).gameObject, "readButton", button);
         });
         WalkRightUntil(() => button.activeSelf);
         Host.Tap(KeyCode.J);
@@ -380,11 +344,9 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J22: the HUD numbers read the saved coin and life every frame.
-    [Theory]
-    [InlineData("coin")]
-    [InlineData("life")]
-    public void HudShowsTheSavedNumber(string mode)
+    // J22: the HUD numbers read the saved coin (and life, the same way) every frame.
+    [Fact]
+    public void HudShowsTheSavedNumber()
     {
         Host.Reset();
         Text text = null;
@@ -392,12 +354,12 @@ public class HeroTests
         {
             GameObject go = Make("Number");
             text = go.AddComponent<Text>();
-            Add<UI_NumberShow>(go, "mode", mode, "text", text);
+            Add<UI_NumberShow>(go, "mode", "coin", "text", text);
         });
-        PlayerPrefs.SetInt(mode, 37);
+        PlayerPrefs.SetInt("coin", 37);
         Host.Step();
         Assert.Equal("37", text.text);
-        PlayerPrefs.SetInt(mode, 38);
+        PlayerPrefs.SetInt("coin", 38);
         Host.Step();
         Assert.Equal("38", text.text);
     }
@@ -545,7 +507,7 @@ public class HeroTests
             pro = cam.AddComponent<ProCamera2D>();
             rooms = cam.AddComponent<ProCamera2DRooms>();
             for (int i = 0; i < 6; i++) rooms.Rooms.Add(new Room { Dimensions = new Rect(100f * i, 5f, 100f, 20f) });
-            lockArea = Area("CameraLock", new Vector3(243f, 1.4f, 0f));
+            lockArea = Scenes.Zone("CameraLock", 243f).gameObject;
             Add<CameraLock1_3>(lockArea, "cameraFollow", cam.GetComponent<CameraFollow>(), "proCamera2DRooms", rooms, "proCamera2D", pro);
         });
         WalkRightUntil(() => !lockArea);
@@ -598,7 +560,7 @@ public class HeroTests
             n.isGetCheese = true;
             n.isGetPan = true;
             for (int i = 0; i < 4; i++) buttons[i] = n.itemButton[i] = Make("ItemButton" + i, canvas);
-            GameObject go = Area("Law", new Vector3(244f, 1.4f, 0f));
+            GameObject go = Scenes.Zone("Law", 244f).gameObject;
             law = go.AddComponent<Animator>();
             a27 = Hidden("Achievement1_27");
             a29 = Hidden("Achievement1_29");

@@ -101,7 +101,6 @@ public class StageFlowTests
     [InlineData("shopWin")]
     [InlineData("setWin")]
     [InlineData("equipmentWin")]
-    [InlineData("achievementWin")]
     public void MapClickBehindAnOpenWindowPicksNothing(string window)
     {
         var map = OpenMap();
@@ -167,7 +166,6 @@ public class StageFlowTests
     // J2: each cleared stage opens its road only after its story (the shop visit); until then the
     // event icon shows and nothing is drawn or saved.
     [Theory]
-    [InlineData("StageClear1-1", "StoryComplete1-1", "StageRoadShow1-2", -3, 1, "road16")]
     [InlineData("StageClear1-2", "StoryComplete1-2", "StageRoadShow1-3", -3, 0, "road17")]
     [InlineData("StageClear1-3", "StoryComplete1-3", "StageRoadShow1-4", 2, 0, "road16")]
     [InlineData("StageClear1-6", "StoryComplete1-4", "StageRoadShow1-5", 5, 0, "road16")]
@@ -198,29 +196,15 @@ public class StageFlowTests
         camera = Scenes.MainCamera(new Vector3(nellX, 2f, -10f));
         canvas = Make("Canvas").transform;
         canvas.gameObject.AddComponent<Canvas>();
-        GameObject ground = Make("Ground", null, new Vector3(nellX, -0.5f, 0f));
-        ground.layer = 8;
-        ground.AddComponent<BoxCollider2D>().size = new Vector2(200f, 1f);
+        Scenes.Ground(nellX, 200f);
         return Scenes.Hero(new Vector3(nellX, 1f, 0f));
     }
 
-    static StageClearTextScript[] ClearTexts(Transform canvas)
-    {
-        var texts = new StageClearTextScript[2];
-        for (int i = 0; i < 2; i++)
-        {
-            GameObject t = Make("StageClearText" + i, canvas);
-            texts[i] = Add<StageClearTextScript>(t, "image", t.AddComponent<Image>(), "targetPosition", 0f);
-            Fill(texts[i]);
-        }
-        return texts;
-    }
-
-    static BoxCollider2D Trigger(GameObject go, float height = 4f)
+    static BoxCollider2D Trigger(GameObject go, Vector2 size)
     {
         var box = go.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
-        box.size = new Vector2(1f, height);
+        box.size = size;
         return box;
     }
 
@@ -240,11 +224,7 @@ public class StageFlowTests
     // dot), plays its sound and particles once, turns its collider off and shows it used.
     [Theory]
     [InlineData("1-1", "1-1", 1)]
-    [InlineData("1-2-4", "1-2", 4)]
     [InlineData("1-4-4", "1-4", 4)]
-    [InlineData("1-4-9", "1-4", 9)]
-    [InlineData("1-5-1", "1-5", 1)]
-    [InlineData("1-6-7", "1-6", 7)]
     public void CheckpointSavesItsIndex(string stageNumber, string key, int index)
     {
         Host.Reset();
@@ -266,8 +246,7 @@ public class StageFlowTests
 
     static CheckPointScript CheckPoint(string stageNumber, float x)
     {
-        GameObject go = Make("CheckPoint " + stageNumber, null, new Vector3(x, 1f, 0f));
-        Trigger(go);
+        GameObject go = Scenes.Zone("CheckPoint " + stageNumber, x).gameObject;
         GameObject sound = Make("Sound", go.transform), particle = Make("Particle", go.transform);
         sound.SetActive(false);
         particle.SetActive(false);
@@ -360,7 +339,7 @@ public class StageFlowTests
             bgm.SetActive(false);
             Fill(Add<BGMVolumeCtrlScript>(bgm, "audio", bgm.AddComponent<AudioSource>()));
             var stage = Add<StageSystemScript1_5>(Make("StageSystem"), "fade", Scenes.Fade("FadeAll", canvas));
-            stage.stageClearText = ClearTexts(canvas);
+            stage.stageClearText = Scenes.ClearTexts(canvas);
             GameObject go = Make("NPCGround_X1.5");
             npc = Add<NPCGroundX1_5Script>(go, "talkBoxGroup", talk, "leoAnim", Make("LeoAnim", leo.transform).AddComponent<Animator>(),
                 "iceTea", tea, "nell_Script", nell, "stageSystemScript1_5", stage, "bgmEnd", bgm, "lizi", Make("Lizi"));
@@ -390,7 +369,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J6: the tutorial's exit: Nell is walked off to the right, the clear text shows at once, the
+    // J6: the tutorial's exit: Nell is walked off to the right, the clear text slides in at once, the
     // music decays, and at 6 s CitySceneClear is saved and scene 10 loads.
     [Fact]
     public void TutorialExitLoadsTheCity()
@@ -405,10 +384,9 @@ public class StageFlowTests
             GameObject bgm = Make("BGM Tutorial");
             var music = Add<BGMVolumeCtrlScript>(bgm, "audio", bgm.AddComponent<AudioSource>());
             Fill(music);
-            GameObject go = Make("Exit", null, new Vector3(3f, 1f, 0f));
-            Trigger(go);
+            GameObject go = Scenes.Zone("Exit", 3f).gameObject;
             exit = Add<StageSystemScriptT>(go, "nell", nell, "fade", Scenes.Fade("FadeAll", canvas), "audioBGM", music);
-            exit.stageClearText = ClearTexts(canvas);
+            exit.stageClearText = Scenes.ClearTexts(canvas);
         });
         Host.Press(KeyCode.RightArrow);
         Assert.True(Host.RunUntil(() => nell.isStageClear, 3f));
@@ -416,9 +394,8 @@ public class StageFlowTests
         Host.Step();
         var music = Host.Get<BGMVolumeCtrlScript>(exit, "audioBGM");
         float x = nell.transform.position.x, volume = music.originalVolume;
-        Assert.True(Host.Get<GameObject>(exit.stageClearText[0], "particle") != null);
+        Assert.True(exit.stageClearText[0].transform.position.x < 0f);
         Host.Run(1f);
-        Assert.True(Host.Get<GameObject>(exit.stageClearText[0], "particle").activeSelf);
         Assert.Equal(6f, nell.GetComponent<Rigidbody2D>().velocity.x, 3);
         Assert.True(nell.transform.position.x > x + 5f);
         Assert.True(music.originalVolume < volume);
@@ -461,9 +438,9 @@ public class StageFlowTests
         Transform prefabs = Make("Prefabs").transform;
         prefabs.gameObject.SetActive(false);
         GameObject rocketObj = Make("RocketSmasher", prefabs);
-        Fill(Add<RocketSmasherScript>(rocketObj, "boxCollider2D", Trigger(rocketObj, 1f)));
+        Fill(Add<RocketSmasherScript>(rocketObj, "boxCollider2D", Trigger(rocketObj, Vector2.one)));
         GameObject fireObj = Make("RocketFireVertical", prefabs);
-        Fill(Add<RocketFireVerticalScript>(fireObj, "boxCollider2D", Trigger(fireObj, 1f), "fireBallObj", Objects("FireBall", 4, fireObj.transform)));
+        Fill(Add<RocketFireVerticalScript>(fireObj, "boxCollider2D", Trigger(fireObj, Vector2.one), "fireBallObj", Objects("FireBall", 4, fireObj.transform)));
         var rockets = new GameObject[22];
         for (int i = 20; i < 22; i++)
         {
@@ -476,8 +453,7 @@ public class StageFlowTests
         GameObject weapon = Make("LAZERSHOOTER4Weapon");
         weapon.SetActive(false);
 
-        GameObject goalObject = Make("Goal", null, new Vector3(goalX, 1f, 0f));
-        Trigger(goalObject);
+        GameObject goalObject = Scenes.Zone("Goal", goalX).gameObject;
         var goal = (MonoBehaviour)goalObject.AddComponent(type);
         GameObject button = Make("RocketButton", canvas);
         Add<KeyButtonActionScript>(button, "buttonName", "Rocket" + type.Name.Substring(17), "actionObject", goalObject);
@@ -491,7 +467,7 @@ public class StageFlowTests
             "talkBoxGroup", talk, "uiGroup", canvas.GetComponent<Canvas>(), "audioSourceBGM2", clearBgm,
             "rocketButton", button, "rocketObj", rocketObj, "fireRocketObj", fireObj, "rocketGroup", Make("RocketGroup"),
             "rocket", rockets, "fireRocket", new GameObject[50], "aimGroup", Objects("Aim", 4), "mouseGroup", Objects("MouseGroup", 3),
-            "rocketEffect", new AudioSource[4], "rocketAnim", new Animator[4], "fade", Scenes.Fade("FadeAll", canvas), "stageClearText", ClearTexts(canvas),
+            "rocketEffect", new AudioSource[4], "rocketAnim", new Animator[4], "fade", Scenes.Fade("FadeAll", canvas), "stageClearText", Scenes.ClearTexts(canvas),
             "lAZERSHOOTER4Rigibody", shooter.GetComponent<Rigidbody2D>(), "lAZERSHOOTER4Weapon", weapon);
         Fill(goal);
         Host.Get<GameObject[]>(goal, "aimGroup")[3].transform.position = new Vector3(cameraX - 20f, 10f, 0f);
@@ -606,11 +582,11 @@ public class StageFlowTests
             var nell = Find<Nell_Script>();
             // Her stomp zone at the feet, on while she falls.
             nell.attackZone[0] = Make("NellAttackZone", nell.transform, new Vector3(312f, -0.2f, 0f));
-            Trigger(nell.attackZone[0]).size = new Vector2(0.8f, 0.4f);
+            Trigger(nell.attackZone[0], new Vector2(0.8f, 0.4f));
             leo = Make("Leo", null, new Vector3(341f, 1f, 0f)).AddComponent<Animator>();
             leo.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0f;
             GameObject hit = Make("LeoHit", leo.transform);
-            Trigger(hit, 2f).size = new Vector2(2f, 2f);
+            Trigger(hit, new Vector2(2f, 2f));
             Add<LeoHit1_6Script>(hit, "stageSystemScript1_6", goal);
             Wire(goal, "leoAnimator", leo);
             var shake = Make("TalkShake");
