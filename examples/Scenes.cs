@@ -161,6 +161,8 @@ public static class Scenes
             GameObject t = Make("StageClearText" + i, canvas);
             texts[i] = Add<StageClearTextScript>(t, "image", t.AddComponent<Image>(), "targetPosition", 0f);
             Fill(texts[i]);
+            // The particles wait hidden until the text lands.
+            Host.Get<GameObject>(texts[i], "particle").SetActive(false);
         }
         return texts;
     }

@@ -674,7 +674,8 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J20: timed scenery: PlatformMove slides between x -14 and -16; a dropping cloud (isDrop) falls
+    // J20: timed scenery: PlatformMove slides between x -14 and -16; RoundMove1_4Script rises from
+    // local y -3.5 to 2.5 in 5 s and turns back down; a dropping cloud (isDrop) falls
     // on "Cloud320Check", bounces up shaking the camera, and 1 s later drops the spike and shows
     // trap 3-21 and the cloud ground; the cloud goes after 2 s.
     [Fact]
@@ -682,12 +683,16 @@ public class EnemyTests
     {
         Host.Reset();
         GameObject mover = null, cloud = null, spike = null, trap21 = null, cloudGround = null;
+        Transform round = null;
         CameraFollow follow = null;
         Host.Build(() =>
         {
             follow = Scenes.MainCamera(new Vector3(0f, 0f, -10f)).GetComponent<CameraFollow>();
             mover = Make("Platform", null, new Vector3(-14f, 0f, 0f));
             mover.AddComponent<PlatformMove>();
+            round = Make("RoundPlatform", Make("RoundGroup", null, new Vector3(40f, 3f, 0f)).transform).transform;
+            round.localPosition = new Vector3(0f, -3.5f, 0f);
+            round.gameObject.AddComponent<RoundMove1_4Script>();
             Box("Cloud320Check", null, new Vector3(20f, 0f, 0f), new Vector2(3f, 1f), true);
             spike = Make("Spike", null, new Vector3(20f, 8f, 0f));
             spike.AddComponent<Rigidbody2D>().simulated = false;
@@ -718,6 +723,7 @@ public class EnemyTests
         Assert.Equal(-16f, mover.transform.position.x);
         Host.Run(3f);
         Assert.Equal(-14f, mover.transform.position.x);
+        Assert.InRange(round.localPosition.y, -3.5f, 0f);
         Assert.Empty(Host.Errors);
     }
 
