@@ -54,16 +54,16 @@ namespace UnityEngine
 
         public static void print(object message) { Debug.Log(message); }
 
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
         public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.target == this); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName); }
 
-        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
             object result = Engine.Call(this, methodName, value);
-            return result is IEnumerator e ? Engine.StartCoroutine(this, e, methodName) : null;
+            return result is IEnumerator e ? Engine.StartCoroutine(this, e) : null;
         }
     }
 
@@ -72,12 +72,9 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitingOn;
         internal bool stopped, finished;
-
-        internal bool Contains(IEnumerator routine) { foreach (IEnumerator e in stack) if (e == routine) return true; return false; }
     }
 
     public sealed class WaitForSeconds : YieldInstruction

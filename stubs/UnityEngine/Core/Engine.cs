@@ -22,7 +22,7 @@ namespace UnityEngine
         {
             internal MonoBehaviour target;
             internal string method;
-            internal float due, repeat;
+            internal float due;
         }
 
         internal static void Reset()
@@ -66,7 +66,7 @@ namespace UnityEngine
             {
                 object result = m.Invoke(target, args);
                 if (result is IEnumerator e && target is MonoBehaviour mb && (name == "Start" || name == "OnEnable" || name == "Awake"))
-                    StartCoroutine(mb, e, name);
+                    StartCoroutine(mb, e);
                 return result;
             }
             catch (TargetInvocationException ex)
@@ -293,14 +293,14 @@ namespace UnityEngine
         }
 
         // ---- Invoke and coroutines ----
-        internal static void AddInvoke(MonoBehaviour target, string method, float delay, float repeat)
+        internal static void AddInvoke(MonoBehaviour target, string method, float delay)
         {
-            invokes.Add(new InvokeEntry { target = target, method = method, due = Time.time + delay, repeat = repeat });
+            invokes.Add(new InvokeEntry { target = target, method = method, due = Time.time + delay });
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var co = new Coroutine { owner = owner, methodName = methodName };
+            var co = new Coroutine { owner = owner };
             if (routine == null || !owner.gameObject.activeInHierarchy) { co.finished = true; return co; }
             co.stack.Push(routine);
             coroutines.Add(co);
@@ -352,7 +352,7 @@ namespace UnityEngine
             foreach (InvokeEntry e in invokes.ToArray())
             {
                 if (!invokes.Contains(e) || Time.time < e.due) continue;
-                if (e.repeat < 0f) invokes.Remove(e); else e.due += Math.Max(e.repeat, 0.0001f);
+                invokes.Remove(e);
                 if (!e.target.destroyed) Call(e.target, e.method);
             }
         }
