@@ -19,6 +19,10 @@ public class AngryNellScene_TScript : MonoBehaviour {
     /// Once set, blur strength and camera size follow the z of their reference objects every frame.
     /// </summary>
     private bool isSampleStrengthOver = false;
+    /// <summary>
+    /// Set once the window break block has run, so it runs a single time.
+    /// </summary>
+    private bool isWindowBroken = false;
 
 
     [SerializeField] private Camera camera;
@@ -144,9 +148,10 @@ public class AngryNellScene_TScript : MonoBehaviour {
             }
         }
         // This sits outside the zoom gate, so once NellAngryBreak passes 0.81 the window breaks
-        // whatever the camera, volume or talk state, again on every frame of the window.
-        if (stateInfo.normalizedTime > 0.810f && stateInfo.normalizedTime < 1f && stateInfo.IsName("NellAngryBreak"))
+        // whatever the camera, volume or talk state, once.
+        if (!isWindowBroken && stateInfo.normalizedTime > 0.810f && stateInfo.normalizedTime < 1f && stateInfo.IsName("NellAngryBreak"))
         {
+            isWindowBroken = true;
 
 
 
