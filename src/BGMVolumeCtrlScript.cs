@@ -57,6 +57,7 @@ public class BGMVolumeCtrlScript : MonoBehaviour
         {
             isBGMFading = true;
             isBGMFadeIn = false;
+            CancelInvoke("CancelFadeing");
             reference.transform.DOMoveZ(1f, timeSpeed);
         }
 
@@ -64,6 +65,7 @@ public class BGMVolumeCtrlScript : MonoBehaviour
         {
             isBGMFading = true;
             isBGMFadeOut = false;
+            CancelInvoke("CancelFadeing");
             reference.transform.DOMoveZ(0f, timeSpeed);
         }
 
