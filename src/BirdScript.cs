@@ -145,7 +145,7 @@ public class BirdScript : MonoBehaviour
                     ammoPool[activePart].active = true;
                     ammoPool[activePart].transform.position = new Vector3(transform.localPosition.x, transform.localPosition.y - 1, transform.localPosition.z);
                     blackBirdActiveTime = 0.02f;
-                    activePart++;
+                    activePart = (activePart + 1) % 40;
                 }
             }
             else
