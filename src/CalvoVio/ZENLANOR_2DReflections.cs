@@ -192,6 +192,7 @@ namespace CalvoVio
 			if (outputReflection && !parallaxReflection && rtLevel && !SRPMode)
 			{
 				RenderTexture.ReleaseTemporary(rtLevel);
+				rtLevel = null;
 			}
 
             // Reflection camera rendertexture
@@ -368,9 +369,9 @@ namespace CalvoVio
 								reflCamera.transform.position = new Vector3(reflCamera.transform.position.x, transform.position.y + _ySurface + parallaxSurfaceOffset, reflCamera.transform.position.z);
 								reflCamera.transform.RotateAround(transform.position, reflCamera.transform.forward, transform.eulerAngles.z);
 							}
-							// Bit 4 is Unity's built-in UI layer, removed so UI never shows in the
+							// Bit 5 is Unity's built-in UI layer, removed so UI never shows in the
 							// reflection.
-							reflCamera.cullingMask = _parallaxCam.cullingMask & ~(1 << 4);
+							reflCamera.cullingMask = _parallaxCam.cullingMask & ~(1 << 5);
 							reflCamera.clearFlags = _parallaxCam.clearFlags;
 							reflCamera.backgroundColor = i > 1 ? Color.clear : _parallaxCam.backgroundColor;
 							reflCamera.depth = _parallaxCam.depth;
@@ -390,12 +391,15 @@ namespace CalvoVio
 							}
 						}
 					}
+					if (accurateParallax)
+					{
+						Graphics.Blit(_rtBack, rtLevel);
+					}
 					RenderTexture.ReleaseTemporary(_rtBack);
 					RenderTexture.ReleaseTemporary(_rtFront);
 
 					if (accurateParallax)
 					{
-						Graphics.Blit(_rtBack, rtLevel);
 						PassForward2DReflection(playerCamera, true);
 						return;
 					}
@@ -439,7 +443,7 @@ namespace CalvoVio
 			reflCamera.orthographic = playerCamera.orthographic;
 			reflCamera.orthographicSize = playerCamera.orthographicSize;
 			reflCamera.aspect = playerCamera.aspect;
-			reflCamera.cullingMask = reflectLayers & ~(1 << 4); // reflection layers, always remove UI as fallback
+			reflCamera.cullingMask = reflectLayers & ~(1 << 5); // reflection layers, always remove UI as fallback
 			reflCamera.clearFlags = CameraClearFlags.SolidColor;
 
 			if (reflCamera.clearFlags == CameraClearFlags.Depth || reflCamera.clearFlags == CameraClearFlags.Nothing)
@@ -626,17 +630,21 @@ namespace CalvoVio
 					Destroy(maskCamera.gameObject);
 				}
 			}
-			// Temporary textures are only released here in SRP mode.
-			if (SRPMode)
+			// Temporary textures are released here in every mode.
+			if (rtLevel)
 			{
-				if (rtLevel)
-				{
-					RenderTexture.ReleaseTemporary(rtLevel);
-				}
-				if (rtMask)
-				{
-					RenderTexture.ReleaseTemporary(rtMask);
-				}
+				RenderTexture.ReleaseTemporary(rtLevel);
+				rtLevel = null;
+			}
+			if (rtMask)
+			{
+				RenderTexture.ReleaseTemporary(rtMask);
+				rtMask = null;
+			}
+			if (rtParallax)
+			{
+				RenderTexture.ReleaseTemporary(rtParallax);
+				rtParallax = null;
 			}
 		}
 	}
