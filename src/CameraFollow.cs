@@ -14,6 +14,8 @@ public class CameraFollow : MonoBehaviour
     public float ySmooth = 4f;
 
     public float shakeForce = 0.1f;
+
+    private float lastShakeY;
      
     public bool isFollow = true;
     public bool isShake;
@@ -49,10 +51,10 @@ public class CameraFollow : MonoBehaviour
 
     void SmoothFollow()
     {
-        // The target is the camera's own position, clamped to bounds; player and margins are not
+        // The target is the camera's own unshaken position, clamped to bounds; player and margins are not
         // used here.
         float targetX = camera.transform.position.x;
-        float targetY = camera.transform.position.y;
+        float targetY = camera.transform.position.y - lastShakeY;
 
         targetX = Mathf.Clamp(targetX, mixXAndY.x, maxXAndY.x);
         targetY = Mathf.Clamp(targetY, mixXAndY.y, maxXAndY.y);
@@ -63,7 +65,8 @@ public class CameraFollow : MonoBehaviour
         {
             // Vertical offset is between -0.025 and -0.025 + 2 * shakeForce; with 0.1 that is
             // -0.025 to 0.175.
-            camera.transform.position = new Vector3(targetX, targetY + (-0.025f + shakeForce * Random.value * 2), camera.transform.position.z);
+            lastShakeY = -0.025f + shakeForce * Random.value * 2;
+            camera.transform.position = new Vector3(targetX, targetY + lastShakeY, camera.transform.position.z);
 
             //在一定范围内触发随机震动
             if (Mathf.Abs(camera.transform.position.x - targetX) > 1)
@@ -73,12 +76,14 @@ public class CameraFollow : MonoBehaviour
 
             if (Mathf.Abs(camera.transform.position.y - targetY) > 1f)
             {
+                lastShakeY = 0f;
                 camera.transform.position = new Vector3(targetX, targetY, camera.transform.position.z);
             }
 
         }
         else
         {
+            lastShakeY = 0f;
             camera.transform.position = new Vector3(targetX, targetY, camera.transform.position.z);
         }
     }

@@ -452,8 +452,8 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J23: while shakeTime lasts the camera moves each frame by -0.025..0.175 from its place
-    // clamped to the bounds, then holds still; a weak shake wears the force down by 0.01 a second.
+    // J23: while shakeTime lasts the camera sits each frame -0.025..0.175 off its unshaken place
+    // clamped to the bounds, then goes back there; a weak shake wears the force down by 0.01 a second.
     [Fact]
     public void ShakeTimeShakesTheClampedCamera()
     {
@@ -477,7 +477,7 @@ public class HeroTests
             float y = cam.transform.position.y;
             Assert.True(follow.isShake);
             Assert.Equal(230f, cam.transform.position.x);
-            Assert.InRange(y - Math.Min(before, 2f), -0.0251f, 0.1751f);
+            Assert.InRange(y - 2f, -0.0251f, 0.1751f);
             moved |= y != before;
             before = y;
         }
@@ -487,7 +487,12 @@ public class HeroTests
         Vector3 rest = cam.transform.position;
         Host.Step();
         Assert.Equal(rest, cam.transform.position);
-        Assert.True(rest.y <= 2f);
+        Assert.Equal(2f, rest.y, 4);
+        // Inside its bounds the camera shakes about where it stands and comes back there.
+        follow.maxXAndY = new Vector2(230f, 10f);
+        cam.GetComponent<CameraShakeCheck>().shakeTime = 0.5f;
+        Host.Run(0.6f);
+        Assert.Equal(2f, cam.transform.position.y, 4);
         cam.GetComponent<CameraShakeCheck>().isWeakShake = true;
         Host.Run(1f);
         Assert.Equal(0.09f, follow.shakeForce, 3);
