@@ -194,8 +194,11 @@ public class GateBangShootScript : MonoBehaviour{
             if (bangAnimStateInfo.normalizedTime > 1 && bangAnimStateInfo.IsName("LittleLaserShooted") && isCanShoot)
             {
                 bangAnim.Play("LittleLaserShooting");
-                ammo[ammoCount].active = true;
-                ammoCount++;
+                if (ammoCount < ammo.Length)
+                {
+                    ammo[ammoCount].active = true;
+                    ammoCount++;
+                }
                 if (ammoCount >= ammo.Length)
                 {
                     isCanShoot = false;

@@ -604,6 +604,27 @@ public class EnemyTests
 
     // ---- J20 hazards, switches, movers ----
 
+    // J20: a gate's laser launcher (type 0) with a single ammo entry fires it once, then hides.
+    [Fact]
+    public void GateLauncherFiresItsOnlyAmmoThenHides()
+    {
+        Host.Reset();
+        Animator bang = null;
+        GameObject laser = null;
+        Host.Build(() =>
+        {
+            bang = Make("Bang").AddComponent<Animator>();
+            bang.Play("LittleLaserShootPre");
+            bang.gameObject.SetActive(false);
+            laser = Make("LittleLaser");
+            laser.SetActive(false);
+            Fill(Add<GateBangShootScript>(Make("Gate"), "gate", Make("Door").AddComponent<Animator>(), "bangAnim", bang, "ammo", new[] { laser }));
+        });
+        Assert.True(Host.RunUntil(() => laser.activeSelf, 1.5f));
+        Assert.True(Host.RunUntil(() => bang.GetCurrentAnimatorStateInfo(0).IsName("LittleLaserShootHide"), 3f));
+        Assert.Empty(Host.Errors);
+    }
+
     // J20: switch "1-4-2": the prompt shows while Nell stands at the switch; J through the "Switch_"
     // button lowers the platform 4 over 2 s with its sound kept, J again raises it back and fades the
     // sound; the prompt hides when she leaves.
