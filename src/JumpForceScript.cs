@@ -24,7 +24,7 @@ public class JumpForceScript : MonoBehaviour
 
     /// <summary>
     /// Single-use pad: only KeyMouse triggers it and gets a (500, jumpForce) push, then the pad
-    /// deactivates itself.
+    /// deactivates itself once the speed lock ends.
     /// </summary>
     private void OnTriggerEnter2D(Collider2D collision)
     {
@@ -33,7 +33,7 @@ public class JumpForceScript : MonoBehaviour
             collision.GetComponent<Rigidbody2D>().AddForce(new Vector2(500,jumpForce));
             isJump = true;
             keyMouse = collision.gameObject;
-            gameObject.active = false;
+            GetComponent<Collider2D>().enabled = false;
             Invoke("CancelSpeed", 2);
         }
     }
@@ -41,5 +41,6 @@ public class JumpForceScript : MonoBehaviour
     void CancelSpeed()
     {
         isJump = false;
+        gameObject.active = false;
     }
 }

@@ -85,6 +85,36 @@ public class EnemyTests
         return mouse;
     }
 
+    // J17: the key mouse running onto a jump pad is pushed up and held at speed 3 for 2 s, whatever
+    // else sets its speed; then the pad goes and the speed is free again.
+    [Fact]
+    public void JumpPadHoldsTheKeyMouseSpeed()
+    {
+        Host.Reset();
+        MouseScript key = null;
+        GameObject pad = null;
+        Host.Build(() =>
+        {
+            Ground();
+            Nell_Script nell = Scenes.Hero(new Vector3(-20f, 1.4f, 0f));
+            key = Mouse(-1, new Vector3(0f, 1.4f, 0f), nell.GetComponent<Rigidbody2D>(), 1);
+            key.name = "KeyMouse";
+            pad = Box("JumpPad", null, new Vector3(0f, 0.5f, 0f), Vector2.one, true);
+            pad.AddComponent<JumpForceScript>();
+        });
+        Host.Run(0.1f);
+        Assert.True(key.GetComponent<Rigidbody2D>().velocity.y > 0f);
+        key.moveSpeed = 8f;
+        Host.Step();
+        Assert.Equal(3f, key.moveSpeed);
+        Host.Run(2f);
+        Assert.False(pad.activeSelf);
+        key.moveSpeed = 8f;
+        Host.Step();
+        Assert.Equal(8f, key.moveSpeed);
+        Assert.Empty(Host.Errors);
+    }
+
     // J17: a walking mouse wakes in Nell's zone and Nell drops on it: its hurt zone takes the
     // "NellAttackZone" hit. With no hp left the mouse plays "Defeat" and hops off; with one left it
     // is only hurt and walks on. The star shows under Nell either way; a mouse outside the zone sleeps.
