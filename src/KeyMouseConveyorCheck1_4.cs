@@ -17,7 +17,7 @@ public class KeyMouseConveyorCheck1_4 : MonoBehaviour
     {
         // These are local coordinates: once tarKeyMouse is between x 35.5 and 45.5 and below y
         // -6.5, targetObject[0] is destroyed.
-        if(tarKeyMouse.transform.localPosition.x > 35.5f && tarKeyMouse.transform.localPosition.x < 45.5f && tarKeyMouse.transform.localPosition.y < -6.5f)
+        if(targetObject[0] != null && tarKeyMouse.transform.localPosition.x > 35.5f && tarKeyMouse.transform.localPosition.x < 45.5f && tarKeyMouse.transform.localPosition.y < -6.5f)
         {
             Destroy(targetObject[0].gameObject);
         }
