@@ -70,6 +70,7 @@ public class StageSystemScript1_1 : MonoBehaviour
     private TalkBoxGroupScript talkBoxGroup;
     public bool isTalkBoxShow;
     public bool isGetAmmoBox;
+    private bool isAmmoTalkShow;
     private bool isGetBounce;
 
     [SerializeField]
@@ -164,17 +165,17 @@ public class StageSystemScript1_1 : MonoBehaviour
         }
 
         // If the ammo box was taken, the "1-1-1" dialogue opens once while walking. The
-        // isTalkBoxShow latch stops it from firing again.
-        if (isPlayerMove && playerRigidbody2D.transform.position.x < 257.53f - 3f && isGetAmmoBox && !isTalkBoxShow)
+        // isAmmoTalkShow latch stops it from firing again.
+        if (isPlayerMove && playerRigidbody2D.transform.position.x < 257.53f - 3f && isGetAmmoBox && !isAmmoTalkShow)
         {
             talkBoxGroup.isShow = true;
-            isTalkBoxShow = true;
+            isAmmoTalkShow = true;
             talkBoxGroup.StartTalk("1-1-1");
         }
 
         // On reaching x 257.53 with no dialogue shown yet, Nell stops, "1-1-6" opens and the
-        // launcher animation starts. Because isTalkBoxShow may already be true from the ammo-box
-        // dialogue, this block can be skipped.
+        // launcher animation starts. The ammo-box dialogue uses its own latch, so this block still
+        // runs once.
         if(playerRigidbody2D.transform.position.x >= 257.53f && !isTalkBoxShow)
         {
             talkBoxGroup.isShow = true;
