@@ -79,6 +79,7 @@ public class StageSystemScript1_2 : MonoBehaviour
     public bool isTalkBoxShow;
     public bool isGetAmmoBox;
     private bool isGetBounce;
+    private bool isAmmoTalkShow;
 
     [SerializeField]
     private AudioSource[] rocketEffect;
@@ -187,10 +188,10 @@ public class StageSystemScript1_2 : MonoBehaviour
             uiGroup.enabled = false;
         }
 
-        if (isPlayerMove && playerRigidbody2D.transform.position.x < 284f && isGetAmmoBox && !isTalkBoxShow)
+        if (isPlayerMove && playerRigidbody2D.transform.position.x < 284f && isGetAmmoBox && !isAmmoTalkShow)
         {
             talkBoxGroup.isShow = true;
-            isTalkBoxShow = true;
+            isAmmoTalkShow = true;
             talkBoxGroup.StartTalk("1-2-1");
         }
 
