@@ -1228,7 +1228,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "華やかなカーテンコールにしよう。";
+            readInformation = "しかし、この終点にたどり着くために、本当に長い道のりを歩いてきた...\n武器の種類も4種類にまで増えた...";
         }
         hideTalkImage();
 
@@ -1514,7 +1514,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "お疲れさま。";
         }
         hideTalkImage();
 
@@ -1549,7 +1549,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "あれ、レオ?ここで何をしているの?";
         }
         hideTalkImage();
 
@@ -1582,7 +1582,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "私の隣にあるこのリサイクルマークが見える?\n私はアイテムを回収しに来たんだ。";
         }
         hideTalkImage();
 
