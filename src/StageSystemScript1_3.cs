@@ -78,6 +78,7 @@ public class StageSystemScript1_3 : MonoBehaviour
     public bool isTalkBoxShow; // 말풍선 함수에 추가될 조건입니다.
     public bool isGetAmmoBox; // 말풍선 함수에 추가될 조건입니다.
     bool isTalkBoxShowLoop;
+    bool isAmmoTalkShow;
     [SerializeField]
     AudioSource[] rocketEffect; // 로켓 발사 효과음의 상태를 관리할 수 있도록 가지고 옵니다.
     [SerializeField]
@@ -208,17 +209,17 @@ public class StageSystemScript1_3 : MonoBehaviour
                 uiGroup.enabled = false;
             }
 
-            // The 1-3-1 line plays only if the ammo box was picked up, and isTalkBoxShow keeps it
+            // The 1-3-1 line plays only if the ammo box was picked up, and isAmmoTalkShow keeps it
             // to once.
-            if (isPlayerMove && playerRigidbody2D.transform.position.x < 299 && isGetAmmoBox && !isTalkBoxShow)
+            if (isPlayerMove && playerRigidbody2D.transform.position.x < 299 && isGetAmmoBox && !isAmmoTalkShow)
             {
                 talkBoxGroup.isShow = true;
-                isTalkBoxShow = true;
+                isAmmoTalkShow = true;
                 talkBoxGroup.StartTalk("1-3-1");
             }
 
-            // If 1-3-1 already set isTalkBoxShow, this 1-3-6 block is skipped, including stopping
-            // the player and the launcher animations.
+            // The ammo-box line uses its own latch, so this 1-3-6 block, with stopping the player
+            // and the launcher animations, still runs once.
             if (playerRigidbody2D.transform.position.x >= 300 && !isTalkBoxShow)
             {
                 talkBoxGroup.isShow = true;

@@ -565,6 +565,30 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
+    // J5: with the ammo box taken, its talk opens on the walk-off; once it is read, the arrival
+    // talk still opens at the launchers and starts them (stage 1-1 as the start builds it).
+    [Theory]
+    [InlineData(typeof(StageSystemScript1_1), 0f, 0f, "1-1-1", "1-1-6")]
+    [InlineData(typeof(StageSystemScript1_2), 280f, 287.9f, "1-2-1", "1-2-6")]
+    [InlineData(typeof(StageSystemScript1_3), 293f, 301.2f, "1-3-1", "1-3-6")]
+    public void AmmoBoxTalkLeavesTheArrivalTalk(System.Type type, float goalX, float walkTo, string ammoTalk, string arrivalTalk)
+    {
+        Host.Reset();
+        Host.PrintErrors = false;
+        Host.Build(() => { if (goalX == 0f) Scenes.Stage1_1Goal(); else Finale(type, goalX, walkTo); });
+        var goal = (MonoBehaviour)Object.FindObjectOfType(type);
+        Host.Set(goal, "isGetAmmoBox", true);
+        var talk = Find<TalkBoxGroupScript>();
+        Reach(goal);
+        Assert.True(Host.RunUntil(() => talk.isShow, 10f));
+        Assert.Equal(ammoTalk, talk.readNumber);
+        Assert.True(ReadUntil(() => !talk.isShow, 30f));
+        Assert.True(Host.RunUntil(() => talk.readNumber == arrivalTalk, 5f));
+        object launcher = Host.Get<object>(goal, "rocketAnim");
+        Assert.True((launcher as Animator ?? ((Animator[])launcher)[0]).GetCurrentAnimatorStateInfo(0).IsName("RocketLauncher1_2"));
+        Assert.Empty(Host.Errors);
+    }
+
     // J5: stage 1-6's finale (scene 8): after the goal Nell walks on into the story: E1..E14 read,
     // E15 hands over to Action1, Nell runs and jumps (E16) onto Leo, whose hit box takes the stomp
     // (Action2, E17), E18..E26 read, Leo walks to his launcher (Action4, E28), Nell walks to hers
