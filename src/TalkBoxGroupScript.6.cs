@@ -62,7 +62,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "えー、私のアイテムを取り上げるつもり?!";
         }
 
         hideTalkImage();
@@ -84,7 +84,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "あのアイテムはもともと私たちが青い箱に入れたものだよ。公共の物が最後に公共に戻るのは当たり前じゃない?\nそれに、代わりにトークンをあげるから、渡して。";
         }
 
         hideTalkImage();
@@ -106,7 +106,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "それって...廃品回収みたいなもの?";
         }
 
         hideTalkImage();
@@ -128,7 +128,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "うーん、まあそんなところかな?\nでも一番は、持っているアイテムがこの先のステージに思わぬ影響を与えるかもしれないからだよ。\nアイテムを隠し持とうなんて考えないでね?";
         }
 
         hideTalkImage();
@@ -150,7 +150,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "じゃ、じゃあ私の身体検査をするってこと?\nどさくさに紛れて変なところを触らないでよ?";
         }
 
         hideTalkImage();
@@ -172,7 +172,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "いつも服を着ていないやつにそう言われるなんて、本当に納得いかない...";
         }
 
         hideTalkImage();
@@ -194,7 +194,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "そういえば、ちょーっと難しいけど、あのチーズを持ってきてくれたら、特別なごほうびをあげるよ?";
         }
 
         hideTalkImage();
@@ -216,7 +216,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "それと、あそこの鉄鍋で私を殴らないでね。";
         }
 
         hideTalkImage();
@@ -238,7 +238,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "なんでわざわざそれを言うの...\nもしかして前にあれで殴られたことがあるの?";
         }
 
         hideTalkImage();
@@ -260,7 +260,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "ゴホゴホゴホ...";
         }
 
         hideTalkImage();
@@ -282,7 +282,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "...どうやって...";
         }
 
         hideTalkImage();
@@ -304,7 +304,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "従業員専用通路。";
         }
 
         hideTalkImage();
@@ -326,7 +326,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "ああ、それは再び、裸のピンクの変態犬です...";
+            readInformation = "わかった。";
         }
 
         hideTalkImage();
