@@ -684,7 +684,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         readButton.SetActive(false);
         isType = true;
     }
-    private void blo()
+    private void Sand1_1_44()
     {
         if (PlayerPrefs.GetInt("Language") == 0)
         {

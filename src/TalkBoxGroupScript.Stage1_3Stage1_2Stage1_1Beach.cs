@@ -11,7 +11,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
     /// box, then start typing. Later methods in this file depend on these steps staying in this
     /// order.
     /// </summary>
-    void Q1()
+    void Stage1_3_4L()
     {
         // PlayerPrefs.GetInt returns 0 when the "Language" key has never been saved, so a fresh
         // install falls into this English branch. A stored value other than 0, 1 or 2 matches no

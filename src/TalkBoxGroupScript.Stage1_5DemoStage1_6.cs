@@ -536,7 +536,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         isType = true;
     }
 
-    void CheckTalk5()
+    void Stage1_6_E20()
     {
         if(PlayerPrefs.GetInt("Language") == 0){readInformation = "Nell! Are you all right?";}
         if (PlayerPrefs.GetInt("Language") == 1) { readInformation = "在经历了这么多欺诈之后，果然还是得这样验证下才放心。"; }
