@@ -17,7 +17,7 @@ public class BellScript : MonoBehaviour
     /// Hinges this bell to RB, chainEnd units up the link's local y, with the pivot at the bell's
     /// own origin.
     /// </summary>
-    public void kk(Rigidbody2D RB)
+    public void ConnectRopeEnd(Rigidbody2D RB)
     {
         var joint = gameObject.AddComponent<HingeJoint2D>();
         // Auto-configure is off so the fixed connectedAnchor set below is used.

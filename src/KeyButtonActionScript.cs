@@ -53,7 +53,7 @@ public class KeyButtonActionScript : MonoBehaviour
             if (buttonName == "LeoStrap")
                 nell_Script.CtrlDoctorCoffee();
             if (buttonName == "Switch_" )
-                actionObject.GetComponent<SwitchButtonScript>().bcg();
+                actionObject.GetComponent<SwitchButtonScript>().UseSwitch();
             // Read and Messages are ignored while Time.timeScale is 0.
             if (buttonName == "Read" && Time.timeScale != 0)
                 GetComponent<StageReadScript>().ReadShow();

@@ -80,13 +80,13 @@ public class NPCGroundX1_5Script : MonoBehaviour
         talkBoxGroup.StartTalk("Text1-5-Demo1");
     }
 
-    public void nb()
+    public void Step2()
     {
         leoAnim.Play("Move");
         isLeoRightMove = true;
     }
 
-    public void nc()
+    public void Step3()
     {
         // The drink icon slides to 0 and fades in over 0.2 seconds; after a 1.5-second delay it
         // slides to 50 and fades out.
@@ -106,17 +106,17 @@ public class NPCGroundX1_5Script : MonoBehaviour
         talkBoxGroup.StartTalk("Text1-5-Demo5");
     }
 
-    public void nd()
+    public void Step5()
     {
         leoAnim.Play("Wave2");
     }
 
-    public void ne()
+    public void Step6()
     {
         nell_Script.isPose = true;
     }
 
-    public void nf()
+    public void Step7()
     {
         Invoke("Step8", 0.5f);
         // The volume controller is turned off first so it does not fight the 0.5-second music

@@ -28,7 +28,7 @@ public class RopeScript : MonoBehaviour
 				prevRigidbody = link.GetComponent<Rigidbody2D> ();
 			} else {
 				// The last link goes to the bell rather than becoming the next parent.
-				bell.kk (link.GetComponent<Rigidbody2D> ());
+				bell.ConnectRopeEnd (link.GetComponent<Rigidbody2D> ());
 			}
 		}
 	}

@@ -55,7 +55,7 @@ public class SwitchButtonScript : MonoBehaviour
     /// Entry point for using the switch: dispatches on the current state, and each action flips
     /// isButtonOpen itself, so a branch that leaves it unchanged can fire again on the next use.
     /// </summary>
-    public void bcg()
+    public void UseSwitch()
     {
         if (isButtonOpen)
         {

@@ -75,7 +75,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
 
     void NextMessage()
     {
-        bcq(readNumber);
+        SetNextMessage(readNumber);
     }
 
     /// <summary>
@@ -217,7 +217,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
     /// <summary>
     /// Starts a conversation at the given id; ids not listed do nothing beyond UseTextWithFace().
     /// </summary>
-    public void bcp(string messageId)
+    public void StartMessage(string messageId)
     {
         UseTextWithFace();
         if (messageId == "Text1-5-P2_1A")
@@ -256,7 +256,7 @@ public class TalkBoxGroupCanMoveScript : TalkBoxGroupScript
     /// Chains each line to the next; the last line of each chain clears readNumber and hides the
     /// box.
     /// </summary>
-    public void bcq(string messageId)
+    public void SetNextMessage(string messageId)
     {
         if (messageId == "Text1-5-P2_1A")
         {

@@ -86,22 +86,22 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 // Leo walks right on the line that leads to Demo4; the read button comes back when
                 // he arrives.
                 ReadText1_5_Demo4();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().nb();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().Step2();
         }
         if(readNumberSetTemp == "Text1-5-Demo4"){
                 readNumber = "";
                 isShow = false;
-                // Shows the ice-tea icon as the talk ends; nc opens Demo5 2 s later, once the icon
+                // Shows the ice-tea icon as the talk ends; Step3 opens Demo5 2 s later, once the icon
                 // has slid out again.
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().nc();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().Step3();
         }
-        // Demo5 starts a separate chain, opened by nc after Demo4 closes. Leo waves on Demo6,
+        // Demo5 starts a separate chain, opened by Step3 after Demo4 closes. Leo waves on Demo6,
         // and Nell takes her pose on Demo9.
         if(readNumberSetTemp == "Text1-5-Demo5"){
                 readNumber = "Text1-5-Demo6";
                 UseTextWithFace();
                 ReadText1_5_Demo6();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().nd();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().Step5();
         }
         if(readNumberSetTemp == "Text1-5-Demo6"){
                 readNumber = "Text1-5-Demo7";
@@ -117,7 +117,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
                 readNumber = "Text1-5-Demo9";
                 UseTextWithFace();
                 ReadText1_5_Demo9();
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().ne();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().Step6();
         }
         if(readNumberSetTemp == "Text1-5-Demo9"){
                 readNumber = "Text1-5-Demo10";
@@ -126,7 +126,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
         }
         // The end music fades into the stage fade, and targetObj[3] is hidden as this chain closes.
         if(readNumberSetTemp == "Text1-5-Demo10"){
-                targetObj[2].GetComponent<NPCGroundX1_5Script>().nf();
+                targetObj[2].GetComponent<NPCGroundX1_5Script>().Step7();
                 readNumber = "";
                 isShow = false;
                 targetObj[3].SetActive(false);
