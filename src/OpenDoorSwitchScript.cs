@@ -45,7 +45,7 @@ public class OpenDoorSwitchScript : MonoBehaviour
                 GetComponent<BoxCollider2D>().enabled = false;
                 gate.GetComponent<Rigidbody2D>().gravityScale = 8;
                 gate.GetComponent<Rigidbody2D>().AddForce(new Vector2(0, 1));
-                haha();
+                ShowTarget();
 
             }
 
@@ -85,7 +85,7 @@ public class OpenDoorSwitchScript : MonoBehaviour
         }
     }
 
-    private void haha()
+    private void ShowTarget()
     {
         target[0].active = true;
     }
