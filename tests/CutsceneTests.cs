@@ -49,7 +49,7 @@ public class CutsceneTests
         talk.targetObj[1] = nell;
     }
 
-    // J10: the beach opening plays from Start's timed chain through the whole talk to the map.
+    // The beach opening plays from Start's timed chain through the whole talk to the map.
     [Fact]
     public void BeachOpeningPlaysThroughTheTalkToTheMap()
     {
@@ -75,7 +75,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J11: the city intro is a timeline: the camera pans left and the captions come in at their times.
+    // The city intro is a timeline: the camera pans left and the captions come in at their times.
     [Fact]
     public void CityIntroShowsItsCaptionsOnTime()
     {
@@ -113,7 +113,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J12: the tutorial's broken Nell walks in, talks, waits for the attack key, then the lower box talks.
+    // The tutorial's broken Nell walks in, talks, waits for the attack key, then the lower box talks.
     [Fact]
     public void BrokenNellWalksTalksAndWaitsForTheAttackKey()
     {
@@ -163,7 +163,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J12: the dummy zone turns Nell back with "T-1-1" until all four dummies were hit; then the wall goes.
+    // The dummy zone turns Nell back with "T-1-1" until all four dummies were hit; then the wall goes.
     [Fact]
     public void DummyZoneHoldsNellBackUntilEveryDummyIsHit()
     {
@@ -217,7 +217,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J12: the lower box's talk T-S2-1 … T-S2-4-3 zooms in, fades the music and ends in the "I......"
+    // The lower box's talk T-S2-1 … T-S2-4-3 zooms in, fades the music and ends in the "I......"
     // typewriter; then angry Nell breaks the window and hands control back.
     [Fact]
     public void AngryNellBreaksTheWindowAfterTheLowerTalk()
@@ -329,7 +329,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J13: from the map's shop button into the shop, where the story for the last stage cleared plays
+    // From the map's shop button into the shop, where the story for the last stage cleared plays
     // through its talk and hands over the playable Nell.
     [Theory]
     [InlineData("StageClear1-1", 0, "Shop-1-A28", "StoryComplete1-1", 9, -19.2f)]
@@ -366,7 +366,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J13: in the shop, Nell walks to the counter, opens the window, buys a tail with coins, closes
+    // In the shop, Nell walks to the counter, opens the window, buys a tail with coins, closes
     // the window and walks out to the map.
     [Fact]
     public void ShopBuyThenExitToTheMap()
@@ -531,7 +531,7 @@ public class CutsceneTests
         Host.Step();
     }
 
-    // J14: a cape picked in the outfit menu (the first hat and clothes worn by default); the stage's
+    // A cape picked in the outfit menu (the first hat and clothes worn by default); the stage's
     // Nell wears them.
     [Fact]
     public void OutfitPickedInTheMenuIsWornInTheStage()
@@ -646,7 +646,7 @@ public class CutsceneTests
 
     static T Widget<T>(string mode) where T : Component { return GameObject.Find(mode).GetComponent<T>(); }
 
-    // J15: Escape in a stage opens the settings (game paused, sound effects paused); the sliders and
+    // Escape in a stage opens the settings (game paused, sound effects paused); the sliders and
     // the mute toggle change the music at once; Escape closes it again.
     [Fact]
     public void SettingsPauseTheStageAndSetTheVolumes()
@@ -696,7 +696,7 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
-    // J15: the stage music claims BGM_Loop and carries over a restart of the stage; leaving through
+    // The stage music claims BGM_Loop and carries over a restart of the stage; leaving through
     // the settings' exit fades it and the map stops it.
     [Fact]
     public void StageMusicCarriesOverARestartAndStopsAtTheMap()

@@ -59,7 +59,7 @@ public class EnemyTests
         return nell;
     }
 
-    // ---- J17 mice ----
+    // ---- mice ----
 
     // A mouse as the stages hold it: body with its feet 1.4 below the pivot, hurt zone, dead area.
     static MouseScript Mouse(int action, Vector3 at, Rigidbody2D player, int hp)
@@ -85,7 +85,7 @@ public class EnemyTests
         return mouse;
     }
 
-    // J17: the key mouse running onto a jump pad is pushed up and held at speed 3 for 2 s, whatever
+    // The key mouse running onto a jump pad is pushed up and held at speed 3 for 2 s, whatever
     // else sets its speed; then the pad goes and the speed is free again.
     [Fact]
     public void JumpPadHoldsTheKeyMouseSpeed()
@@ -115,7 +115,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J17: a walking mouse wakes in Nell's zone and Nell drops on it: its hurt zone takes the
+    // A walking mouse wakes in Nell's zone and Nell drops on it: its hurt zone takes the
     // "NellAttackZone" hit. With no hp left the mouse plays "Defeat" and hops off; with one left it
     // is only hurt and walks on. The star shows under Nell either way; a mouse outside the zone sleeps.
     [Theory]
@@ -151,9 +151,9 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // ---- J18 bosses ----
+    // ---- bosses ----
 
-    // J18: the last hit on the Cyber Dragon: Nell throws the gear (button "GearWheel1_6"), a new
+    // The last hit on the Cyber Dragon: Nell throws the gear (button "GearWheel1_6"), a new
     // pickup gear shows, the thrown one homes in on the dragon and Act2Hit starts the defeat: the
     // dragon falls and goes, the white flash, the boss music stops and the level music comes back
     // 3 s later, the step and the gate open 2 s after the dragon goes.
@@ -228,7 +228,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: Leo Terminator takes Nell's stomps through its hurt zone: the first (hp 2 to 1) swaps in
+    // Leo Terminator takes Nell's stomps through its hurt zone: the first (hp 2 to 1) swaps in
     // the broken body, drops its blocks and starts the fires; the second (hp 0) makes it duck, and
     // 1.5 s later it blows up and goes.
     [Fact]
@@ -279,7 +279,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: Bang's weak phase: a BangRocket rises, aims at Nell's x, drops on Bang and blows up; in
+    // Bang's weak phase: a BangRocket rises, aims at Nell's x, drops on Bang and blows up; in
     // phase 6 that stuns Bang (hurt area open) for 5 s, in another phase it does not.
     [Theory]
     [InlineData(6, true)]
@@ -319,7 +319,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: Nell drops on Bang's UAV: while the hurt area is shut (phase below 5) its shield is up,
+    // Nell drops on Bang's UAV: while the hurt area is shut (phase below 5) its shield is up,
     // shows the strike and jolts the camera (BangCameraSript); with the hurt area open, nothing.
     [Theory]
     [InlineData(false, true)]
@@ -353,7 +353,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: DeadStar hovers at y 4.5: a second later it charges (flash, "Charging") and fires an ammo
+    // DeadStar hovers at y 4.5: a second later it charges (flash, "Charging") and fires an ammo
     // that flies at Nell; Nell walks into it: her hurt zone dies, it falls, explodes and goes 1.5 s on.
     [Fact]
     public void NellRunsIntoShootingDeadStar()
@@ -398,7 +398,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: the black bird (action 1001, switched on in the Inspector) flies left dropping its pooled
+    // The black bird (action 1001, switched on in the Inspector) flies left dropping its pooled
     // shots under it, stops at x 127.5 with its speed wave and sinks to the ground; when its life
     // check dies it plays "Defeat", shuts its colliders and hops up.
     [Fact]
@@ -442,7 +442,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J18: stage 1-4's Mouse God: the key mouse reaches x 308 and freezes, Nell walks herself to 303,
+    // Stage 1-4's Mouse God: the key mouse reaches x 308 and freezes, Nell walks herself to 303,
     // the god shows and talks (read with J), leaves upward with its shadows, Nell's line follows,
     // then her control comes back, camera rooms 9/10 change and the cutscene object goes 3 s later.
     [Fact]
@@ -517,7 +517,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // ---- J19 blocks, coins, pools ----
+    // ---- blocks, coins, pools ----
 
     // A pit of tiles on layer 8 (floor row -1, walls at x -4 and 4) with TilemapScript, its fragment
     // and coin pools, the coin prefab (a body and the "coin" pickup) and Nell with her head sensor.
@@ -566,7 +566,7 @@ public class EnemyTests
         return Object.FindObjectsOfType<Rigidbody2D>().Where(r => r.name == "Coin(Clone)" && r.transform.parent == null).Select(r => r.gameObject).ToArray();
     }
 
-    // J19: Nell jumps under a coin block: coins burst out and the block shows blank, then comes back
+    // Nell jumps under a coin block: coins burst out and the block shows blank, then comes back
     // used; she walks the pit and the saved "coin" count rises by each coin she touches. A second
     // bump on the used block only knocks it.
     [Fact]
@@ -602,7 +602,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J19: a rocket (tag "RocketSmasher") flying into the wall clears the 3x3 cells around it, each
+    // A rocket (tag "RocketSmasher") flying into the wall clears the 3x3 cells around it, each
     // cell launching 4 fragments from the block pool and, 2 times in 100, a pool coin (two with this
     // seed); the cells above and below stay.
     [Fact]
@@ -632,9 +632,9 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // ---- J20 hazards, switches, movers ----
+    // ---- hazards, switches, movers ----
 
-    // J20: a gate's laser launcher (type 0) with a single ammo entry fires it once, then hides.
+    // A gate's laser launcher (type 0) with a single ammo entry fires it once, then hides.
     [Fact]
     public void GateLauncherFiresItsOnlyAmmoThenHides()
     {
@@ -655,7 +655,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J20: switch "1-4-2": the prompt shows while Nell stands at the switch; J through the "Switch_"
+    // Switch "1-4-2": the prompt shows while Nell stands at the switch; J through the "Switch_"
     // button lowers the platform 4 over 2 s with its sound kept, J again raises it back and fades the
     // sound; the prompt hides when she leaves.
     [Fact]
@@ -700,7 +700,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J20: Nell walks into a spike's "DeadArea": her hurt zone ends her life, she plays "Defeat" and
+    // Nell walks into a spike's "DeadArea": her hurt zone ends her life, she plays "Defeat" and
     // pops up, and 3.5 s later the stage reloads with a new Nell.
     [Fact]
     public void SpikeKillsNellAndStageReloads()
@@ -725,7 +725,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J20: timed scenery: PlatformMove slides between x -14 and -16; RoundMove1_4Script rises from
+    // Timed scenery: PlatformMove slides between x -14 and -16; RoundMove1_4Script rises from
     // local y -3.5 to 2.5 in 5 s and turns back down; a dropping cloud (isDrop) falls
     // on "Cloud320Check", bounces up shaking the camera, and 1 s later drops the spike and shows
     // trap 3-21 and the cloud ground; the cloud goes after 2 s.
@@ -778,9 +778,9 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // ---- J24 Uno ----
+    // ---- Uno ----
 
-    // J24: Nell throws the Uno (button "Uno"); on "DropArea" the earthquake starts: Nell locked, the
+    // Nell throws the Uno (button "Uno"); on "DropArea" the earthquake starts: Nell locked, the
     // camera shakes 2 s, the pad rumbles, the rumble sound plays, the backgrounds come loose and the
     // earth shows 2 s later. On "SpikeGround" it flips the spikes, on "TransGridMap" the map; both
     // use the Uno up.
@@ -837,7 +837,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // ---- J26 asset scripts ----
+    // ---- asset scripts ----
 
     static float Area(List<Vector3> points, int[] triangles)
     {
@@ -850,7 +850,7 @@ public class EnemyTests
         return sum;
     }
 
-    // J26: ProtoShape 2D: the ear-clipping triangulator cuts an L outline (either winding) into 4
+    // ProtoShape 2D: the ear-clipping triangulator cuts an L outline (either winding) into 4
     // triangles covering its area 3; the collider probe snaps a corner to where the probe lines of
     // its two nearest path points cross.
     [Fact]
@@ -874,7 +874,7 @@ public class EnemyTests
         Assert.Equal(new[] { 2, 1 }, new[] { probe.shortestIndex1, probe.shortestIndex2 });
     }
 
-    // J26: the 2D reflections manager: visible surfaces of group 0 sign up; at one camera a frame
+    // The 2D reflections manager: visible surfaces of group 0 sign up; at one camera a frame
     // they render in turn; a surface switched off drops out of the turn.
     [Fact]
     public void ReflectionsManagerRendersSurfacesInTurn()
@@ -914,7 +914,7 @@ public class EnemyTests
         Assert.Empty(Host.Errors);
     }
 
-    // J26: the NiceTouch demo input manager moves and jumps the cube from the axes and the "Jump"
+    // The NiceTouch demo input manager moves and jumps the cube from the axes and the "Jump"
     // button only while the mobile controls are off (MMTouchControls._status).
     [Theory]
     [InlineData(false)]

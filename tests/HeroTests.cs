@@ -65,7 +65,7 @@ public class HeroTests
         Host.Release(KeyCode.RightArrow);
     }
 
-    // J3: locked for 0.5 s after the load; then the arrows run and turn her, K jumps (letting go
+    // Locked for 0.5 s after the load; then the arrows run and turn her, K jumps (letting go
     // cuts the rise to 30%), down ducks, stops her sideways and halves her hurt box.
     [Fact]
     public void HeroRunsJumpsAndDucks()
@@ -110,7 +110,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J3 with the life check: a "DeadArea" entering her PlayerHurtZone spends her spare hp and
+    // Nell with the life check: a "DeadArea" entering her PlayerHurtZone spends her spare hp and
     // hurts her (3 s of blinking); the next one kills her: "Defeat", a hop, the fade at 2 s and
     // the same scene loaded again at 3.5 s.
     [Fact]
@@ -158,7 +158,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J3: E and Q step the character through 1..3 and wrap; the switch shows that character's
+    // E and Q step the character through 1..3 and wrap; the switch shows that character's
     // body and points Nell at its animator and dash effects, so Space does that character's dash
     // (Lero: straight up at 24, wave shown).
     [Fact]
@@ -193,7 +193,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J4: with the apple carried, J on its item button throws a clone from Nell's feet the way she
+    // With the apple carried, J on its item button throws a clone from Nell's feet the way she
     // faces (left here), plays "Attack", hides the button and uses the apple up.
     [Fact]
     public void JThrowsTheCarriedApple()
@@ -218,7 +218,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J16 signs (and J4 "Read"): near a sign the shared read button shows with the sign's number;
+    // Signs (and the "Read" button): near a sign the shared read button shows with the sign's number;
     // J on it opens that sign's message.
     [Theory]
     [InlineData("1-1-1", 0)]
@@ -250,7 +250,7 @@ public class HeroTests
         return button;
     }
 
-    // J16 "T-1": the read box opens, the line for Language 0 is typed one letter a frame after a
+    // Sign "T-1": the read box opens, the line for Language 0 is typed one letter a frame after a
     // short wait, then the close button shows; ReadWinClose shuts it; walking off hides the button.
     [Fact]
     public void TutorialSignTypesItsLine()
@@ -278,7 +278,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J16 message pop-up (J4 "Messages"): near the sign the button shows; J opens the message
+    // The message pop-up ("Messages" button): near the sign the button shows; J opens the message
     // image, which pauses the game and shows the child for the language; K closes it.
     [Fact]
     public void MessageSignPausesUntilClosed()
@@ -307,7 +307,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J16: the stage 1-4 sunglasses show their read button 2 s after the start.
+    // The stage 1-4 sunglasses show their read button 2 s after the start.
     [Fact]
     public void SunglassesShowTheirButtonAfterTwoSeconds()
     {
@@ -322,7 +322,7 @@ public class HeroTests
         Assert.True(button.activeSelf);
     }
 
-    // J21: an effect spawned with FindVibrateScript rumbles pad one on both motors at full strength
+    // An effect spawned with FindVibrateScript rumbles pad one on both motors at full strength
     // for 0.05 s, then stops them.
     [Fact]
     public void SpawnedEffectRumblesThePadBriefly()
@@ -344,7 +344,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J22: the HUD numbers read the saved coin (and life, the same way) every frame.
+    // The HUD numbers read the saved coin (and life, the same way) every frame.
     [Fact]
     public void HudShowsTheSavedNumber()
     {
@@ -364,7 +364,7 @@ public class HeroTests
         Assert.Equal("38", text.text);
     }
 
-    // J22: the frame-time overlay shows the last frame's length, scaled time included.
+    // The frame-time overlay shows the last frame's length, scaled time included.
     [Fact]
     public void OverlayShowsTheFrameTime()
     {
@@ -381,7 +381,7 @@ public class HeroTests
         Assert.Equal("" + (0.5f / 60f), text.text);
     }
 
-    // J22: the announcement comes on screen on the first run only; CloseWin pages 0 → 1 → 2, then
+    // The announcement comes on screen on the first run only; CloseWin pages 0 → 1 → 2, then
     // moves the window away.
     [Fact]
     public void AnnouncementShowsOnceAndPagesAway()
@@ -415,7 +415,7 @@ public class HeroTests
         Assert.Equal(new Vector3(-1000f, -1000f, 0f), win.transform.localPosition);
     }
 
-    // J22: Win swaps the screen to the win window, sets BGM_Loop 2, fades at 3 s and loads the
+    // Win swaps the screen to the win window, sets BGM_Loop 2, fades at 3 s and loads the
     // menu (scene 1) at 5 s.
     [Fact]
     public void WinScreenReturnsToTheMenu()
@@ -452,7 +452,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J23: while shakeTime lasts the camera sits each frame -0.025..0.175 off its unshaken place
+    // While shakeTime lasts the camera sits each frame -0.025..0.175 off its unshaken place
     // clamped to the bounds, then goes back there; a weak shake wears the force down by 0.01 a second.
     [Fact]
     public void ShakeTimeShakesTheClampedCamera()
@@ -498,7 +498,7 @@ public class HeroTests
         Assert.Equal(0.09f, follow.shakeForce, 3);
     }
 
-    // J23: Nell's hurt zone entering the stage 1-3 lock closes room 3, drops room 5 to y 0, stops
+    // Nell's hurt zone entering the stage 1-3 lock closes room 3, drops room 5 to y 0, stops
     // horizontal follow and removes the lock.
     [Fact]
     public void HurtZoneEnteringTheLockStopsHorizontalFollow()
@@ -523,7 +523,7 @@ public class HeroTests
         Assert.Empty(Host.Errors);
     }
 
-    // J23: ProCameraStart sets the follow smoothing at 0.2 s and every room's speed to 1 at 0.22 s.
+    // ProCameraStart sets the follow smoothing at 0.2 s and every room's speed to 1 at 0.22 s.
     [Fact]
     public void ProCameraStartSetsSmoothingThenRoomSpeed()
     {
@@ -549,7 +549,7 @@ public class HeroTests
         Assert.Equal(new[] { 1f, 1f }, rooms.Rooms.Select(r => r.RoomSpeed));
     }
 
-    // J25: Nell walking into the merchant sells what she carries (cheese 5 coins, pan 10), clears
+    // Nell walking into the merchant sells what she carries (cheese 5 coins, pan 10), clears
     // those flags and hides every item button; only in build index 4 do the sales unlock
     // achievements 1-27 (cheese) and 1-29 (pan).
     [Theory]

@@ -34,7 +34,7 @@ public class StageFlowTests
 
     const string StageKeys = "1-1,1-2,1-3,1-4,1-5,1-6,BGM_Loop,SupperBlackMouseAttack1-1,isStagePlaying,1-3LeoRead1,1-3LeoRead2,1-6LeoRead,1-6TLeoRead,BangTalkBoxPart1,BangTalkBoxPart2,BangTalkBoxPart3";
 
-    // J1: a locked cell does nothing; once its road is shown the cell opens its window, and the yes
+    // A locked cell does nothing; once its road is shown the cell opens its window, and the yes
     // button resets that stage's keys (and only those) and loads its scene a second later.
     [Theory]
     [InlineData("1-1", -5, 1, null, 2, "1-1,BGM_Loop,SupperBlackMouseAttack1-1,isStagePlaying")]
@@ -77,7 +77,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J1: cancel closes the window: dots hidden, scrolling back on, backdrop and bars out.
+    // Cancel closes the window: dots hidden, scrolling back on, backdrop and bars out.
     [Fact]
     public void MapCancelClosesTheStageWindow()
     {
@@ -96,7 +96,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J1: a click meant for an open window (shop, settings, outfits, achievements) picks no stage.
+    // A click meant for an open window (shop, settings, outfits, achievements) picks no stage.
     [Theory]
     [InlineData("shopWin")]
     [InlineData("setWin")]
@@ -129,7 +129,7 @@ public class StageFlowTests
 
     static string TileName(Tilemap map, int x, int y) { TileBase t = map.GetTile(new Vector3Int(x, y, 0)); return t != null ? t.name : null; }
 
-    // J2: 1-1 cleared with its story done: the road to 1-2 is laid a step about every 0.5 s after
+    // 1-1 cleared with its story done: the road to 1-2 is laid a step about every 0.5 s after
     // 1.5 s, then the reveal is saved; the next load draws it at once.
     [Fact]
     public void RoadToTheNextStageIsRevealedOnceThenDrawn()
@@ -163,7 +163,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J2: each cleared stage opens its road only after its story (the shop visit); until then the
+    // Each cleared stage opens its road only after its story (the shop visit); until then the
     // event icon shows and nothing is drawn or saved.
     [Theory]
     [InlineData("StageClear1-2", "StoryComplete1-2", "StageRoadShow1-3", -3, 0, "road17")]
@@ -220,7 +220,7 @@ public class StageFlowTests
         return done();
     }
 
-    // J7: Nell touching a checkpoint saves its index under the stage key (1-4-4 also opens the 1-4.1
+    // Nell touching a checkpoint saves its index under the stage key (1-4-4 also opens the 1-4.1
     // dot), plays its sound and particles once, turns its collider off and shows it used.
     [Theory]
     [InlineData("1-1", "1-1", 1)]
@@ -253,7 +253,7 @@ public class StageFlowTests
         return Add<CheckPointScript>(go, "stageNumber", stageNumber, "anim", go.AddComponent<Animator>(), "soundEffect", sound, "particle", particle);
     }
 
-    // J7: the stored index marks its checkpoint used from the load on, so touching it again is
+    // The stored index marks its checkpoint used from the load on, so touching it again is
     // silent; an earlier checkpoint still overwrites the key with its lower index.
     [Fact]
     public void CheckpointUsedOnLoadStaysSilent()
@@ -277,7 +277,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J8: reaching 1-1's goal pops Achievement1_1 (and Achievement1_17 only without a checkpoint
+    // Reaching 1-1's goal pops Achievement1_1 (and Achievement1_17 only without a checkpoint
     // touched) and saves them; on the next load the saved trackers switch themselves off.
     [Theory]
     [InlineData(0)]
@@ -317,7 +317,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J6: the end of stage 1-5: Leo waves and talks, walks over with the ice tea, Nell poses, the
+    // The end of stage 1-5: Leo waves and talks, walks over with the ice tea, Nell poses, the
     // sponsor note shows on Demo8; after Demo10 the music fades, StageClear1-5 is saved and the map
     // loads 2 s after the fade starts.
     [Fact]
@@ -369,7 +369,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J6: the tutorial's exit: Nell is walked off to the right, the clear text slides in at once, the
+    // The tutorial's exit: Nell is walked off to the right, the clear text slides in at once, the
     // music decays, and at 6 s CitySceneClear is saved and scene 10 loads.
     [Fact]
     public void TutorialExitLoadsTheCity()
@@ -526,7 +526,7 @@ public class StageFlowTests
         return rockets.Take(20).Count(r => r == null || r.transform.position.y < 100f);
     }
 
-    // J5: the finales of 1-2, 1-3 and 1-4: the goal, the walk-off to the launchers and their talk,
+    // The finales of 1-2, 1-3 and 1-4: the goal, the walk-off to the launchers and their talk,
     // the scroll with J held firing the rocket pool (and the flame rockets), StageClear and the map.
     [Theory]
     [InlineData(typeof(StageSystemScript1_2), 280f, 287.9f, "1-2-6", "StageClear1-2")]
@@ -565,7 +565,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J5: with the ammo box taken, its talk opens on the walk-off; once it is read, the arrival
+    // With the ammo box taken, its talk opens on the walk-off; once it is read, the arrival
     // talk still opens at the launchers and starts them (stage 1-1 as the start builds it).
     [Theory]
     [InlineData(typeof(StageSystemScript1_1), 0f, 0f, "1-1-1", "1-1-6")]
@@ -589,7 +589,7 @@ public class StageFlowTests
         Assert.Empty(Host.Errors);
     }
 
-    // J5: stage 1-6's finale (scene 8): after the goal Nell walks on into the story: E1..E14 read,
+    // Stage 1-6's finale (scene 8): after the goal Nell walks on into the story: E1..E14 read,
     // E15 hands over to Action1, Nell runs and jumps (E16) onto Leo, whose hit box takes the stomp
     // (Action2, E17), E18..E26 read, Leo walks to his launcher (Action4, E28), Nell walks to hers
     // (Action5, "Shoot", tilemap swap), then the scroll and the rockets; StageClear1-6 and the map.

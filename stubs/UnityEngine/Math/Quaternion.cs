@@ -10,7 +10,7 @@ namespace UnityEngine
         public float z;
         public float w;
 
-        // Kept raw: src builds unnormalised ones (GAPS.md §6); the engine normalises where it stores rotations.
+        // Kept raw: src builds unnormalised ones; the engine normalises where it stores rotations.
         public Quaternion(float x, float y, float z, float w)
         {
             this.x = x;
