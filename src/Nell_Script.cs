@@ -1380,12 +1380,12 @@ public class Nell_Script : MonoBehaviour
                 if (transform.localScale.x < 0)
                 {
                     rb.velocity = new Vector2(0, 0);
-                    rb.AddForce(new Vector2(-300, 300));
+                    rb.AddForce(new Vector2(300, 300));
                 }
                 else if (transform.localScale.x > 0)
                 {
                     rb.velocity = new Vector2(0, 0);
-                    rb.AddForce(new Vector2(300, 300));
+                    rb.AddForce(new Vector2(-300, 300));
                 }
                 graceTimer = 0;
                 if (isGetPan == true)

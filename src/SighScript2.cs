@@ -97,7 +97,7 @@ public class SighScript2 : MonoBehaviour
 
     private void OnTriggerStay2D(Collider2D collision)
     {
-        if (talkBoxGroup.isShow == false)
+        if (collision.name == "Nell" && talkBoxGroup.isShow == false)
         {
             isCanRead = true;
         }

@@ -41,8 +41,8 @@ public class SoundEffectCtrlScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Volume follows the settings only while the panel is shown at x 0; the catch covers
-        // scenes with no SettingPanel.
+        // Volume follows the settings only while the panel is shown at x 0; the catch, and the
+        // check before soundCtrl, cover scenes with no SettingPanel.
         try
         {
             if (openationWin.GetComponent<RectTransform>().transform.localPosition.x == 0)
@@ -72,7 +72,7 @@ public class SoundEffectCtrlScript : MonoBehaviour {
         {
             fadeFouce += fadeInSpeed * Time.deltaTime;
         }
-        if (!isUI)
+        if (!isUI && openationWin != null)
         {
             soundCtrl();
         }

@@ -731,6 +731,25 @@ public class CutsceneTests
         Assert.Empty(Host.Errors);
     }
 
+    // A sound effect in a scene with no settings panel plays at its saved level.
+    [Fact]
+    public void EffectsPlayWhereNoSettingsPanelIs()
+    {
+        Host.Reset();
+        PlayerPrefs.SetFloat("SoundEffect", 0.5f);
+        PlayerPrefs.SetInt("SoundSilence", 1);
+        AudioSource effect = null;
+        Host.Build(() =>
+        {
+            effect = Make("Waterfall").AddComponent<AudioSource>();
+            effect.volume = 0.6f;
+            effect.gameObject.AddComponent<SoundEffectCtrlScript>();
+        });
+        Host.Run(0.2f);
+        Assert.Equal(0.3f, effect.volume, 3);
+        Assert.Empty(Host.Errors);
+    }
+
     // On the map Escape does nothing; the settings button opens the panel without pausing, and a
     // fading-in sound effect rises to its level at fadeInSpeed per second while the panel is open.
     [Fact]

@@ -190,6 +190,13 @@ public class HeroTests
         Host.Tap(KeyCode.Q);
         Assert.Equal(3, nell.characterNumber);
         Assert.Equal(new[] { false, false, true }, anims.Select(a => a.activeSelf));
+        // Character 3's charged Space hop goes the way she faces (right, scale -1).
+        Host.Tap(KeyCode.RightArrow);
+        Host.Run(0.3f);
+        float x = nell.transform.position.x;
+        Host.Tap(KeyCode.Space);
+        Host.Step(2);
+        Assert.True(nell.transform.position.x > x + 0.05f);
         Assert.Empty(Host.Errors);
     }
 
@@ -304,6 +311,35 @@ public class HeroTests
         Host.Tap(KeyCode.K);
         Assert.False(image.activeSelf);
         Assert.Equal(1f, Time.timeScale);
+        Assert.Empty(Host.Errors);
+    }
+
+    // A talk sign (SighScript2): J opens its talk only while Nell stands at it, not while another
+    // body does.
+    [Fact]
+    public void TalkSignOpensOnlyWithNellNear()
+    {
+        GameObject button = null;
+        TalkBoxGroupScript talk = null;
+        var nell = Stage(n =>
+        {
+            talk = Scenes.TalkBox(canvas, n.GetComponent<Rigidbody2D>());
+            button = Hidden("TalkButton", canvas);
+            Add<SighScript2>(Scenes.Zone("TalkSign", 243f).gameObject, "readButton", button, "talkNumber", "1-1-1", "talkBoxGroup", talk);
+        });
+        WalkRightUntil(() => button.activeSelf);
+        Host.Press(KeyCode.LeftArrow);
+        Assert.True(Host.RunUntil(() => !button.activeSelf, 3f));
+        Host.Release(KeyCode.LeftArrow);
+        Make("Mouse", null, new Vector3(243f, 1f, 0f)).AddComponent<Rigidbody2D>().gameObject.AddComponent<BoxCollider2D>();
+        Host.Step(2);
+        Host.Tap(KeyCode.J);
+        Assert.False(talk.isShow);
+        WalkRightUntil(() => button.activeSelf);
+        Host.Tap(KeyCode.J);
+        Assert.True(talk.isShow);
+        Assert.Equal("1-1-1", talk.readNumber);
+        Assert.False(nell.isCanCtrlMoveSys);
         Assert.Empty(Host.Errors);
     }
 
